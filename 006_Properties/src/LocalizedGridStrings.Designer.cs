@@ -1,0 +1,145 @@
+using DevExpress.XtraGrid.Localization;
+
+sealed class LocalizedGridStrings : GridLocalizer
+{
+    public LocalizedGridStrings()
+    {
+    }
+
+    public override string GetLocalizedString(GridStringId id)
+    {
+        switch (id)
+        {
+            case (GridStringId)77:
+                return CallerStackProbe.oz(-1145343689);
+            case (GridStringId)78:
+                return CallerStackProbe.oz(-1145343714);
+            case (GridStringId)79:
+                return CallerStackProbe.oz(-1145343769);
+            case (GridStringId)80:
+                return CallerStackProbe.oz(-1145343756);
+            case (GridStringId)16:
+                return CallerStackProbe.oz(-1145343777);
+            case (GridStringId)17:
+                return CallerStackProbe.oz(-1145371418);
+            case (GridStringId)11:
+                return CallerStackProbe.oz(-1145343858);
+            case (GridStringId)15:
+                return CallerStackProbe.oz(-1145343893);
+            case (GridStringId)18:
+                return CallerStackProbe.oz(-1145342161);
+            case (GridStringId)10:
+                return CallerStackProbe.oz(-1145343858);
+            case (GridStringId)14:
+                return CallerStackProbe.oz(-1145343769);
+            case (GridStringId)12:
+                return CallerStackProbe.oz(-1145343936);
+            case (GridStringId)13:
+                return CallerStackProbe.oz(-1145343907);
+            case (GridStringId)97:
+                return CallerStackProbe.oz(-1145343956);
+            case (GridStringId)96:
+                return CallerStackProbe.oz(-1145356896);
+            case (GridStringId)98:
+                return CallerStackProbe.oz(-1145343945);
+            case (GridStringId)95:
+                return CallerStackProbe.oz(-1145343769);
+            case (GridStringId)5:
+                return CallerStackProbe.oz(-1145343858);
+            case (GridStringId)82:
+                return CallerStackProbe.oz(-1145343984);
+            case (GridStringId)83:
+                return CallerStackProbe.oz(-1145343141);
+            case (GridStringId)84:
+                return string.Empty;
+            case (GridStringId)41:
+                return CallerStackProbe.oz(-1145343172);
+            case (GridStringId)44:
+                return CallerStackProbe.oz(-1145343263);
+            case (GridStringId)43:
+                return CallerStackProbe.oz(-1145343318);
+            case (GridStringId)88:
+                return CallerStackProbe.oz(-1145343349);
+            case (GridStringId)39:
+                return CallerStackProbe.oz(-1145343390);
+            case (GridStringId)42:
+                return CallerStackProbe.oz(-1145343393);
+            case (GridStringId)90:
+                return CallerStackProbe.oz(-1145343858);
+            case (GridStringId)37:
+                return CallerStackProbe.oz(-1145343442);
+            case (GridStringId)76:
+                return CallerStackProbe.oz(-1145343465);
+            case (GridStringId)33:
+                return CallerStackProbe.oz(-1145340498);
+            case (GridStringId)34:
+                return CallerStackProbe.oz(-1145340519);
+            case (GridStringId)38:
+                return CallerStackProbe.oz(-1145340558);
+            case (GridStringId)26:
+                return CallerStackProbe.oz(-1145340657);
+            case (GridStringId)32:
+                return CallerStackProbe.oz(-1145340656);
+            case (GridStringId)25:
+                return CallerStackProbe.oz(-1145340673);
+            case (GridStringId)31:
+                return CallerStackProbe.oz(-1145340712);
+            case (GridStringId)87:
+                return CallerStackProbe.oz(-1145340737);
+            case (GridStringId)86:
+                return CallerStackProbe.oz(-1145340780);
+            case (GridStringId)24:
+                return CallerStackProbe.oz(-1145340849);
+            case (GridStringId)30:
+                return CallerStackProbe.oz(-1145340839);
+            case (GridStringId)23:
+                return CallerStackProbe.oz(-1145340842);
+            case (GridStringId)29:
+                return CallerStackProbe.oz(-1145340896);
+            case (GridStringId)27:
+                return CallerStackProbe.oz(-1145340879);
+            case (GridStringId)22:
+                return CallerStackProbe.oz(-1145339920);
+            case (GridStringId)28:
+                return CallerStackProbe.oz(-1145339961);
+            case (GridStringId)68:
+                return CallerStackProbe.oz(-1145339996);
+            case (GridStringId)67:
+                return CallerStackProbe.oz(-1145340015);
+            case (GridStringId)66:
+                return CallerStackProbe.oz(-1145340042);
+            case (GridStringId)6:
+                return CallerStackProbe.oz(-1145340127);
+            case (GridStringId)8:
+                return CallerStackProbe.oz(-1145340134);
+            case (GridStringId)7:
+                return CallerStackProbe.oz(-1145340215);
+            case (GridStringId)9:
+                return CallerStackProbe.oz(-1145340202);
+            case (GridStringId)36:
+                return CallerStackProbe.oz(-1145340257);
+            case (GridStringId)69:
+                return CallerStackProbe.oz(-1145340340);
+            case (GridStringId)70:
+                return CallerStackProbe.oz(-1145340391);
+            case (GridStringId)91:
+                return CallerStackProbe.oz(-1145341534);
+            case (GridStringId)92:
+                return CallerStackProbe.oz(-1145341589);
+            case (GridStringId)93:
+                return CallerStackProbe.oz(-1145341606);
+            case (GridStringId)94:
+                return CallerStackProbe.oz(-1145341693);
+            case (GridStringId)172:
+                return CallerStackProbe.oz(-1145341710);
+            case (GridStringId)173:
+                return CallerStackProbe.oz(-1145341757);
+            case (GridStringId)53:
+                return CallerStackProbe.oz(-1145341738);
+            case (GridStringId)35:
+                return CallerStackProbe.oz(-1145341761);
+            default:
+                return base.GetLocalizedString(id);
+        }
+    }
+}
