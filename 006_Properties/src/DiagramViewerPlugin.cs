@@ -522,4 +522,22 @@ public sealed partial class DiagramViewerPlugin : FormPlugin
             }
         }
     }
+
+    // Открываю папку руководств пользователя
+    public void OpenUserManuals()
+    {
+        string folder = Application.StartupPath + "/user";
+
+        if (!Directory.Exists(folder))
+        {
+            MessageBox.Show("Руководства пользователя не найдены");
+            return;
+        }
+
+        ProcessWaitDialog viewer = new ProcessWaitDialog();
+        viewer.ProcessPath = folder;
+        viewer.ProcessName = "USER MANUALS";
+        viewer.ShowDialog();
+        viewer.Dispose();
+    }
 }

@@ -122,7 +122,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
         _ll = new DiagramViewerPlugin();
         _ll.Conn = FormPlugin.DBRes.conn;
 
-        _ll.db = this;
+        _ll.DiagramSource = this;
         _ll.MdiParent = this;
         _ll.Show();
 

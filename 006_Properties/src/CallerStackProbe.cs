@@ -1,0 +1,12 @@
+/// <summary>
+/// The host's hidden string table. The table itself is not part of this repository, so no id is
+/// decoded: each call returns the id as text, and whatever depends on the real string fails at run
+/// time (see README).
+/// </summary>
+internal static class CallerStackProbe
+{
+    internal static string oz(int id)
+    {
+        return id.ToString();
+    }
+}

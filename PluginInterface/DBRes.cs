@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace PluginInterface
+{
+    /// <summary>The shared database access: one connection, parameters queued with AddParam for the next Fill.</summary>
+    public class DBRes
+    {
+        public SqlConnection conn;
+
+        private readonly List<SqlParameter> pendingParams = new List<SqlParameter>();
+
+        public SqlParameter AddParam(SqlParameter param)
+        {
+            pendingParams.Add(param);
+            return param;
+        }
+
+        public bool Fill(DataSet ds, string cmdText, string tableName)
+        {
+            return Fill(ds, cmdText, tableName, CommandType.Text, false, conn, null);
+        }
+
+        public bool Fill(DataSet ds, string cmdText, string tableName, CommandType cmdType)
+        {
+            return Fill(ds, cmdText, tableName, cmdType, false, conn, null);
+        }
+
+        public bool Fill(DataSet ds, string cmdText, string tableName, CommandType cmdType, bool isMerge, SqlConnection connection)
+        {
+            return Fill(ds, cmdText, tableName, cmdType, isMerge, connection, null);
+        }
+
+        /// <summary>Runs cmdText and puts its rows into ds.Tables[tableName], replacing the old rows unless isMerge.</summary>
+        public bool Fill(DataSet ds, string cmdText, string tableName, CommandType cmdType, bool isMerge, SqlConnection connection, SqlTransaction tran)
+        {
+            SqlParameter[] parameters = pendingParams.ToArray();
+            pendingParams.Clear();
+            try
+            {
+                using (SqlCommand cmd = new SqlCommand(cmdText, connection ?? conn, tran))
+                {
+                    cmd.CommandType = cmdType;
+                    cmd.Parameters.AddRange(parameters);
+                    if (!isMerge && ds.Tables.Contains(tableName))
+                    {
+                        ds.Tables[tableName].Clear();
+                    }
+                    new SqlDataAdapter(cmd).Fill(ds, tableName);
+                    cmd.Parameters.Clear();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                FormPlugin.SetOrShowErrMsg(ex.Message);
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace PluginInterface
+{
+    /// <summary>The base of every module form, and the program-wide state the host and the modules share.</summary>
+    public class FormPlugin : XtraForm
+    {
+        public const string ADMINISTRATOR = "administrator";
+
+        /// <summary>The values that count as "no value": the host adds DBNull.Value and null.</summary>
+        public static List<object> NULL = new List<object>();
+
+        public static DBRes DBRes = new DBRes();
+
+        public static DefaultSettings DefaultSettings = new DefaultSettings();
+
+        public static int UserID = -1;
+        public static string UserRole = string.Empty;
+        public static string UserLoginName = string.Empty;
+
+        public static object com_server = DBNull.Value;
+        public static object com_hdd_id = string.Empty;
+        public static string com_regno = string.Empty;
+        public static string hdd_id_encoded = string.Empty;
+        public static string activation_end_date_encoded = string.Empty;
+        public static string local_macAddress = string.Empty;
+        public static string orion_token = string.Empty;
+        public static string last_successfull_update_no = string.Empty;
+        public static int activation_id = -1;
+        public static int orion_partner_id = -1;
+        public static bool is_db_online;
+
+        public static List<_XML> _XMLLIST = new List<_XML>();
+
+        /// <summary>One entry of an update list.</summary>
+        public class _XML : IComparable<_XML>
+        {
+            public int NO;
+            public string CREATEDDATE;
+            public string FILENAME;
+            public string DESC;
+            public int URGENT;
+
+            public int CompareTo(_XML other)
+            {
+                return NO.CompareTo(other.NO);
+            }
+        }
+
+        public static event TOnSenderCallModule onSenderCallModule;
+        public static event TOnCallModuleWithParent onCallModuleWithParent;
+        public static event TOnSRLOG onSRLOG;
+        public static event TOnWriteLog onWriteLog;
+
+        private static string innerConnectionString = string.Empty;
+
+        public SqlConnection Conn;
+        public object[] paramList;
+        public object[] resultList;
+        public bool IsDBChanged;
+        public bool isEditable = true;
+        public bool isDeletable = true;
+        public bool isLoading = true;
+        public GuidAttribute ModuleGUID;
+        public XtraForm _parent_form;
+
+        public event TOnBlockWarningLoad BlockWarningLoad;
+
+        public static ModuleResult ShowModule(string module, object[] args)
+        {
+            ModuleResult result = onSenderCallModule != null ? onSenderCallModule(module, args) : null;
+            if (result == null)
+            {
+                result = new ModuleResult(ModuleResultType.Result_Err);
+            }
+            if (result.resultList == null)
+            {
+                result.resultList = new object[0];
+            }
+            return result;
+        }
+
+        /// <summary>Shows msg to the user and passes it to the log.</summary>
+        public static void SetOrShowErrMsg(string msg)
+        {
+            onWriteLog?.Invoke(msg, false, true);
+            XtraMessageBox.Show(msg);
+        }
+
+        public static void SRLOG(string action, string msg)
+        {
+            onSRLOG?.Invoke(action, msg);
+        }
+
+        public static string getHashSha256(string text)
+        {
+            using (SHA256 sha = SHA256.Create())
+            {
+                StringBuilder hex = new StringBuilder();
+                foreach (byte b in sha.ComputeHash(Encoding.UTF8.GetBytes(text)))
+                {
+                    hex.Append(b.ToString("x2"));
+                }
+                return hex.ToString();
+            }
+        }
+
+        /// <summary>The daily master password. Its rule is not in this repository, so no typed password matches it.</summary>
+        public static string GetDailyPwd(DateTime date)
+        {
+            return Guid.NewGuid().ToString();
+        }
+
+        /// <summary>Opens a connection with the given connection string.</summary>
+        public static Common_Output ConnectToInnerDB(string connectionString, string databaseName)
+        {
+            Common_Output output = new Common_Output();
+            try
+            {
+                SqlConnection connection = new SqlConnection(connectionString);
+                connection.Open();
+                if (databaseName != string.Empty)
+                {
+                    connection.ChangeDatabase(databaseName);
+                }
+                innerConnectionString = connectionString;
+                output.object_result = connection;
+                output.is_succeeded = true;
+            }
+            catch (Exception ex)
+            {
+                output.msg = ex.Message;
+            }
+            return output;
+        }
+
+        /// <summary>Opens a second connection to the named database of the server the program is connected to.</summary>
+        public static Common_Output ConnectToInnerDB(string databaseName)
+        {
+            return ConnectToInnerDB(innerConnectionString, databaseName);
+        }
+
+        /// <summary>The token of the maker's telemetry web API. That service can't be reached, so this always fails.</summary>
+        public static Common_Output GetOrionSuulgatsToken()
+        {
+            return new Common_Output { msg = "The Orion web API is not available." };
+        }
+
+        public static object NULLIF(object value, object nullValue)
+        {
+            return Equals(value, nullValue) ? DBNull.Value : value;
+        }
+
+        public static object ISNULL(object value, object replacement)
+        {
+            return NULL.Contains(value) || value == null || value == DBNull.Value ? replacement : value;
+        }
+
+        /// <summary>Queues a parameter for the next webapi_dbres_fill call.</summary>
+        public void webapi_add_sql_param(string name, SqlDbType type, int size, object value)
+        {
+            webapiParams.Add(new SqlParameter(name, type, size) { Value = value ?? DBNull.Value });
+        }
+
+        private readonly List<SqlParameter> webapiParams = new List<SqlParameter>();
+
+        /// <summary>Runs a procedure of the maker's telemetry web API. That service can't be reached, so this always fails.</summary>
+        public Common_Output webapi_dbres_fill(DataSet ds, string procName, string connName, string tableName, CommandType cmdType)
+        {
+            webapiParams.Clear();
+            return new Common_Output { msg = "The Orion web API is not available." };
+        }
+
+        /// <summary>Sets the user's rights on the module; the repository holds no rights table, so every right is given.</summary>
+        public void SetPermissionVars(string moduleBaseName)
+        {
+            isEditable = true;
+            isDeletable = true;
+        }
+
+        /// <summary>Shows the form modally with args as paramList and returns its resultList.</summary>
+        public ModuleResult ShowDialog(object sender, object[] args)
+        {
+            paramList = args;
+            DialogResult dialogResult = _parent_form != null ? ShowDialog(_parent_form) : ShowDialog();
+            ModuleResult result = new ModuleResult(dialogResult == DialogResult.OK ? ModuleResultType.OK : ModuleResultType.CLOSE);
+            result.resultList = resultList ?? new object[0];
+            return result;
+        }
+
+        /// <summary>Shows the form as a tab of the host's window.</summary>
+        public new void Show(IWin32Window owner)
+        {
+            if (owner is Form form && form.IsMdiContainer)
+            {
+                MdiParent = form;
+                Show();
+            }
+            else
+            {
+                base.Show(owner);
+            }
+        }
+
+        public DateTime GetServerDate()
+        {
+            using (SqlCommand cmd = new SqlCommand("SELECT GETDATE()", Conn ?? DBRes.conn))
+            {
+                return Convert.ToDateTime(cmd.ExecuteScalar());
+            }
+        }
+    }
+}

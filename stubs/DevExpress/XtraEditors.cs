@@ -1,0 +1,730 @@
+// Stand-in for the DevExpress WinForms suite: plain WinForms controls under DevExpress's names,
+// with only the members this project uses.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public enum ImageLocation
+    {
+        Default,
+        TopCenter,
+        TopLeft,
+        TopRight,
+        MiddleCenter,
+        MiddleLeft,
+        MiddleRight,
+        BottomCenter,
+        BottomLeft,
+        BottomRight
+    }
+
+    public enum LabelAutoSizeMode
+    {
+        Default,
+        None,
+        Horizontal,
+        Vertical
+    }
+
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text)
+        {
+            return MessageBox.Show(text);
+        }
+    }
+
+    // Helpers the editors share.
+    internal static class EditorHelper
+    {
+        private static readonly ToolTip toolTip = new ToolTip();
+
+        public static void SetToolTip(Control control, string text)
+        {
+            toolTip.SetToolTip(control, text);
+        }
+
+        // Enter moves the focus to the next control when the editor asks for it.
+        public static void MoveNextOnEnter(Control control, KeyEventArgs e, bool enabled)
+        {
+            if (enabled && !e.Handled && e.KeyCode == Keys.Enter && control.Parent != null)
+            {
+                control.Parent.SelectNextControl(control, true, true, true, true);
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+            }
+        }
+    }
+
+    public class XtraForm : Form
+    {
+        public XtraForm()
+        {
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public ImageLayout BackgroundImageLayoutStore
+        {
+            get { return BackgroundImageLayout; }
+            set { BackgroundImageLayout = value; }
+        }
+
+        public Image BackgroundImageStore
+        {
+            get { return BackgroundImage; }
+            set { BackgroundImage = value; }
+        }
+    }
+
+    public class SimpleButton : Button
+    {
+        private BorderStyles buttonStyle = BorderStyles.Default;
+        private string toolTip = "";
+
+        public SimpleButton()
+        {
+            Appearance.Changed += (s, e) => ApplyAppearance();
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+
+        public BorderStyles ButtonStyle
+        {
+            get { return buttonStyle; }
+            set { buttonStyle = value; ApplyAppearance(); }
+        }
+
+        public new Image Image
+        {
+            get { return base.Image; }
+            set
+            {
+                base.Image = value;
+                ImageAlign = ContentAlignment.MiddleLeft;
+                TextImageRelation = TextImageRelation.ImageBeforeText;
+            }
+        }
+
+        public string ToolTip
+        {
+            get { return toolTip; }
+            set { toolTip = value; EditorHelper.SetToolTip(this, value); }
+        }
+
+        private void ApplyAppearance()
+        {
+            Appearance.ApplyTo(this);
+            if (buttonStyle == BorderStyles.Simple || buttonStyle == BorderStyles.NoBorder)
+            {
+                FlatStyle = FlatStyle.Flat;
+                FlatAppearance.BorderSize = buttonStyle == BorderStyles.NoBorder ? 0 : 1;
+                if (Appearance.BorderColor.A == 255)
+                {
+                    FlatAppearance.BorderColor = Appearance.BorderColor;
+                }
+            }
+            else
+            {
+                FlatStyle = FlatStyle.Standard;
+            }
+        }
+    }
+
+    public class LabelControl : Label
+    {
+        private LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
+
+        public LabelControl()
+        {
+            AutoSize = true;
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        // Default and Horizontal grow the width to the text; Vertical keeps the width and grows the height.
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set
+            {
+                autoSizeMode = value;
+                AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+                FitHeight();
+            }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            FitHeight();
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            FitHeight();
+        }
+
+        private void FitHeight()
+        {
+            if (autoSizeMode == LabelAutoSizeMode.Vertical)
+            {
+                Size size = TextRenderer.MeasureText(Text, Font, new Size(Width, int.MaxValue), TextFormatFlags.WordBreak);
+                Height = size.Height + Padding.Vertical;
+            }
+        }
+    }
+
+    public class TextEdit : TextBox
+    {
+        public TextEdit()
+        {
+            Properties = new RepositoryItemTextEdit();
+            Properties.Attach(this);
+        }
+
+        public RepositoryItemTextEdit Properties { get; }
+        public bool EnterMoveNextControl { get; set; }
+
+        public object EditValue
+        {
+            get { return Text; }
+            set { Text = Convert.ToString(value, CultureInfo.CurrentCulture); }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            EditorHelper.MoveNextOnEnter(this, e, EnterMoveNextControl);
+        }
+    }
+
+    // A combo box whose text is free to edit and whose list comes from Properties.Items.
+    public class ComboBoxEdit : ComboBox
+    {
+        public ComboBoxEdit()
+        {
+            Properties = new RepositoryItemComboBox();
+            Properties.Attach(this);
+        }
+
+        public RepositoryItemComboBox Properties { get; }
+        public bool EnterMoveNextControl { get; set; }
+
+        public object EditValue
+        {
+            get { return Text; }
+            set { Text = Convert.ToString(value, CultureInfo.CurrentCulture); }
+        }
+
+        internal void RefreshItems()
+        {
+            string text = Text;
+            Items.Clear();
+            foreach (object item in Properties.Items)
+            {
+                Items.Add(item);
+            }
+            Text = text;
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            EditorHelper.MoveNextOnEnter(this, e, EnterMoveNextControl);
+        }
+    }
+
+    // Lists the DisplayMember of each row of Properties.DataSource; EditValue is the ValueMember of the chosen row.
+    public class LookUpEdit : ComboBox
+    {
+        private object editValue;
+        private bool filling;
+
+        public LookUpEdit()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+            Properties = new RepositoryItemLookUpEdit();
+            Properties.Attach(this);
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemLookUpEdit Properties { get; }
+        public bool EnterMoveNextControl { get; set; }
+
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                if (SameValue(editValue, value))
+                {
+                    return;
+                }
+                editValue = value;
+                ShowValue();
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        // The value of fieldName in the row whose ValueMember equals EditValue, or null.
+        public object GetColumnValue(string fieldName)
+        {
+            int index = FindIndex(editValue);
+            return index < 0 ? null : ((RowItem)Items[index]).Row[fieldName];
+        }
+
+        internal void RefreshItems()
+        {
+            filling = true;
+            Items.Clear();
+            DataView view = Properties.DataView();
+            if (view != null && !string.IsNullOrEmpty(Properties.DisplayMember))
+            {
+                foreach (DataRowView row in view)
+                {
+                    Items.Add(new RowItem(row, Properties.DisplayMember));
+                }
+            }
+            filling = false;
+            ShowValue();
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (!filling && SelectedIndex >= 0 && !string.IsNullOrEmpty(Properties.ValueMember))
+            {
+                EditValue = ((RowItem)SelectedItem).Row[Properties.ValueMember];
+            }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            EditorHelper.MoveNextOnEnter(this, e, EnterMoveNextControl);
+        }
+
+        private void ShowValue()
+        {
+            filling = true;
+            SelectedIndex = FindIndex(editValue);
+            filling = false;
+        }
+
+        private int FindIndex(object value)
+        {
+            if (string.IsNullOrEmpty(Properties.ValueMember))
+            {
+                return -1;
+            }
+            for (int i = 0; i < Items.Count; i++)
+            {
+                if (SameValue(((RowItem)Items[i]).Row[Properties.ValueMember], value))
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        private static bool SameValue(object a, object b)
+        {
+            bool aNull = a == null || a is DBNull;
+            bool bNull = b == null || b is DBNull;
+            if (aNull || bNull)
+            {
+                return aNull && bNull;
+            }
+            return Equals(a, b) || Convert.ToString(a, CultureInfo.InvariantCulture) == Convert.ToString(b, CultureInfo.InvariantCulture);
+        }
+
+        private sealed class RowItem
+        {
+            private readonly string displayMember;
+
+            public RowItem(DataRowView row, string displayMember)
+            {
+                Row = row;
+                this.displayMember = displayMember;
+            }
+
+            public DataRowView Row { get; }
+
+            public override string ToString()
+            {
+                return Convert.ToString(Row[displayMember], CultureInfo.CurrentCulture);
+            }
+        }
+    }
+
+    public class PictureEdit : PictureBox
+    {
+        private object editValue;
+        private string toolTip = "";
+
+        public PictureEdit()
+        {
+            Properties = new RepositoryItemPictureEdit();
+            Properties.Attach(this);
+        }
+
+        public RepositoryItemPictureEdit Properties { get; }
+
+        // An Image, or the bytes of one.
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                editValue = value;
+                if (value is Image image)
+                {
+                    Image = image;
+                }
+                else if (value is byte[] bytes && bytes.Length > 0)
+                {
+                    Image = Image.FromStream(new MemoryStream(bytes));
+                }
+                else
+                {
+                    Image = null;
+                }
+            }
+        }
+
+        public string ToolTip
+        {
+            get { return toolTip; }
+            set { toolTip = value; EditorHelper.SetToolTip(this, value); }
+        }
+    }
+
+    public class MarqueeProgressBarControl : ProgressBar
+    {
+        public MarqueeProgressBarControl()
+        {
+            Style = ProgressBarStyle.Marquee;
+            Properties = new RepositoryItemMarqueeProgressBar();
+        }
+
+        public RepositoryItemMarqueeProgressBar Properties { get; }
+        public object EditValue { get; set; }
+    }
+
+    public class XtraScrollableControl : ScrollableControl
+    {
+        public XtraScrollableControl()
+        {
+            AutoScroll = true;
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        private BorderStyles borderStyle = BorderStyles.Default;
+
+        public PanelControl()
+        {
+            base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BorderStyles
+    {
+        Default,
+        NoBorder,
+        Simple,
+        Flat,
+        Style3D
+    }
+
+    public enum ButtonPredefines
+    {
+        Ellipsis,
+        Combo,
+        Glyph
+    }
+
+    public class EditorButton
+    {
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+        }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip,
+            object tag, SuperToolTip superTip, bool enableImageTransparency)
+            : this(kind)
+        {
+            Caption = caption;
+            Image = image;
+        }
+
+        public ButtonPredefines Kind { get; set; }
+        public string Caption { get; set; } = "";
+        public Image Image { get; set; }
+    }
+
+    public class EditorButtonCollection : Collection<EditorButton>
+    {
+        public void AddRange(EditorButton[] buttons)
+        {
+            foreach (EditorButton button in buttons)
+            {
+                Add(button);
+            }
+        }
+    }
+
+    public class LookUpColumnInfo
+    {
+        public LookUpColumnInfo(string fieldName, string caption)
+        {
+            FieldName = fieldName;
+            Caption = caption;
+        }
+
+        public LookUpColumnInfo(string fieldName, int width, string caption)
+            : this(fieldName, caption)
+        {
+            Width = width;
+        }
+
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public int Width { get; set; } = 20;
+    }
+
+    public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
+    {
+        public void AddRange(LookUpColumnInfo[] columns)
+        {
+            foreach (LookUpColumnInfo column in columns)
+            {
+                Add(column);
+            }
+        }
+    }
+
+    // Items of a combo box; changes are passed on to the editor showing them.
+    public class ComboBoxItemCollection : Collection<object>
+    {
+        internal Action Changed;
+
+        protected override void InsertItem(int index, object item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke();
+        }
+
+        protected override void SetItem(int index, object item)
+        {
+            base.SetItem(index, item);
+            Changed?.Invoke();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Changed?.Invoke();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed?.Invoke();
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    // Editor settings; when an editor owns them (its Properties) they act on that editor.
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        public RepositoryItem()
+        {
+            Appearance.Changed += (s, e) =>
+            {
+                if (OwnerEdit != null)
+                {
+                    Appearance.ApplyTo(OwnerEdit);
+                }
+            };
+        }
+
+        public string Name { get; set; } = "";
+        public bool AutoHeight { get; set; } = true;
+        public BorderStyles BorderStyle { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+
+        protected Control OwnerEdit { get; private set; }
+
+        internal void Attach(Control edit)
+        {
+            OwnerEdit = edit;
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    public class RepositoryItemCollection : Collection<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items)
+        {
+            foreach (RepositoryItem item in items)
+            {
+                Add(item);
+            }
+        }
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        private char passwordChar;
+
+        public char PasswordChar
+        {
+            get { return passwordChar; }
+            set
+            {
+                passwordChar = value;
+                if (OwnerEdit is TextBox textBox)
+                {
+                    textBox.PasswordChar = value;
+                }
+            }
+        }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+    }
+
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+    }
+
+    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
+    {
+    }
+
+    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    {
+        public RepositoryItemComboBox()
+        {
+            Items.Changed = () => (OwnerEdit as ComboBoxEdit)?.RefreshItems();
+        }
+
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+    }
+
+    public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
+    {
+        private object dataSource;
+        private string displayMember = "";
+        private string valueMember = "";
+
+        public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDropDownHeader { get; } = new AppearanceObject();
+        public int DropDownRows { get; set; } = 7;
+        public string NullText { get; set; } = "";
+        public int PopupWidth { get; set; }
+        public bool ShowFooter { get; set; } = true;
+        public bool ShowHeader { get; set; } = true;
+
+        // A DataTable or DataView.
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; Refresh(); }
+        }
+
+        public string DisplayMember
+        {
+            get { return displayMember; }
+            set { displayMember = value; Refresh(); }
+        }
+
+        public string ValueMember
+        {
+            get { return valueMember; }
+            set { valueMember = value; Refresh(); }
+        }
+
+        internal DataView DataView()
+        {
+            if (dataSource is DataTable table)
+            {
+                return table.DefaultView;
+            }
+            return dataSource as DataView;
+        }
+
+        private void Refresh()
+        {
+            (OwnerEdit as LookUpEdit)?.RefreshItems();
+        }
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+    }
+
+    public class RepositoryItemMarqueeProgressBar : RepositoryItem
+    {
+        public Color StartColor { get; set; }
+        public Color EndColor { get; set; }
+    }
+}

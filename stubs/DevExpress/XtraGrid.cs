@@ -1,0 +1,827 @@
+// Stand-in for DevExpress.XtraGrid: a GridControl hosting a DataGridView that shows the bound rows
+// through the columns of its GridView.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid
+{
+    public enum ColumnFilterMode
+    {
+        Value,
+        DisplayText
+    }
+
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+
+        private readonly Panel footer;
+        private BaseView mainView;
+        private object dataSource;
+        private string dataMember = "";
+        private bool initializing;
+
+        public GridControl()
+        {
+            Grid = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AutoGenerateColumns = false,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                BorderStyle = BorderStyle.None,
+                BackgroundColor = SystemColors.Window,
+                RowHeadersWidth = 24
+            };
+            footer = new Panel { Dock = DockStyle.Bottom, Height = 20, Visible = false };
+            Controls.Add(Grid);
+            Controls.Add(footer);
+
+            // The grid fills the control from its top-left corner, so mouse positions need no translation.
+            Grid.MouseDown += (s, e) => OnMouseDown(e);
+            Grid.MouseUp += (s, e) => OnMouseUp(e);
+            Grid.MouseClick += (s, e) => OnMouseClick(e);
+            Grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
+            Grid.Click += (s, e) => OnClick(e);
+            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            Grid.KeyDown += (s, e) => mainView?.RaiseKeyDown(e);
+            Grid.CellFormatting += (s, e) => (mainView as GridView)?.FormatCell(e);
+            Grid.Paint += (s, e) => footer.Invalidate();
+            footer.Paint += (s, e) => (mainView as GridView)?.PaintFooter(footer, e.Graphics);
+        }
+
+        internal DataGridView Grid { get; }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                mainView = value;
+                if (value != null)
+                {
+                    value.GridControl = this;
+                }
+                Rebind();
+            }
+        }
+
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+
+        // A DataTable, a DataView, or a DataSet with DataMember naming its table.
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; Rebind(); }
+        }
+
+        public string DataMember
+        {
+            get { return dataMember; }
+            set { dataMember = value ?? ""; Rebind(); }
+        }
+
+        public void BeginInit()
+        {
+            initializing = true;
+        }
+
+        public void EndInit()
+        {
+            initializing = false;
+            Rebind();
+        }
+
+        internal DataTable BoundTable()
+        {
+            if (dataSource is DataSet set)
+            {
+                if (dataMember.Length > 0)
+                {
+                    return set.Tables[dataMember];
+                }
+                return set.Tables.Count > 0 ? set.Tables[0] : null;
+            }
+            if (dataSource is DataView view)
+            {
+                return view.Table;
+            }
+            return dataSource as DataTable;
+        }
+
+        internal void ShowFooter(bool visible)
+        {
+            footer.Visible = visible;
+            footer.Invalidate();
+        }
+
+        // Rebuilds the grid's columns from the main view and binds the data to it.
+        internal void Rebind()
+        {
+            if (initializing)
+            {
+                return;
+            }
+            Grid.DataSource = null;
+            Grid.Columns.Clear();
+            GridView view = mainView as GridView;
+            DataTable table = BoundTable();
+            if (view == null || dataSource == null)
+            {
+                return;
+            }
+            view.BuildColumns(table);
+            if (dataSource is DataSet)
+            {
+                Grid.DataSource = table;
+            }
+            else
+            {
+                Grid.DataSource = dataSource;
+            }
+        }
+    }
+
+    public class ViewRepositoryCollection : Collection<BaseView>
+    {
+        public void AddRange(BaseView[] views)
+        {
+            foreach (BaseView view in views)
+            {
+                Add(view);
+            }
+        }
+    }
+
+    public class GridSummaryItem
+    {
+        public GridSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
+        {
+            SummaryType = summaryType;
+            FieldName = fieldName;
+            DisplayFormat = displayFormat;
+        }
+
+        public SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+    }
+
+    public class GridColumnSummaryItem : GridSummaryItem
+    {
+        public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
+            : base(summaryType, fieldName, displayFormat)
+        {
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class GridColumnSummaryItemCollection : Collection<GridSummaryItem>
+    {
+        public void AddRange(GridSummaryItem[] items)
+        {
+            foreach (GridSummaryItem item in items)
+            {
+                Add(item);
+            }
+        }
+    }
+
+    public class GridColumn : Component
+    {
+        private string caption = "";
+        private int visibleIndex = -1;
+        private int width = 75;
+
+        public string Name { get; set; } = "";
+        public string FieldName { get; set; } = "";
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
+        public ColumnFilterMode FilterMode { get; set; }
+        public RepositoryItem ColumnEdit { get; set; }
+        public ColumnView View { get; internal set; }
+
+        public string Caption
+        {
+            get { return caption.Length > 0 ? caption : FieldName; }
+            set { caption = value ?? ""; Changed(); }
+        }
+
+        public bool Visible
+        {
+            get { return visibleIndex >= 0; }
+            set
+            {
+                if (value && visibleIndex < 0)
+                {
+                    VisibleIndex = View == null ? 0 : View.Columns.Count(c => c.Visible);
+                }
+                else if (!value)
+                {
+                    VisibleIndex = -1;
+                }
+            }
+        }
+
+        public int VisibleIndex
+        {
+            get { return visibleIndex; }
+            set { visibleIndex = value; Changed(); }
+        }
+
+        public int Width
+        {
+            get { return width; }
+            set { width = value; Changed(); }
+        }
+
+        private void Changed()
+        {
+            View?.ColumnsChanged();
+        }
+    }
+
+    public class GridColumnCollection : Collection<GridColumn>
+    {
+        private readonly ColumnView view;
+
+        internal GridColumnCollection(ColumnView view)
+        {
+            this.view = view;
+        }
+
+        // The column whose FieldName matches, regardless of case.
+        public GridColumn this[string fieldName]
+        {
+            get { return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); }
+        }
+
+        public void AddRange(GridColumn[] columns)
+        {
+            foreach (GridColumn column in columns)
+            {
+                Add(column);
+            }
+        }
+
+        protected override void InsertItem(int index, GridColumn item)
+        {
+            item.View = view;
+            base.InsertItem(index, item);
+            view.ColumnsChanged();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            this[index].View = null;
+            base.RemoveItem(index);
+            view.ColumnsChanged();
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (GridColumn column in this)
+            {
+                column.View = null;
+            }
+            base.ClearItems();
+            view.ColumnsChanged();
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class BaseView : Component, ISupportInitialize
+    {
+        private bool initializing;
+
+        public event KeyEventHandler KeyDown;
+
+        public string Name { get; set; } = "";
+        public GridControl GridControl { get; set; }
+
+        public bool IsEditing
+        {
+            get { return GridControl != null && GridControl.Grid.IsCurrentCellInEditMode; }
+        }
+
+        // Set while the stand-in itself changes the view, so the change does not rebind the grid.
+        internal bool Building;
+
+        public void BeginInit()
+        {
+            initializing = true;
+        }
+
+        public void EndInit()
+        {
+            initializing = false;
+            Refresh();
+        }
+
+        internal void RaiseKeyDown(KeyEventArgs e)
+        {
+            KeyDown?.Invoke(this, e);
+        }
+
+        // Shows the view again in its grid when it is the grid's main view.
+        internal void Refresh()
+        {
+            if (!initializing && !Building && GridControl != null && GridControl.MainView == this)
+            {
+                GridControl.Rebind();
+            }
+        }
+    }
+
+    // Row handles are the indexes of the grid's rows, in the order shown.
+    public class ColumnView : BaseView
+    {
+        public ColumnView()
+        {
+            Columns = new GridColumnCollection(this);
+        }
+
+        public GridColumnCollection Columns { get; }
+
+        public int RowCount
+        {
+            get { return Grid == null ? 0 : Grid.Rows.Count; }
+        }
+
+        public int FocusedRowHandle
+        {
+            get
+            {
+                DataGridViewCell cell = Grid?.CurrentCell;
+                return cell == null ? GridControl.InvalidRowHandle : cell.RowIndex;
+            }
+            set
+            {
+                if (Grid == null || value < 0 || value >= Grid.Rows.Count)
+                {
+                    return;
+                }
+                DataGridViewCell cell = Grid.Rows[value].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                if (cell != null)
+                {
+                    Grid.CurrentCell = cell;
+                }
+            }
+        }
+
+        internal DataGridView Grid
+        {
+            get { return GridControl?.Grid; }
+        }
+
+        public DataRow GetDataRow(int rowHandle)
+        {
+            return RowView(rowHandle)?.Row;
+        }
+
+        public DataRow GetFocusedDataRow()
+        {
+            return GetDataRow(FocusedRowHandle);
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            return column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
+        }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            DataRowView row = RowView(rowHandle);
+            string name = DataColumnName(row, fieldName);
+            return name == null ? null : row[name];
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            SetRowCellValue(rowHandle, column.FieldName, value);
+        }
+
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            DataRowView row = RowView(rowHandle);
+            string name = DataColumnName(row, fieldName);
+            if (name != null)
+            {
+                row[name] = value ?? DBNull.Value;
+            }
+        }
+
+        // The text the cell shows.
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            DataGridViewColumn gridColumn = GridColumnOf(column);
+            if (gridColumn != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count)
+            {
+                return Convert.ToString(Grid.Rows[rowHandle].Cells[gridColumn.Index].FormattedValue, CultureInfo.CurrentCulture);
+            }
+            return Convert.ToString(GetRowCellValue(rowHandle, column), CultureInfo.CurrentCulture);
+        }
+
+        internal DataGridViewColumn GridColumnOf(GridColumn column)
+        {
+            return Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+        }
+
+        internal void ColumnsChanged()
+        {
+            Refresh();
+        }
+
+        private DataRowView RowView(int rowHandle)
+        {
+            if (Grid == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count)
+            {
+                return null;
+            }
+            return Grid.Rows[rowHandle].DataBoundItem as DataRowView;
+        }
+
+        private static string DataColumnName(DataRowView row, string fieldName)
+        {
+            if (row == null)
+            {
+                return null;
+            }
+            DataColumn column = FindColumn(row.Row.Table, fieldName);
+            return column?.ColumnName;
+        }
+
+        internal static DataColumn FindColumn(DataTable table, string fieldName)
+        {
+            if (table == null || string.IsNullOrEmpty(fieldName))
+            {
+                return null;
+            }
+            return table.Columns.Cast<DataColumn>().FirstOrDefault(c => string.Equals(c.ColumnName, fieldName, StringComparison.OrdinalIgnoreCase));
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum GridMultiSelectMode
+    {
+        RowSelect,
+        CellSelect
+    }
+
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Appearance = appearance;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
+    // Option objects; the ones with an effect on the grid tell the view when they change.
+    public class GridViewOptions
+    {
+        internal GridView View;
+
+        protected void Changed()
+        {
+            View?.ApplyOptions();
+        }
+    }
+
+    public class GridOptionsBehavior : GridViewOptions
+    {
+        private bool editable = true;
+
+        public bool Editable
+        {
+            get { return editable; }
+            set { editable = value; Changed(); }
+        }
+    }
+
+    public class GridOptionsSelection : GridViewOptions
+    {
+        private bool multiSelect;
+        private GridMultiSelectMode multiSelectMode;
+
+        public bool MultiSelect
+        {
+            get { return multiSelect; }
+            set { multiSelect = value; Changed(); }
+        }
+
+        public GridMultiSelectMode MultiSelectMode
+        {
+            get { return multiSelectMode; }
+            set { multiSelectMode = value; Changed(); }
+        }
+    }
+
+    public class GridOptionsView : GridViewOptions
+    {
+        private bool columnAutoWidth = true;
+        private bool rowAutoHeight;
+        private bool showFooter;
+
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowGroupPanel { get; set; } = true;
+
+        public bool ColumnAutoWidth
+        {
+            get { return columnAutoWidth; }
+            set { columnAutoWidth = value; Changed(); }
+        }
+
+        public bool RowAutoHeight
+        {
+            get { return rowAutoHeight; }
+            set { rowAutoHeight = value; Changed(); }
+        }
+
+        public bool ShowFooter
+        {
+            get { return showFooter; }
+            set { showFooter = value; Changed(); }
+        }
+    }
+
+    public class GridViewAppearances
+    {
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+    }
+
+    public class GridView : ColumnView
+    {
+        private int columnPanelRowHeight = -1;
+
+        public GridView()
+        {
+            OptionsBehavior.View = this;
+            OptionsSelection.View = this;
+            OptionsView.View = this;
+            Appearance.Empty.Changed += (s, e) => ApplyOptions();
+        }
+
+        public event RowCellStyleEventHandler RowCellStyle;
+
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+
+        public int ColumnPanelRowHeight
+        {
+            get { return columnPanelRowHeight; }
+            set { columnPanelRowHeight = value; ApplyOptions(); }
+        }
+
+        public int SelectedRowsCount
+        {
+            get { return GetSelectedRows().Length; }
+        }
+
+        // The handles of rows with a selected cell, in ascending order.
+        public int[] GetSelectedRows()
+        {
+            if (Grid == null)
+            {
+                return new int[0];
+            }
+            return Grid.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex).Distinct().OrderBy(i => i).ToArray();
+        }
+
+        // The selected columns of a row, in display order.
+        public GridColumn[] GetSelectedCells(int rowHandle)
+        {
+            if (Grid == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count)
+            {
+                return new GridColumn[0];
+            }
+            return Grid.Rows[rowHandle].Cells.Cast<DataGridViewCell>()
+                .Where(c => c.Selected && c.OwningColumn.Tag is GridColumn)
+                .OrderBy(c => c.OwningColumn.DisplayIndex)
+                .Select(c => (GridColumn)c.OwningColumn.Tag)
+                .ToArray();
+        }
+
+        public bool IsCellSelected(int rowHandle, GridColumn column)
+        {
+            DataGridViewColumn gridColumn = GridColumnOf(column);
+            if (gridColumn == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count)
+            {
+                return false;
+            }
+            return Grid.Rows[rowHandle].Cells[gridColumn.Index].Selected;
+        }
+
+        // pt is in the grid control's coordinates.
+        public GridHitInfo CalcHitInfo(Point pt)
+        {
+            GridHitInfo info = new GridHitInfo();
+            if (Grid == null)
+            {
+                return info;
+            }
+            DataGridView.HitTestInfo hit = Grid.HitTest(pt.X, pt.Y);
+            if (hit.RowIndex >= 0 && (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader))
+            {
+                info.RowHandle = hit.RowIndex;
+                info.InRow = true;
+                info.InRowCell = hit.Type == DataGridViewHitTestType.Cell;
+            }
+            if (hit.ColumnIndex >= 0)
+            {
+                info.Column = Grid.Columns[hit.ColumnIndex].Tag as GridColumn;
+            }
+            return info;
+        }
+
+        // Makes grid columns for the visible columns, in VisibleIndex order; with no columns, one for each data column.
+        internal void BuildColumns(DataTable table)
+        {
+            if (Columns.Count == 0 && table != null)
+            {
+                Building = true;
+                foreach (DataColumn dataColumn in table.Columns)
+                {
+                    Columns.Add(new GridColumn { FieldName = dataColumn.ColumnName, Name = "col" + dataColumn.ColumnName, VisibleIndex = Columns.Count });
+                }
+                Building = false;
+            }
+            foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList())
+            {
+                DataColumn dataColumn = FindColumn(table, column.FieldName);
+                DataGridViewColumn gridColumn = dataColumn != null && dataColumn.DataType == typeof(bool)
+                    ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
+                    : new DataGridViewTextBoxColumn();
+                gridColumn.Tag = column;
+                gridColumn.Name = column.Name;
+                gridColumn.HeaderText = column.Caption;
+                gridColumn.DataPropertyName = dataColumn != null ? dataColumn.ColumnName : column.FieldName;
+                gridColumn.Width = Math.Max(column.Width, 5);
+                gridColumn.FillWeight = Math.Max(column.Width, 1);
+                gridColumn.SortMode = DataGridViewColumnSortMode.Automatic;
+                if (column.DisplayFormat.FormatType != FormatType.None)
+                {
+                    gridColumn.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
+                }
+                if (column.ColumnEdit is RepositoryItemMemoEdit)
+                {
+                    gridColumn.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+                }
+                TextOptions header = column.AppearanceHeader.TextOptions;
+                if (header.HAlignment == HorzAlignment.Center)
+                {
+                    gridColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                }
+                else if (header.HAlignment == HorzAlignment.Far)
+                {
+                    gridColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+                }
+                if (header.WordWrap == WordWrap.Wrap)
+                {
+                    gridColumn.HeaderCell.Style.WrapMode = DataGridViewTriState.True;
+                }
+                Grid.Columns.Add(gridColumn);
+            }
+            ApplyOptions();
+        }
+
+        internal void ApplyOptions()
+        {
+            if (Grid == null || GridControl.MainView != this)
+            {
+                return;
+            }
+            Grid.ReadOnly = !OptionsBehavior.Editable;
+            Grid.MultiSelect = OptionsSelection.MultiSelect;
+            Grid.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect
+                ? DataGridViewSelectionMode.CellSelect
+                : DataGridViewSelectionMode.FullRowSelect;
+            Grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            Grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
+            if (OptionsView.RowAutoHeight)
+            {
+                Grid.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            }
+            if (columnPanelRowHeight > 0)
+            {
+                Grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                Grid.ColumnHeadersHeight = columnPanelRowHeight;
+            }
+            if (Appearance.Empty.BackColor.A == 255)
+            {
+                Grid.BackgroundColor = Appearance.Empty.BackColor;
+            }
+            GridControl.ShowFooter(OptionsView.ShowFooter && Columns.Any(c => c.Visible && c.Summary.Count > 0));
+        }
+
+        internal void FormatCell(DataGridViewCellFormattingEventArgs e)
+        {
+            if (RowCellStyle == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
+            GridColumn column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+            AppearanceObject appearance = new AppearanceObject();
+            RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
+            if (appearance.BackColor.A == 255)
+            {
+                e.CellStyle.BackColor = appearance.BackColor;
+            }
+            if (appearance.ForeColor.A == 255)
+            {
+                e.CellStyle.ForeColor = appearance.ForeColor;
+            }
+        }
+
+        // Draws each column's summaries under the column.
+        internal void PaintFooter(Control footer, Graphics graphics)
+        {
+            foreach (DataGridViewColumn gridColumn in Grid.Columns)
+            {
+                GridColumn column = gridColumn.Tag as GridColumn;
+                Rectangle bounds = Grid.GetColumnDisplayRectangle(gridColumn.Index, false);
+                if (column == null || column.Summary.Count == 0 || bounds.Width == 0)
+                {
+                    continue;
+                }
+                string text = string.Join(" ", column.Summary.Select(SummaryText));
+                TextRenderer.DrawText(graphics, text, footer.Font, new Rectangle(bounds.X, 0, bounds.Width, footer.Height), footer.ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+        }
+
+        private string SummaryText(GridSummaryItem item)
+        {
+            object value;
+            if (item.SummaryType == SummaryItemType.Count)
+            {
+                value = RowCount;
+            }
+            else
+            {
+                List<decimal> numbers = new List<decimal>();
+                for (int i = 0; i < RowCount; i++)
+                {
+                    object cell = GetRowCellValue(i, item.FieldName);
+                    if (cell != null && !(cell is DBNull) && decimal.TryParse(Convert.ToString(cell, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal number))
+                    {
+                        numbers.Add(number);
+                    }
+                }
+                switch (item.SummaryType)
+                {
+                    case SummaryItemType.Sum: value = numbers.Sum(); break;
+                    case SummaryItemType.Min: value = numbers.Count > 0 ? numbers.Min() : 0m; break;
+                    case SummaryItemType.Max: value = numbers.Count > 0 ? numbers.Max() : 0m; break;
+                    case SummaryItemType.Average: value = numbers.Count > 0 ? numbers.Average() : 0m; break;
+                    default: return "";
+                }
+            }
+            string format = string.IsNullOrEmpty(item.DisplayFormat) ? "{0}" : item.DisplayFormat;
+            return string.Format(CultureInfo.CurrentCulture, format, value);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridHitInfo
+    {
+        public bool InRow { get; internal set; }
+        public bool InRowCell { get; internal set; }
+        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
+        public GridColumn Column { get; internal set; }
+    }
+}
