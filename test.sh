@@ -1,5 +1,6 @@
 #!/bin/bash
-# Builds everything and runs all tests under Mono inside Xvfb, installing what is missing.
+# Builds everything, starts PostgreSQL and the SQL Server stand-in (scripts/servers.sh) and runs all
+# tests under Mono inside Xvfb, installing what is missing.
 set -e
 cd "$(dirname "$0")"
 need=""
@@ -12,4 +13,5 @@ if [ -n "$need" ]; then
 fi
 export MONO_IOMAP=all
 dotnet build BeldeFen.slnx -nologo -v q
+scripts/servers.sh start
 xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/Tests.csproj --no-build -nologo
