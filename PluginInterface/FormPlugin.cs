@@ -69,6 +69,8 @@ namespace PluginInterface
         public bool isEditable = true;
         public bool isDeletable = true;
         public bool isLoading = true;
+        /// <summary>Whether the user may rearrange the form's layout.</summary>
+        public bool isLayoutCustomizable;
         public GuidAttribute ModuleGUID;
         public XtraForm _parent_form;
 
@@ -208,6 +210,28 @@ namespace PluginInterface
             {
                 base.Show(owner);
             }
+        }
+
+        /// <summary>
+        /// Turns Mongolian text typed with a legacy 8-bit Cyrillic font (Windows-1251 positions,
+        /// with Ө Ү in place of Є Ї) into Unicode Cyrillic; other characters stay as they are.
+        /// </summary>
+        public string ConvertAsciiToUnicode(string text)
+        {
+            StringBuilder result = new StringBuilder(text.Length);
+            foreach (char c in text)
+            {
+                if (c >= '\u00C0' && c <= '\u00FF')
+                {
+                    result.Append((char)(c - 0xC0 + 0x0410));
+                }
+                else
+                {
+                    int i = "\u00A8\u00B8\u00AA\u00BA\u00AF\u00BF".IndexOf(c);
+                    result.Append(i < 0 ? c : "ЁёӨөҮү"[i]);
+                }
+            }
+            return result.ToString();
         }
 
         public DateTime GetServerDate()

@@ -1,6 +1,10 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace BeldeFen.Tests
 {
@@ -9,12 +13,16 @@ namespace BeldeFen.Tests
     {
         private static readonly Control marshal;
 
+        /// <summary>An exception the UI thread did not handle; the next wait reports it.</summary>
+        private static Exception error;
+
         static Ui()
         {
             ManualResetEvent ready = new ManualResetEvent(false);
             Control created = null;
             Thread thread = new Thread(() =>
             {
+                Application.ThreadException += (sender, e) => error = e.Exception;
                 created = new Control();
                 IntPtr handle = created.Handle;
                 ready.Set();
@@ -49,6 +57,12 @@ namespace BeldeFen.Tests
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (DateTime.Now < end)
             {
+                if (error != null)
+                {
+                    Exception e = error;
+                    error = null;
+                    throw new InvalidOperationException("The UI thread failed", e);
+                }
                 if (Run(condition))
                 {
                     return true;
@@ -56,6 +70,46 @@ namespace BeldeFen.Tests
                 Thread.Sleep(50);
             }
             return false;
+        }
+    
+        /// <summary>Waits for an open form of type T that matches and returns it.</summary>
+        public static T WaitForm<T>(Func<T, bool> match = null) where T : Form
+        {
+            T found = null;
+            Assert(WaitFor(() => (found = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)))) != null), typeof(T).Name + " did not open");
+            return found;
+        }
+
+        /// <summary>Waits for a message box, answers it and returns its text.</summary>
+        public static string AnswerMessageBox(DialogResult answer)
+        {
+            Form box = WaitForm<Form>(f => f.GetType().Name == "MessageBoxForm");
+            return Run(() =>
+            {
+                string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.DialogResult = answer;
+                return text;
+            });
+        }
+
+        /// <summary>Clicks a button without waiting for what the click opens.</summary>
+        public static void Click(Button button)
+        {
+            Post(() => button.PerformClick());
+        }
+
+        /// <summary>A private field of a form, as its own code sees it.</summary>
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
+        }
+
+        private static void Assert(bool condition, string message)
+        {
+            if (!condition)
+            {
+                throw new TimeoutException(message);
+            }
         }
     }
 }

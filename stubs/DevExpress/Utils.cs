@@ -21,6 +21,15 @@ namespace DevExpress.Utils
         Far
     }
 
+    public enum Locations
+    {
+        Default,
+        Top,
+        Bottom,
+        Left,
+        Right
+    }
+
     public enum WordWrap
     {
         Default,

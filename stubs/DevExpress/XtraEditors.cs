@@ -36,6 +36,11 @@ namespace DevExpress.XtraEditors
         Vertical
     }
 
+    // What a control's StyleController may be set to (a LayoutControl); the stand-in keeps it only.
+    public interface IStyleController
+    {
+    }
+
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text)
@@ -101,6 +106,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public IStyleController StyleController { get; set; }
 
         public BorderStyles ButtonStyle
         {
@@ -193,8 +199,13 @@ namespace DevExpress.XtraEditors
     public class TextEdit : TextBox
     {
         public TextEdit()
+            : this(new RepositoryItemTextEdit())
         {
-            Properties = new RepositoryItemTextEdit();
+        }
+
+        protected TextEdit(RepositoryItemTextEdit properties)
+        {
+            Properties = properties;
             Properties.Attach(this);
         }
 
@@ -211,6 +222,23 @@ namespace DevExpress.XtraEditors
         {
             base.OnKeyDown(e);
             EditorHelper.MoveNextOnEnter(this, e, EnterMoveNextControl);
+        }
+    }
+
+    // A multi-line TextEdit: Enter starts a new line.
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit()
+            : base(new RepositoryItemMemoEdit())
+        {
+            Multiline = true;
+            AcceptsReturn = true;
+            ScrollBars = ScrollBars.Vertical;
+        }
+
+        public new RepositoryItemMemoEdit Properties
+        {
+            get { return (RepositoryItemMemoEdit)base.Properties; }
         }
     }
 
@@ -464,6 +492,88 @@ namespace DevExpress.XtraEditors
 
         public void EndInit()
         {
+        }
+    }
+
+    // A PanelControl with its Text drawn as a caption bar along the top (or the CaptionLocation side).
+    public class GroupControl : PanelControl
+    {
+        private const int CaptionSize = 20;
+
+        private bool showCaption = true;
+        private Locations captionLocation = Locations.Default;
+
+        public GroupControl()
+        {
+            ResizeRedraw = true;
+            ApplyCaption();
+        }
+
+        public bool ShowCaption
+        {
+            get { return showCaption; }
+            set { showCaption = value; ApplyCaption(); }
+        }
+
+        public Locations CaptionLocation
+        {
+            get { return captionLocation; }
+            set { captionLocation = value; ApplyCaption(); }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Rectangle caption = CaptionBounds();
+            if (caption.IsEmpty)
+            {
+                return;
+            }
+            using (Brush brush = new SolidBrush(SystemColors.Control))
+            {
+                e.Graphics.FillRectangle(brush, caption);
+            }
+            TextRenderer.DrawText(e.Graphics, Text, Font, caption, ForeColor,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+        }
+
+        private Rectangle CaptionBounds()
+        {
+            if (!showCaption)
+            {
+                return Rectangle.Empty;
+            }
+            switch (captionLocation)
+            {
+                case Locations.Bottom: return new Rectangle(0, ClientSize.Height - CaptionSize, ClientSize.Width, CaptionSize);
+                case Locations.Left: return new Rectangle(0, 0, CaptionSize, ClientSize.Height);
+                case Locations.Right: return new Rectangle(ClientSize.Width - CaptionSize, 0, CaptionSize, ClientSize.Height);
+                default: return new Rectangle(0, 0, ClientSize.Width, CaptionSize);
+            }
+        }
+
+        // Docked children keep clear of the caption.
+        private void ApplyCaption()
+        {
+            int top = 0, bottom = 0, left = 0, right = 0;
+            if (showCaption)
+            {
+                switch (captionLocation)
+                {
+                    case Locations.Bottom: bottom = CaptionSize; break;
+                    case Locations.Left: left = CaptionSize; break;
+                    case Locations.Right: right = CaptionSize; break;
+                    default: top = CaptionSize; break;
+                }
+            }
+            Padding = new Padding(left, top, right, bottom);
+            Invalidate();
         }
     }
 }

@@ -57,8 +57,14 @@ namespace DevExpress.XtraGrid
             Grid.MouseClick += (s, e) => OnMouseClick(e);
             Grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
             Grid.Click += (s, e) => OnClick(e);
-            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            Grid.DoubleClick += (s, e) =>
+            {
+                OnDoubleClick(e);
+                mainView?.RaiseDoubleClick(e);
+            };
             Grid.KeyDown += (s, e) => mainView?.RaiseKeyDown(e);
+            Grid.CellValueChanged += (s, e) => (mainView as ColumnView)?.CellValueChanged(e.RowIndex);
+            Grid.RowEnter += (s, e) => (mainView as ColumnView)?.RowEntered(e.RowIndex);
             Grid.CellFormatting += (s, e) => (mainView as GridView)?.FormatCell(e);
             Grid.Paint += (s, e) => footer.Invalidate();
             footer.Paint += (s, e) => (mainView as GridView)?.PaintFooter(footer, e.Graphics);
@@ -81,6 +87,8 @@ namespace DevExpress.XtraGrid
         }
 
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+
+        public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
 
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
 
@@ -106,6 +114,24 @@ namespace DevExpress.XtraGrid
         {
             initializing = false;
             Rebind();
+        }
+
+        // Shows the bound rows again, as they are now in the data source.
+        public void RefreshDataSource()
+        {
+            if (Grid.DataSource != null && Grid.BindingContext != null)
+            {
+                ((CurrencyManager)Grid.BindingContext[Grid.DataSource, Grid.DataMember]).Refresh();
+            }
+            Grid.Invalidate();
+            footer.Invalidate();
+        }
+
+        // The grid's right-click menu is the control's.
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            Grid.ContextMenuStrip = ContextMenuStrip;
         }
 
         internal DataTable BoundTable()
@@ -158,6 +184,12 @@ namespace DevExpress.XtraGrid
         }
     }
 
+    // The record navigator under the grid; the stand-in shows none and keeps its settings.
+    public class GridControlNavigator
+    {
+        public string Name { get; set; } = "";
+    }
+
     public class ViewRepositoryCollection : Collection<BaseView>
     {
         public void AddRange(BaseView[] views)
@@ -171,6 +203,11 @@ namespace DevExpress.XtraGrid
 
     public class GridSummaryItem
     {
+        public GridSummaryItem()
+            : this(SummaryItemType.None, "", "")
+        {
+        }
+
         public GridSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
         {
             SummaryType = summaryType;
@@ -185,6 +222,10 @@ namespace DevExpress.XtraGrid
 
     public class GridColumnSummaryItem : GridSummaryItem
     {
+        public GridColumnSummaryItem()
+        {
+        }
+
         public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
             : base(summaryType, fieldName, displayFormat)
         {
@@ -205,16 +246,39 @@ namespace DevExpress.XtraGrid.Columns
         }
     }
 
+    public class OptionsColumn
+    {
+        private bool allowEdit = true;
+
+        internal GridColumn Column;
+
+        public bool AllowMove { get; set; } = true;
+
+        // false makes the column's cells read-only.
+        public bool AllowEdit
+        {
+            get { return allowEdit; }
+            set { allowEdit = value; Column?.Changed(); }
+        }
+    }
+
     public class GridColumn : Component
     {
         private string caption = "";
         private int visibleIndex = -1;
         private int width = 75;
 
+        public GridColumn()
+        {
+            OptionsColumn.Column = this;
+        }
+
         public string Name { get; set; } = "";
         public string FieldName { get; set; } = "";
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
         public ColumnFilterMode FilterMode { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
@@ -254,7 +318,20 @@ namespace DevExpress.XtraGrid.Columns
             set { width = value; Changed(); }
         }
 
-        private void Changed()
+        // The column's first summary, made when first asked for.
+        public GridColumnSummaryItem SummaryItem
+        {
+            get
+            {
+                if (Summary.Count == 0 || !(Summary[0] is GridColumnSummaryItem))
+                {
+                    Summary.Insert(0, new GridColumnSummaryItem());
+                }
+                return (GridColumnSummaryItem)Summary[0];
+            }
+        }
+
+        internal void Changed()
         {
             View?.ColumnsChanged();
         }
@@ -311,11 +388,28 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
+
+    public class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row)
+        {
+            RowHandle = rowHandle;
+            Row = row;
+        }
+
+        public int RowHandle { get; }
+
+        // The row's DataRowView.
+        public object Row { get; }
+    }
+
     public class BaseView : Component, ISupportInitialize
     {
         private bool initializing;
 
         public event KeyEventHandler KeyDown;
+        public event EventHandler DoubleClick;
 
         public string Name { get; set; } = "";
         public GridControl GridControl { get; set; }
@@ -344,6 +438,11 @@ namespace DevExpress.XtraGrid.Views.Base
             KeyDown?.Invoke(this, e);
         }
 
+        internal void RaiseDoubleClick(EventArgs e)
+        {
+            DoubleClick?.Invoke(this, e);
+        }
+
         // Shows the view again in its grid when it is the grid's main view.
         internal void Refresh()
         {
@@ -357,10 +456,16 @@ namespace DevExpress.XtraGrid.Views.Base
     // Row handles are the indexes of the grid's rows, in the order shown.
     public class ColumnView : BaseView
     {
+        // The row whose cells the user changed since it was focused.
+        private DataRow editedRow;
+
         public ColumnView()
         {
             Columns = new GridColumnCollection(this);
         }
+
+        // Raised once an edited row is left and its changes are in the DataTable.
+        public event RowObjectEventHandler RowUpdated;
 
         public GridColumnCollection Columns { get; }
 
@@ -453,6 +558,62 @@ namespace DevExpress.XtraGrid.Views.Base
             Refresh();
         }
 
+        internal void CellValueChanged(int rowIndex)
+        {
+            DataRowView row = RowView(rowIndex);
+            if (row != null)
+            {
+                editedRow = row.Row;
+            }
+        }
+
+        // The grid entered a row (Mono's grid raises no RowValidated); when another row than the
+        // edited one, RowUpdated follows for the edited row once the grid has finished moving, so
+        // the handler may reload the data.
+        internal void RowEntered(int rowIndex)
+        {
+            DataRowView entered = RowView(rowIndex);
+            if (editedRow == null || (entered != null && entered.Row == editedRow))
+            {
+                return;
+            }
+            DataRow row = editedRow;
+            editedRow = null;
+            if (GridControl.IsHandleCreated)
+            {
+                GridControl.BeginInvoke((Action)(() => RaiseRowUpdated(row)));
+            }
+            else
+            {
+                RaiseRowUpdated(row);
+            }
+        }
+
+        private void RaiseRowUpdated(DataRow row)
+        {
+            if (row.RowState == DataRowState.Detached || row.RowState == DataRowState.Deleted || Grid == null)
+            {
+                return;
+            }
+            if (row.HasVersion(DataRowVersion.Proposed))
+            {
+                row.EndEdit();
+            }
+            int handle = -1;
+            for (int i = 0; i < Grid.Rows.Count; i++)
+            {
+                if ((Grid.Rows[i].DataBoundItem as DataRowView)?.Row == row)
+                {
+                    handle = i;
+                    break;
+                }
+            }
+            if (handle >= 0)
+            {
+                RowUpdated?.Invoke(this, new RowObjectEventArgs(handle, Grid.Rows[handle].DataBoundItem));
+            }
+        }
+
         private DataRowView RowView(int rowHandle)
         {
             if (Grid == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count)
@@ -521,6 +682,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsBehavior : GridViewOptions
     {
         private bool editable = true;
+
+        public bool AutoExpandAllGroups { get; set; }
 
         public bool Editable
         {
@@ -695,6 +858,18 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     gridColumn.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
                 }
+                if (!column.OptionsColumn.AllowEdit)
+                {
+                    gridColumn.ReadOnly = true;
+                }
+                if (column.AppearanceCell.BackColor.A == 255)
+                {
+                    gridColumn.DefaultCellStyle.BackColor = column.AppearanceCell.BackColor;
+                }
+                if (column.AppearanceCell.ForeColor.A == 255)
+                {
+                    gridColumn.DefaultCellStyle.ForeColor = column.AppearanceCell.ForeColor;
+                }
                 if (column.ColumnEdit is RepositoryItemMemoEdit)
                 {
                     gridColumn.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
@@ -776,14 +951,16 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     continue;
                 }
-                string text = string.Join(" ", column.Summary.Select(SummaryText));
+                string text = string.Join(" ", column.Summary.Select(item => SummaryText(item, column.FieldName)));
                 TextRenderer.DrawText(graphics, text, footer.Font, new Rectangle(bounds.X, 0, bounds.Width, footer.Height), footer.ForeColor,
                     TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             }
         }
 
-        private string SummaryText(GridSummaryItem item)
+        // An item with no FieldName sums its column's field.
+        private string SummaryText(GridSummaryItem item, string columnField)
         {
+            string fieldName = string.IsNullOrEmpty(item.FieldName) ? columnField : item.FieldName;
             object value;
             if (item.SummaryType == SummaryItemType.Count)
             {
@@ -794,7 +971,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 List<decimal> numbers = new List<decimal>();
                 for (int i = 0; i < RowCount; i++)
                 {
-                    object cell = GetRowCellValue(i, item.FieldName);
+                    object cell = GetRowCellValue(i, fieldName);
                     if (cell != null && !(cell is DBNull) && decimal.TryParse(Convert.ToString(cell, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal number))
                     {
                         numbers.Add(number);

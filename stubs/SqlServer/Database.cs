@@ -223,6 +223,21 @@ BEGIN
     CREATE OPERATOR public.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat);
   END IF;
 END $$;
+-- Comparing an integer column with a string value converts the string, as in T-SQL.
+DO $$
+DECLARE t text; o record;
+BEGIN
+  FOREACH t IN ARRAY ARRAY['smallint', 'integer', 'bigint', 'numeric'] LOOP
+    FOR o IN SELECT * FROM (VALUES ('=', 'eq'), ('<>', 'ne'), ('<', 'lt'), ('>', 'gt'), ('<=', 'le'), ('>=', 'ge')) AS v(op, name) LOOP
+      IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = o.op AND oprleft = t::regtype AND oprright = 'text'::regtype) THEN
+        EXECUTE format('CREATE FUNCTION public.standin_%s_%s_text(%s, text) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$SELECT $1 %s $2::%s$f$', replace(t, ' ', '_'), o.name, t, o.op, t);
+        EXECUTE format('CREATE FUNCTION public.standin_text_%s_%s(text, %s) RETURNS boolean LANGUAGE sql IMMUTABLE AS $f$SELECT $1::%s %s $2$f$', o.name, replace(t, ' ', '_'), t, t, o.op);
+        EXECUTE format('CREATE OPERATOR public.%s (LEFTARG = %s, RIGHTARG = text, FUNCTION = public.standin_%s_%s_text)', o.op, t, replace(t, ' ', '_'), o.name);
+        EXECUTE format('CREATE OPERATOR public.%s (LEFTARG = text, RIGHTARG = %s, FUNCTION = public.standin_text_%s_%s)', o.op, t, o.name, replace(t, ' ', '_'));
+      END IF;
+    END LOOP;
+  END LOOP;
+END $$;
 CREATE OR REPLACE FUNCTION public.standin_ts_plus(timestamp, double precision) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$SELECT $1 + $2 * interval '1 day'$$;
 CREATE OR REPLACE FUNCTION public.standin_ts_minus(timestamp, double precision) RETURNS timestamp LANGUAGE sql IMMUTABLE AS $$SELECT $1 - $2 * interval '1 day'$$;
 DO $$
