@@ -76,7 +76,9 @@ CREATE TABLE USERS_SHEMA (
 )
 GO
 
+-- A module's tile on a scheme of the home diagram (dgcobjectid = Rm_Module.ModuleGuid).
 CREATE TABLE cbDiagraCoordinate (
+    dgcshemaid int NULL REFERENCES SHEMA (IDENT),
     dgcpointx int NOT NULL,
     dgcpointy int NOT NULL,
     dgcwidth int NOT NULL,

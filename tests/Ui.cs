@@ -26,7 +26,11 @@ namespace BeldeFen.Tests
                 created = new Control();
                 IntPtr handle = created.Handle;
                 ready.Set();
-                Application.Run();
+                // MainForm's closing calls Application.Exit; the loop then starts again for the next test.
+                while (true)
+                {
+                    Application.Run();
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;

@@ -118,7 +118,7 @@ public sealed partial class DiagramViewerPlugin : FormPlugin
 
         // Список диаграмм, разрешённых выбранному юзеру
         DBRes.Fill(ds, "select distinct SHEMA.IDENT,SHEMA_DOCUMENT_TYPE.NAME_SCHEMA " +
-                                        "from SHEMA,USERS_SHEMA " +
+                                        "from USERS_SHEMA,SHEMA " +
                                         "left join SHEMA_DOCUMENT_TYPE on SHEMA_DOCUMENT_TYPE.IDENT = SHEMA.IDENT_SHEMA_TYPE " +
                                         "where SHEMA.IDENT in( " +
                                         "select IDENT_SHEMA from USERS_SHEMA " +

@@ -241,6 +241,14 @@ namespace SqlServerStandIn
             Replace(node.Variable, () => Quote(node.Variable.Name));
         }
 
+        // SQL Server's default collations compare case-insensitively, so LIKE becomes ILIKE.
+        public override void Visit(LikePredicate node)
+        {
+            for (int i = node.FirstExpression.LastTokenIndex + 1; i < node.SecondExpression.FirstTokenIndex; i++)
+                if (tokens[i].TokenType == TSqlTokenType.Like)
+                    Replace(i, i, () => "ILIKE");
+        }
+
         public override void Visit(GlobalVariableExpression node)
         {
             Replace(node, () => variable(node.Name.ToLowerInvariant()));

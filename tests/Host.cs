@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using PluginInterface;
+
+namespace BeldeFen.Tests
+{
+    /// <summary>
+    /// Starts the host's main window as Program.Main does after a valid login. The login's own
+    /// queries and the resource name Program.Main hands to _static are hidden strings, so the
+    /// fixture opens the connection, names the host's resources and builds the launchers itself.
+    /// </summary>
+    public sealed class Host : IDisposable
+    {
+        public MainForm Main;
+
+        public List<ModuleLauncher> Launchers;
+
+        public Host(string role = FormPlugin.ADMINISTRATOR, int userId = 1)
+        {
+            // LoadParams stops at the hidden file-archive credentials while the settings row is open.
+            Db.Scalar("UPDATE raltadex_organization_params SET date_end = GETDATE() WHERE date_end IS NULL AND params_id = 1");
+            // The local update history MainForm reads at start (it is there after the first update).
+            string history = Application.StartupPath + "/Update/Update.xml";
+            if (!File.Exists(history))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(history));
+                File.WriteAllText(history, "<RevisionsHistory><XMLUpdate><UPDATENO>0</UPDATENO></XMLUpdate></RevisionsHistory>");
+            }
+            Ui.Run(() =>
+            {
+                _static.rm = new ResourceManager("BeldeFen._resource", typeof(MainForm).Assembly);
+                FormPlugin.DBRes.conn = Db.Open();
+                FormPlugin.UserID = userId;
+                FormPlugin.UserRole = role;
+                ModuleLauncher.SharedConnection = FormPlugin.DBRes.conn;
+                Launchers = LoadLaunchers();
+                Main = new MainForm { Text = "BeldeFen", Width = 1200, Height = 900 };
+                Main.SetNavModules(Launchers);
+                foreach (ModuleLauncher launcher in Main.GetNavModules())
+                {
+                    launcher.SetParentForm(Main);
+                }
+                Main.Show();
+            });
+        }
+
+        /// <summary>One launcher per row of Rm_Module, with its tile, as the login's module list gives them.</summary>
+        public static List<ModuleLauncher> LoadLaunchers()
+        {
+            DataTable rows = new DataTable();
+            new SqlDataAdapter("SELECT m.ModuleName, m.ModuleNameMon, m.ModuleGuid, m.FileName, m.IsOperate, m.moduleImage, c.dgcshemaid, c.dgcpointx, c.dgcpointy, c.dgcwidth, c.dgcheight " +
+                "FROM Rm_Module m LEFT JOIN cbDiagraCoordinate c ON c.dgcobjectid = m.ModuleGuid ORDER BY m.ModuleID", FormPlugin.DBRes.conn).Fill(rows);
+            List<ModuleLauncher> launchers = new List<ModuleLauncher>();
+            foreach (DataRow row in rows.Rows)
+            {
+                ModuleLauncher launcher = new ModuleLauncher();
+                launcher.SetAssemblyPath(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "\\" + row["FileName"]);
+                launcher.SetBaseName(Path.GetFileNameWithoutExtension(launcher.GetAssemblyPath()));
+                launcher.SetModuleKey(row["ModuleName"].ToString());
+                launcher.SetDescription(row["ModuleName"].ToString());
+                launcher.SetModuleGuid(new GuidAttribute(row["ModuleGuid"].ToString()));
+                launcher.SetFormTitle(row["ModuleNameMon"].ToString());
+                launcher.isActive = row["IsOperate"] != DBNull.Value && (bool)row["IsOperate"];
+                if (row["dgcshemaid"] != DBNull.Value)
+                {
+                    launcher.SetSelectedIndex((int)row["dgcshemaid"]);
+                    launcher.ItemIndex1 = (int)row["dgcpointx"];
+                    launcher.ItemIndex2 = (int)row["dgcpointy"];
+                    launcher.ItemIndex3 = (int)row["dgcwidth"];
+                    launcher.ItemIndex4 = (int)row["dgcheight"];
+                }
+                launchers.Add(launcher);
+            }
+            return launchers;
+        }
+
+        public void Dispose()
+        {
+            Ui.Run(() =>
+            {
+                if (!Main.IsDisposed)
+                {
+                    Main.Dispose();
+                }
+                // The program ends with its main window; the next test starts afresh.
+                foreach (string name in new[] { "onSenderCallModule", "onCallModuleWithParent", "onSRLOG", "onWriteLog" })
+                {
+                    typeof(FormPlugin).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                }
+            });
+            Db.Scalar("UPDATE raltadex_organization_params SET date_end = NULL WHERE params_id = 1");
+        }
+    }
+}
