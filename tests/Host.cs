@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -6,6 +7,7 @@ using System.IO;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using PluginInterface;
 
@@ -36,7 +38,7 @@ namespace BeldeFen.Tests
             Ui.Run(() =>
             {
                 _static.rm = new ResourceManager("BeldeFen._resource", typeof(MainForm).Assembly);
-                FormPlugin.DBRes.conn = Db.Open();
+                FormPlugin.DBRes.conn = (SqlConnection)FormPlugin.ConnectToInnerDB(Db.ConnectionString, string.Empty).object_result;
                 FormPlugin.UserID = userId;
                 FormPlugin.UserRole = role;
                 ModuleLauncher.SharedConnection = FormPlugin.DBRes.conn;
@@ -49,6 +51,13 @@ namespace BeldeFen.Tests
                 }
                 Main.Show();
             });
+            // com_actions' start-up workers log through the shared connection from another thread;
+            // the test goes on once they are done, so its own queries don't run beside them.
+            if (Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
+            {
+                ICollection workers = (ICollection)typeof(com_actions.com_actions).GetField("backgroundWorkerList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Ui.WaitFor(() => workers.Count == 0);
+            }
         }
 
         /// <summary>One launcher per row of Rm_Module, with its tile, as the login's module list gives them.</summary>
@@ -94,6 +103,11 @@ namespace BeldeFen.Tests
                 {
                     typeof(FormPlugin).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 }
+                foreach (string name in new[] { "bytesDownloaded", "onWriteLog" })
+                {
+                    typeof(FOnlineFileStaffs.webdata).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                }
+                typeof(com_actions.com_actions).GetField("onWriteLogEvent", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             });
             Db.Scalar("UPDATE raltadex_organization_params SET date_end = NULL WHERE params_id = 1");
         }

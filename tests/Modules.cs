@@ -17,7 +17,10 @@ namespace BeldeFen.Tests
         {
             return Ui.Run(() =>
             {
-                FormPlugin.DBRes.conn = FormPlugin.DBRes.conn ?? Db.Open();
+                if (FormPlugin.DBRes.conn == null || FormPlugin.DBRes.conn.State != ConnectionState.Open)
+                {
+                    FormPlugin.DBRes.conn = Db.Open();
+                }
                 T form = new T();
                 form.Text = baseName;
                 form.Conn = FormPlugin.DBRes.conn;
@@ -72,6 +75,7 @@ namespace BeldeFen.Tests
             });
         }
 
+        /// <summary>Runs an INSERT with values @p0, @p1 ... and returns the new identity (0 for a table without one).</summary>
         public static int Insert(string sql, params object[] values)
         {
             using (SqlConnection connection = Db.Open())
@@ -81,7 +85,8 @@ namespace BeldeFen.Tests
                 {
                     command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
                 }
-                return Convert.ToInt32(command.ExecuteScalar());
+                object id = command.ExecuteScalar();
+                return id is int ? (int)id : 0;
             }
         }
     }

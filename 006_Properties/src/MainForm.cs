@@ -212,7 +212,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
     {
         string[] lines1;
         List<string> lines = new List<string>();
-        lines.Add("DefaultSettings.skinName=" + FormPlugin.DefaultSettings.ActiveDiagramTypeID.ToString() + ";");
+        lines.Add("DefaultSettings.skinName|" + FormPlugin.DefaultSettings.ActiveDiagramTypeID.ToString() + ";");
 
         string path = Application.StartupPath + "/cnf/cnfdef.sav";
         string readText = string.Empty;
@@ -231,7 +231,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
             if (lines1[0] == "DefaultSettings.skinName")
             {
                 lines1[1] = FormPlugin.DefaultSettings.ActiveDiagramTypeID.ToString();
-                lines.Remove("DefaultSettings.skinName=" + FormPlugin.DefaultSettings.ActiveDiagramTypeID.ToString() + ";");
+                lines.Remove("DefaultSettings.skinName|" + FormPlugin.DefaultSettings.ActiveDiagramTypeID.ToString() + ";");
             }
 
             if (lines1.Length > 1)
@@ -759,7 +759,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
         foreach (FormPlugin._XML xm in allversions)
         {
             builder.Append("<XMLUpdate>");
-            builder.Append("<NO>" + xm.NO.ToString() + "</NO>");
+            builder.Append("<UPDATENO>" + xm.NO.ToString() + "</UPDATENO>");
             builder.Append("<CREATEDDATE>" + xm.CREATEDDATE + "</CREATEDDATE>");
             builder.Append("<FILENAME>" + xm.FILENAME + "</FILENAME>");
             builder.Append("<DESC>" + xm.DESC + "</DESC>");
@@ -794,7 +794,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
                 File.Delete((spath + @"\" + xm.FILENAME));
 
                 builder.Append("<XMLUpdate>");
-                builder.Append("<NO>" + xm.NO.ToString() + "</NO>");
+                builder.Append("<UPDATENO>" + xm.NO.ToString() + "</UPDATENO>");
                 builder.Append("<CREATEDDATE>" + xm.CREATEDDATE + "</CREATEDDATE>");
                 builder.Append("<FILENAME>" + xm.FILENAME + "</FILENAME>");
                 builder.Append("<DESC>" + xm.DESC + "</DESC>");
@@ -932,7 +932,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        if (intercount % (FormPlugin.DefaultSettings.update_interval * 60) == 0)
+        if (FormPlugin.DefaultSettings.update_interval > 0 && intercount % (FormPlugin.DefaultSettings.update_interval * 60) == 0)
         {
             intercount = 0;
             if (!ischkbgrinwkrs(update_bgwkr))

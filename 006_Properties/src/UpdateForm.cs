@@ -375,6 +375,7 @@ public sealed class UpdateForm : FormPlugin
 		{
 			components.Dispose();
 		}
+		webdata.bytesDownloaded -= new BytesDownloadedEventHandler(OnBytesDownloaded);
 		base.Dispose(disposing);
 	}
 
