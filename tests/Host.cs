@@ -24,6 +24,25 @@ namespace BeldeFen.Tests
 
         public List<ModuleLauncher> Launchers;
 
+        /// <summary>
+        /// The program's folder is the test host's, which outlives a run: what an earlier run left
+        /// there (update files, params.txt, cnf/) is removed before the first start.
+        /// </summary>
+        static Host()
+        {
+            foreach (string name in new[] { "Update", "cnf" })
+            {
+                if (Directory.Exists(Application.StartupPath + "/" + name))
+                {
+                    Directory.Delete(Application.StartupPath + "/" + name, true);
+                }
+            }
+            foreach (string name in new[] { "RunningUpdate.xml", "PendingUpdate.xml", "params.txt" })
+            {
+                File.Delete(Application.StartupPath + "/" + name);
+            }
+        }
+
         public Host(string role = FormPlugin.ADMINISTRATOR, int userId = 1)
         {
             // LoadParams stops at the hidden file-archive credentials while the settings row is open.

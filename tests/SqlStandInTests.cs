@@ -22,7 +22,14 @@ namespace BeldeFen.Tests
             FormPlugin.DefaultSettings.UpdateURL = string.Empty;
 
             // The file-archive credentials are hidden strings (placeholders), so LoadParams stops there.
-            Assert.Throws<FormatException>(() => com_actions.com_actions.LoadParams());
+            try
+            {
+                Assert.Throws<FormatException>(() => com_actions.com_actions.LoadParams());
+            }
+            finally
+            {
+                File.Delete(Application.StartupPath + @"\params.txt");
+            }
 
             Assert.Equal(7, FormPlugin.DefaultSettings.ActiveDiagramTypeID);
             Assert.Equal(15, FormPlugin.DefaultSettings.update_interval);
