@@ -83,7 +83,7 @@ namespace BeldeFen.Tests
         public static List<ModuleLauncher> LoadLaunchers()
         {
             DataTable rows = new DataTable();
-            new SqlDataAdapter("SELECT m.ModuleName, m.ModuleNameMon, m.ModuleGuid, m.FileName, m.IsOperate, m.moduleImage, c.dgcshemaid, c.dgcpointx, c.dgcpointy, c.dgcwidth, c.dgcheight " +
+            new SqlDataAdapter("SELECT m.ModuleName, m.ModuleNameMon, m.ModuleGuid, m.FileName, m.IsOperate, m.moduleImage, c.dgcshemaid, c.dgcpointx, c.dgcpointy, c.dgcwidth, c.dgcheight, c.dgccolor " +
                 "FROM Rm_Module m LEFT JOIN cbDiagraCoordinate c ON c.dgcobjectid = m.ModuleGuid ORDER BY m.ModuleID", FormPlugin.DBRes.conn).Fill(rows);
             List<ModuleLauncher> launchers = new List<ModuleLauncher>();
             foreach (DataRow row in rows.Rows)
@@ -103,6 +103,11 @@ namespace BeldeFen.Tests
                     launcher.ItemIndex2 = (int)row["dgcpointy"];
                     launcher.ItemIndex3 = (int)row["dgcwidth"];
                     launcher.ItemIndex4 = (int)row["dgcheight"];
+                    // The tile's back colour (ARGB); without one the painter's default stays (-1).
+                    if (row["dgccolor"] != DBNull.Value)
+                    {
+                        launcher.ItemIndex7 = (int)row["dgccolor"];
+                    }
                 }
                 launchers.Add(launcher);
             }

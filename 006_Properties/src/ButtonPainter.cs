@@ -70,6 +70,10 @@ public sealed class ButtonPainter
 
 	public void DrawIcon(Graphics g, Image image, int x, int y, int w, int h)
 	{
+		if (image == null)
+		{
+			return;
+		}
 		g.DrawImage(image, new Rectangle(x, y, w, h), new Rectangle(0, 0, image.Width, image.Height), GraphicsUnit.Pixel);
 	}
 
