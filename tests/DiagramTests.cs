@@ -100,31 +100,9 @@ namespace BeldeFen.Tests
         /// <summary>The home diagram once its scheme list is loaded (MainForm_Shown's Reload).</summary>
         private static DiagramViewerPlugin Viewer(Host host)
         {
-            // MainForm's update checks and com_actions' start-up work run on worker threads that
-            // log over the connection the diagram uses, and two threads at once break it. The timer
-            // that starts MainForm's is stopped (a check it already started is let end), and
-            // com_actions' work is let end (its timer, started again by MainForm_Shown, is
-            // restarted in case an earlier test's Application.Exit stopped it).
-            Ui.Run(() => Ui.Field<System.Windows.Forms.Timer>(host.Main, "tmr_waitforwwmdls").Stop());
-            System.Windows.Forms.Timer startUpTimer = (System.Windows.Forms.Timer)typeof(com_actions.com_actions).GetField("tmr", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            System.Collections.IList startUpWork = (System.Collections.IList)typeof(com_actions.com_actions).GetField("backgroundWorkerList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             DiagramViewerPlugin viewer = Ui.Field<DiagramViewerPlugin>(host.Main, "_ll");
             LookUpEdit schemes = Ui.Field<LookUpEdit>(viewer, "searchLookUpEdit1");
-            bool restarted = false;
-            Assert.True(Ui.WaitFor(() =>
-            {
-                if (schemes.Properties.DataSource == null || Ui.Field<Graphics>(viewer, "dgvGraph") == null)
-                {
-                    return false;
-                }
-                if (!restarted)
-                {
-                    startUpTimer.Stop();
-                    startUpTimer.Start();
-                    restarted = true;
-                }
-                return startUpWork.Count == 0 && Ui.Field<System.Collections.IList>(host.Main, "wkrs").Cast<object>().All(work => !Ui.Field<System.ComponentModel.BackgroundWorker>(work, "worker").IsBusy);
-            }));
+            Assert.True(Ui.WaitFor(() => schemes.Properties.DataSource != null && Ui.Field<Graphics>(viewer, "dgvGraph") != null));
             return viewer;
         }
 

@@ -43,7 +43,11 @@ namespace BeldeFen.Tests
             }
         }
 
-        public Host(string role = FormPlugin.ADMINISTRATOR, int userId = 1)
+        /// <param name="settle">
+        /// Wait until MainForm's start-up work (the update check, module loading) has ended too;
+        /// update tests that hold the check at their server say false.
+        /// </param>
+        public Host(string role = FormPlugin.ADMINISTRATOR, int userId = 1, bool settle = true)
         {
             // LoadParams stops at the hidden file-archive credentials while the settings row is open.
             Db.Scalar("UPDATE raltadex_organization_params SET date_end = GETDATE() WHERE date_end IS NULL AND params_id = 1");
@@ -54,6 +58,8 @@ namespace BeldeFen.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(history));
                 File.WriteAllText(history, "<RevisionsHistory><XMLUpdate><UPDATENO>0</UPDATENO></XMLUpdate></RevisionsHistory>");
             }
+            // A test that starts the host on the UI thread (behind a modal dialog) doesn't wait.
+            bool waits = Thread.CurrentThread.GetApartmentState() != ApartmentState.STA;
             Ui.Run(() =>
             {
                 _static.rm = new ResourceManager("BeldeFen._resource", typeof(MainForm).Assembly);
@@ -69,14 +75,31 @@ namespace BeldeFen.Tests
                     launcher.SetParentForm(Main);
                 }
                 Main.Show();
+                if (waits)
+                {
+                    Ui.Field<System.Windows.Forms.Timer>(Main, "tmr_waitforwwmdls").Stop();
+                }
             });
-            // com_actions' start-up workers log through the shared connection from another thread;
-            // the test goes on once they are done, so its own queries don't run beside them.
-            if (Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
+            // com_actions' start-up workers and MainForm's (update check, module loading) log
+            // through the shared connection from their own threads, and two at once break it. Here
+            // they run one queue after the other, and the test goes on once they are done, so its
+            // own queries don't run beside them.
+            if (waits)
             {
-                ICollection workers = (ICollection)typeof(com_actions.com_actions).GetField("backgroundWorkerList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                Ui.WaitFor(() => workers.Count == 0);
+                ICollection startUpWork = (ICollection)StartUpField("backgroundWorkerList").GetValue(null);
+                ICollection mainWork = Ui.Field<ICollection>(Main, "wkrs");
+                Ui.Assert(Ui.WaitFor(() => mainWork.Count > 0 && startUpWork.Count == 0), "com_actions' start-up work did not end");
+                Ui.Run(() => Ui.Field<System.Windows.Forms.Timer>(Main, "tmr_waitforwwmdls").Start());
+                if (settle)
+                {
+                    Ui.Assert(Ui.WaitFor(() => Ui.Field<bool>(Main, "isPendingUpdated") && mainWork.Count == 0), "MainForm's start-up work did not end");
+                }
             }
+        }
+
+        private static FieldInfo StartUpField(string name)
+        {
+            return typeof(com_actions.com_actions).GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
         }
 
         /// <summary>One launcher per row of Rm_Module, with its tile, as the login's module list gives them.</summary>
@@ -131,7 +154,13 @@ namespace BeldeFen.Tests
                 {
                     typeof(FOnlineFileStaffs.webdata).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 }
-                typeof(com_actions.com_actions).GetField("onWriteLogEvent", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                StartUpField("onWriteLogEvent").SetValue(null, null);
+                // com_actions' timer and workers as a new process has them (each start adds handlers to them).
+                ((System.Windows.Forms.Timer)StartUpField("tmr").GetValue(null)).Dispose();
+                StartUpField("tmr").SetValue(null, new System.Windows.Forms.Timer());
+                StartUpField("backgroundWorkerOrionSuulgatsToken").SetValue(null, new System.ComponentModel.BackgroundWorker());
+                StartUpField("backgroundWorkerOrionSuulgatsTokenSRLOG").SetValue(null, new System.ComponentModel.BackgroundWorker());
+                ((IList)StartUpField("backgroundWorkerList").GetValue(null)).Clear();
             });
             Db.Scalar("UPDATE raltadex_organization_params SET date_end = NULL WHERE params_id = 1");
         }

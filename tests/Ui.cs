@@ -108,7 +108,7 @@ namespace BeldeFen.Tests
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
         }
 
-        private static void Assert(bool condition, string message)
+        public static void Assert(bool condition, string message)
         {
             if (!condition)
             {

@@ -261,7 +261,7 @@ namespace BeldeFen.Tests
                 server.Put("u1.zip", Zip("readme.txt"));
                 server.Put("u2.zip", Zip("lib.dll", "runningupdater.exe"));
                 FormPlugin.DefaultSettings.UpdateURL = server.Url.TrimEnd('/');
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     WaitForCheck(host, server);
@@ -291,7 +291,7 @@ namespace BeldeFen.Tests
                 server.Put("u2.zip", Zip("b.txt"));
                 server.Put("u3.zip", Zip("c.txt"));
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     WaitForCheck(host, server);
@@ -319,7 +319,7 @@ namespace BeldeFen.Tests
                 server.Put("Update.xml", List(new object[] { 7, "u7.zip", 0 }));
                 server.Put("u7.zip", Zip("a.txt"));
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     WaitForCheck(host, server);
@@ -328,7 +328,7 @@ namespace BeldeFen.Tests
                 server.Gate.Reset();
                 int before = server.All().Length;
 
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     Assert.Equal("7", FormPlugin.last_successfull_update_no);
                     AnswerAfterStartUp(server, before);
@@ -346,7 +346,7 @@ namespace BeldeFen.Tests
                 server.Put("u4.zip", Zip("a.txt"));
                 server.Put("u5.zip", Zip("b.txt"));
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     UpdateForm form = Ui.WaitForm<UpdateForm>();
@@ -399,7 +399,7 @@ namespace BeldeFen.Tests
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }));
                 server.Put("u1.zip", Zip("a.txt"));
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     WaitForCheck(host, server);
@@ -419,7 +419,7 @@ namespace BeldeFen.Tests
             using (UpdateServer server = new UpdateServer())
             {
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     WaitForCheck(host, server);
@@ -439,7 +439,7 @@ namespace BeldeFen.Tests
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
                 string logged = "SELECT COUNT(*) FROM srlogs WHERE logtext LIKE 'Checkx: CAN NOT OPEN Update/Update.xml FILE ::%'";
                 int before = (int)Db.Scalar(logged);
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     Assert.StartsWith("Checkx: CAN NOT OPEN Update/Update.xml FILE ::", Answer(WaitBox(), DialogResult.OK));
@@ -458,7 +458,7 @@ namespace BeldeFen.Tests
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }, new object[] { 2, "u2.zip", 0 }));
                 server.Put("u1.zip", Zip("a.txt"));
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     WaitForCheck(host, server);
@@ -477,7 +477,7 @@ namespace BeldeFen.Tests
             {
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }));
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     // The check removed Update/ before it began, and no download made it again.
@@ -496,7 +496,7 @@ namespace BeldeFen.Tests
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }));
                 server.Put("u1.zip", Zip("a.txt"));
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     Assert.True(Ui.WaitFor(() => server.Count("Update.xml") == 1));
                     Ui.Click(UpdateButton(host));
@@ -515,7 +515,7 @@ namespace BeldeFen.Tests
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }));
                 server.Put("u1.zip", Zip("a.txt"));
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     WaitForCheck(host, server);
@@ -541,7 +541,7 @@ namespace BeldeFen.Tests
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }));
                 server.Put("u1.zip", Zip("runningupdater.exe"));
                 FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host())
+                using (Host host = new Host(settle: false))
                 {
                     AnswerAfterStartUp(server);
                     WaitForCheck(host, server);
