@@ -126,9 +126,11 @@ namespace BeldeFen.Tests
             return Ui.Field<List<CellPainter>>(viewer, "showedMachines");
         }
 
-        /// <summary>Opens the editor from the home diagram's button, on the scheme shown there, and waits for its tiles.</summary>
-        private static DiagramEditorForm OpenEditor(DiagramViewerPlugin viewer)
+        /// <summary>Shows the scheme on the home diagram, opens the editor from its button there and waits for its tiles.</summary>
+        private static DiagramEditorForm OpenEditor(Host host, OwnScheme scheme)
         {
+            DiagramViewerPlugin viewer = Viewer(host);
+            Show(viewer, scheme.Id);
             SimpleButton open = Ui.Field<SimpleButton>(viewer, "simpleButton1");
             Assert.True(Ui.Run(() => open.Visible));
             Ui.Click(open);
@@ -294,9 +296,7 @@ namespace BeldeFen.Tests
             using (OwnScheme scheme = new OwnScheme())
             using (Host host = new Host())
             {
-                DiagramViewerPlugin viewer = Viewer(host);
-                Show(viewer, scheme.Id);
-                DiagramEditorForm editor = OpenEditor(viewer);
+                DiagramEditorForm editor = OpenEditor(host, scheme);
                 Assert.Equal(scheme.Id, Ui.Run(() => editor.DiagramTypeLookUp.EditValue));
                 ButtonPainter shape = Shape(editor, scheme);
                 Assert.Equal(new[] { 40, 200, 140, 60 }, new[] { shape.PosX, shape.PosY, shape.Width, shape.Height });
@@ -310,7 +310,8 @@ namespace BeldeFen.Tests
 
                 Ui.Run(() => editor.Close());
                 Assert.True(Ui.WaitFor(() => editor.IsDisposed));
-                CellPainter tile = Ui.Run(() => Ui.Field<List<CellPainter>>(viewer, "showedMachines").Single());
+                List<CellPainter> tiles = Ui.Field<List<CellPainter>>(Viewer(host), "showedMachines");
+                CellPainter tile = Ui.Run(() => tiles.Single());
                 Assert.Equal(new[] { 70, 220 }, new[] { tile.originX, tile.originY });
             }
         }
@@ -321,9 +322,7 @@ namespace BeldeFen.Tests
             using (OwnScheme scheme = new OwnScheme())
             using (Host host = new Host())
             {
-                DiagramViewerPlugin viewer = Viewer(host);
-                Show(viewer, scheme.Id);
-                DiagramEditorForm editor = OpenEditor(viewer);
+                DiagramEditorForm editor = OpenEditor(host, scheme);
                 ButtonPainter shape = Shape(editor, scheme);
 
                 // The right edge (within the border) widens the tile on the 5-pixel grid.
@@ -347,9 +346,7 @@ namespace BeldeFen.Tests
             using (OwnScheme scheme = new OwnScheme())
             using (Host host = new Host())
             {
-                DiagramViewerPlugin viewer = Viewer(host);
-                Show(viewer, scheme.Id);
-                DiagramEditorForm editor = OpenEditor(viewer);
+                DiagramEditorForm editor = OpenEditor(host, scheme);
                 SimpleButton remove = Ui.Field<SimpleButton>(editor, "simpleButton1");
 
                 // No tile released yet: nothing is asked or deleted.
@@ -378,9 +375,7 @@ namespace BeldeFen.Tests
             using (OwnScheme scheme = new OwnScheme())
             using (Host host = new Host())
             {
-                DiagramViewerPlugin viewer = Viewer(host);
-                Show(viewer, scheme.Id);
-                DiagramEditorForm editor = OpenEditor(viewer);
+                DiagramEditorForm editor = OpenEditor(host, scheme);
 
                 // The double-click's second press picks the tile.
                 Ui.Run(() => Mouse(editor, "OnMouseDown", MouseButtons.Left, 100, 230));
@@ -420,9 +415,7 @@ namespace BeldeFen.Tests
             using (OwnScheme scheme = new OwnScheme())
             using (Host host = new Host())
             {
-                DiagramViewerPlugin viewer = Viewer(host);
-                Show(viewer, scheme.Id);
-                DiagramEditorForm editor = OpenEditor(viewer);
+                DiagramEditorForm editor = OpenEditor(host, scheme);
                 SimpleButton add = Ui.Field<SimpleButton>(editor, "simpleButton2");
                 object rows = Db.Scalar("SELECT COUNT(*) FROM cbDiagraCoordinate");
 

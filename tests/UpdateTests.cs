@@ -226,6 +226,24 @@ namespace BeldeFen.Tests
             Assert.True(Ui.WaitFor(() => !Checking(host)), "the check did not end");
         }
 
+        /// <summary>Starts the host on the server's folder and waits for its start-up check to end.</summary>
+        private static Host StartChecked(UpdateServer server)
+        {
+            FormPlugin.DefaultSettings.UpdateURL = server.Url;
+            Host host = new Host(settle: false);
+            try
+            {
+                AnswerAfterStartUp(server);
+                WaitForCheck(host, server);
+                return host;
+            }
+            catch
+            {
+                host.Dispose();
+                throw;
+            }
+        }
+
         /// <summary>Lets the update timer queue the next check at its next tick (interval of 1 minute).</summary>
         private static void DueNextTick(Host host)
         {
@@ -290,11 +308,8 @@ namespace BeldeFen.Tests
                 server.Put("u1.zip", Zip("a.txt"));
                 server.Put("u2.zip", Zip("b.txt"));
                 server.Put("u3.zip", Zip("c.txt"));
-                FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host(settle: false))
+                using (Host host = StartChecked(server))
                 {
-                    AnswerAfterStartUp(server);
-                    WaitForCheck(host, server);
                     server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }, new object[] { "x", "bad.zip", 0 }, new object[] { 2, "u2.zip", 0 }, new object[] { 3, "u3.zip", 0 }));
 
                     DueNextTick(host);
@@ -318,12 +333,7 @@ namespace BeldeFen.Tests
             {
                 server.Put("Update.xml", List(new object[] { 7, "u7.zip", 0 }));
                 server.Put("u7.zip", Zip("a.txt"));
-                FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host(settle: false))
-                {
-                    AnswerAfterStartUp(server);
-                    WaitForCheck(host, server);
-                }
+                StartChecked(server).Dispose();
                 FormPlugin.last_successfull_update_no = string.Empty;
                 server.Gate.Reset();
                 int before = server.All().Length;
@@ -398,11 +408,8 @@ namespace BeldeFen.Tests
             {
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }));
                 server.Put("u1.zip", Zip("a.txt"));
-                FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host(settle: false))
+                using (Host host = StartChecked(server))
                 {
-                    AnswerAfterStartUp(server);
-                    WaitForCheck(host, server);
                     // As params.txt gives it (read at Load): "update_interval|0;".
                     FormPlugin.DefaultSettings.update_interval = 0;
                     int ticks = Ui.Field<int>(host.Main, "intercount");
@@ -418,11 +425,8 @@ namespace BeldeFen.Tests
         {
             using (UpdateServer server = new UpdateServer())
             {
-                FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host(settle: false))
+                using (Host host = StartChecked(server))
                 {
-                    AnswerAfterStartUp(server);
-                    WaitForCheck(host, server);
                     Assert.Empty(FormPlugin._XMLLIST);
                     Assert.False(File.Exists(Startup + "/RunningUpdate.xml"));
                     Assert.False(File.Exists(History));
@@ -457,11 +461,8 @@ namespace BeldeFen.Tests
             {
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }, new object[] { 2, "u2.zip", 0 }));
                 server.Put("u1.zip", Zip("a.txt"));
-                FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host(settle: false))
+                using (Host host = StartChecked(server))
                 {
-                    AnswerAfterStartUp(server);
-                    WaitForCheck(host, server);
                     Assert.True(server.Count("u2.zip") >= 1);
                     Assert.True(File.Exists(Startup + "/Update/u1/a.txt"));
                     Assert.False(Directory.Exists(Startup + "/Update/u2"));
@@ -514,11 +515,8 @@ namespace BeldeFen.Tests
             {
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }));
                 server.Put("u1.zip", Zip("a.txt"));
-                FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host(settle: false))
+                using (Host host = StartChecked(server))
                 {
-                    AnswerAfterStartUp(server);
-                    WaitForCheck(host, server);
                     Ui.Click(UpdateButton(host));
                     UpdateForm form = Ui.WaitForm<UpdateForm>();
                     Assert.False(Ui.Run(() => Ui.Field<ToolStripMenuItem>(form, "updateToolStripMenuItem").Visible));
@@ -540,11 +538,8 @@ namespace BeldeFen.Tests
             {
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }));
                 server.Put("u1.zip", Zip("runningupdater.exe"));
-                FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host(settle: false))
+                using (Host host = StartChecked(server))
                 {
-                    AnswerAfterStartUp(server);
-                    WaitForCheck(host, server);
                     string updater = Startup + "/Update/SymeliaOF2K_Updater.exe";
                     // Nothing in this repository writes the pending list (the updater's work), and a
                     // file on Linux runs only with its execute bit, which a zip does not carry.
