@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 using Npgsql;
+using NpgsqlTypes;
 
 namespace SqlServerStandIn
 {
@@ -347,7 +348,10 @@ namespace SqlServerStandIn
                 if (index.TryGetValue(name, out int n))
                     return "$" + n;
                 var (type, value) = Lookup(f, name);
-                list.Add(new NpgsqlParameter { NpgsqlDbType = type.PgParamType(), Value = type.ToPg(value) });
+                object pg = type.ToPg(value);
+                // SQL Server converts a NULL string to whatever type it meets; PostgreSQL does the
+                // same with a NULL of unknown type, but not with a text one.
+                list.Add(new NpgsqlParameter { NpgsqlDbType = type.IsString && pg is DBNull ? NpgsqlDbType.Unknown : type.PgParamType(), Value = pg });
                 index[name] = list.Count;
                 return "$" + list.Count;
             };
