@@ -35,7 +35,7 @@ namespace BeldeFen.Tests
             GridView view = Ui.Field<GridView>(form, "gvDamjlagaGroup");
 
             Modules.EditCell(grid, Modules.RowOf(view, "GroupName", name), "GroupName", name + "x");
-            Assert.True(Ui.WaitFor(() => (string)Db.Scalar("SELECT GroupName FROM tDamjlagaGroup WHERE DamjlagaGroupID=" + id) == name + "x"));
+            Assert.True(Ui.WaitFor(() => (string)Db.Scalar("SELECT GroupName FROM tDamjlagaGroup WHERE DamjlagaGroupID=@p0", id) == name + "x"));
 
             Modules.EditCell(grid, Modules.RowOf(view, "GroupName", name + "x"), "GroupName", taken);
             Assert.Equal("Та давхардсан бүлгийн нэр оруулсан байна!", Ui.AnswerMessageBox(DialogResult.OK));
@@ -43,7 +43,7 @@ namespace BeldeFen.Tests
 
             Modules.EditCell(grid, Modules.RowOf(view, "GroupName", name + "x"), "GroupName", "");
             Assert.Equal("Бүлгийн нэр хоосон байж болохгүй!", Ui.AnswerMessageBox(DialogResult.OK));
-            Assert.Equal(name + "x", Db.Scalar("SELECT GroupName FROM tDamjlagaGroup WHERE DamjlagaGroupID=" + id));
+            Assert.Equal(name + "x", Db.Scalar("SELECT GroupName FROM tDamjlagaGroup WHERE DamjlagaGroupID=@p0", id));
             Ui.Run(() => form.Close());
         }
 
@@ -63,7 +63,7 @@ namespace BeldeFen.Tests
             Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbGroupName").Text = name);
             Ui.Click(done);
             Assert.True(Ui.WaitFor(() => result[0] == DialogResult.OK));
-            Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tDamjlagaGroup WHERE GroupName='" + name + "'"));
+            Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tDamjlagaGroup WHERE GroupName=@p0", name));
 
             Ui.Post(() => result[0] = dialog.ShowDialog());
             Ui.WaitForm<FNewRow>();
@@ -88,13 +88,13 @@ namespace BeldeFen.Tests
             Ui.Click(delete);
             Assert.Equal("Та устгахдаа итгэлтэй байна уу?", Ui.AnswerMessageBox(DialogResult.Yes));
             Assert.True(Ui.WaitFor(() => Modules.RowOf(view, "GroupName", free) < 0));
-            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM tDamjlagaGroup WHERE GroupName='" + free + "'"));
+            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM tDamjlagaGroup WHERE GroupName=@p0", free));
 
             Ui.Run(() => view.FocusedRowHandle = Modules.RowOf(view, "GroupName", used));
             Ui.Click(delete);
             Ui.AnswerMessageBox(DialogResult.Yes);
             Assert.StartsWith("Таны устгах гэж буй дамжлагын бүлэг", Ui.AnswerMessageBox(DialogResult.OK));
-            Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tDamjlagaGroup WHERE GroupName='" + used + "'"));
+            Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tDamjlagaGroup WHERE GroupName=@p0", used));
             Ui.Run(() => form.Close());
         }
     }

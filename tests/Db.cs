@@ -22,11 +22,16 @@ namespace BeldeFen.Tests
             return connection;
         }
 
-        public static object Scalar(string sql)
+        /// <summary>Runs sql with values as @p0, @p1 ... (null as NULL) and returns the first value.</summary>
+        public static object Scalar(string sql, params object[] values)
         {
             using (SqlConnection connection = Open())
             using (SqlCommand command = new SqlCommand(sql, connection))
             {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                }
                 return command.ExecuteScalar();
             }
         }

@@ -39,10 +39,10 @@ namespace BeldeFen.Tests
 
             public OwnScheme(bool operate = true, object color = null)
             {
-                Exec("INSERT INTO SHEMA (IDENT, IDENT_SHEMA_TYPE, DSBLD) VALUES (@p0, 1, 0)", Id);
-                Exec("INSERT INTO USERS_SHEMA (IDENT_SHEMA, IDENT_USER) VALUES (@p0, 1)", Id);
-                Exec("INSERT INTO Rm_Module (ModuleName, ModuleNameMon, ModuleGuid, FileName, IsOperate) VALUES (@p0, @p0, @p1, N'UtasGroup.dll', @p2)", Name, Guid, operate);
-                Exec("INSERT INTO cbDiagraCoordinate (dgcshemaid, dgcpointx, dgcpointy, dgcwidth, dgcheight, dgcobjectid, dgccolor) VALUES (@p0, 40, 200, 140, 60, @p1, @p2)", Id, Guid, color);
+                Db.Scalar("INSERT INTO SHEMA (IDENT, IDENT_SHEMA_TYPE, DSBLD) VALUES (@p0, 1, 0)", Id);
+                Db.Scalar("INSERT INTO USERS_SHEMA (IDENT_SHEMA, IDENT_USER) VALUES (@p0, 1)", Id);
+                Db.Scalar("INSERT INTO Rm_Module (ModuleName, ModuleNameMon, ModuleGuid, FileName, IsOperate) VALUES (@p0, @p0, @p1, N'UtasGroup.dll', @p2)", Name, Guid, operate);
+                Db.Scalar("INSERT INTO cbDiagraCoordinate (dgcshemaid, dgcpointx, dgcpointy, dgcwidth, dgcheight, dgcobjectid, dgccolor) VALUES (@p0, 40, 200, 140, 60, @p1, @p2)", Id, Guid, color);
             }
 
             /// <summary>The saved tile: x, y, width, height (empty when there is no row).</summary>
@@ -61,32 +61,11 @@ namespace BeldeFen.Tests
 
             public void Dispose()
             {
-                Exec("DELETE FROM cbDiagraCoordinate WHERE dgcobjectid = @p0", Guid);
-                Exec("DELETE FROM Rm_Module WHERE ModuleGuid = @p0", Guid);
-                Exec("DELETE FROM USERS_SHEMA WHERE IDENT_SHEMA = @p0", Id);
-                Exec("DELETE FROM SHEMA WHERE IDENT = @p0", Id);
+                Db.Scalar("DELETE FROM cbDiagraCoordinate WHERE dgcobjectid = @p0", Guid);
+                Db.Scalar("DELETE FROM Rm_Module WHERE ModuleGuid = @p0", Guid);
+                Db.Scalar("DELETE FROM USERS_SHEMA WHERE IDENT_SHEMA = @p0", Id);
+                Db.Scalar("DELETE FROM SHEMA WHERE IDENT = @p0", Id);
                 FormPlugin.DefaultSettings.ActiveDiagramTypeID = savedTypeId;
-            }
-        }
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (SqlConnection connection = Db.Open())
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    if (values[i] == null)
-                    {
-                        // The only value left empty is a colour (int).
-                        command.Parameters.Add("@p" + i, SqlDbType.Int).Value = DBNull.Value;
-                    }
-                    else
-                    {
-                        command.Parameters.AddWithValue("@p" + i, values[i]);
-                    }
-                }
-                command.ExecuteNonQuery();
             }
         }
 
@@ -447,7 +426,7 @@ namespace BeldeFen.Tests
             int code = new Random().Next(100000, int.MaxValue - 1);
             string first = Db.Unique("Tanzilat");
             string second = Db.Unique("Tanzilat");
-            Exec("INSERT INTO SangTanzilat (SangCode, Tanzilat) VALUES (@p0, @p1), (@p2, @p3)", code, first, code + 1, second);
+            Db.Scalar("INSERT INTO SangTanzilat (SangCode, Tanzilat) VALUES (@p0, @p1), (@p2, @p3)", code, first, code + 1, second);
             try
             {
                 using (Host host = new Host())
@@ -478,7 +457,7 @@ namespace BeldeFen.Tests
             }
             finally
             {
-                Exec("DELETE FROM SangTanzilat WHERE SangCode IN (@p0, @p1)", code, code + 1);
+                Db.Scalar("DELETE FROM SangTanzilat WHERE SangCode IN (@p0, @p1)", code, code + 1);
             }
         }
     }

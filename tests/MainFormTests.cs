@@ -48,11 +48,11 @@ namespace BeldeFen.Tests
             using (Host host = new Host())
             {
                 Ui.Run(() => host.Main.LogMessage(quiet, true, true));
-                Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM srlogs WHERE logtext='" + quiet + "'"));
+                Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM srlogs WHERE logtext=@p0", quiet));
 
                 Ui.Post(() => host.Main.LogMessage(shown, false, false));
                 Assert.Equal(shown, Ui.AnswerMessageBox(DialogResult.OK));
-                Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM srlogs WHERE logtext='" + shown + "'"));
+                Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM srlogs WHERE logtext=@p0", shown));
             }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -78,16 +77,8 @@ namespace BeldeFen.Tests
         /// <summary>Runs an INSERT with values @p0, @p1 ... and returns the new identity (0 for a table without one).</summary>
         public static int Insert(string sql, params object[] values)
         {
-            using (SqlConnection connection = Db.Open())
-            {
-                SqlCommand command = new SqlCommand(sql + "; SELECT CAST(SCOPE_IDENTITY() AS int)", connection);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                }
-                object id = command.ExecuteScalar();
-                return id is int ? (int)id : 0;
-            }
+            object id = Db.Scalar(sql + "; SELECT CAST(SCOPE_IDENTITY() AS int)", values);
+            return id is int ? (int)id : 0;
         }
     }
 }

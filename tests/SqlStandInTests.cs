@@ -60,7 +60,7 @@ namespace BeldeFen.Tests
 
                 tran.Rollback();
             }
-            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM srlogs WHERE logtext LIKE '" + mark + "%'"));
+            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM srlogs WHERE logtext LIKE @p0", mark + "%"));
         }
 
         [Fact]
@@ -91,7 +91,9 @@ namespace BeldeFen.Tests
             string mark = Db.Unique("upd");
             using (SqlConnection connection = Db.Open())
             {
-                new SqlCommand("INSERT INTO srlogs (logtext) VALUES ('" + mark + "'); INSERT INTO srlogs (logtext) VALUES ('" + mark + "')", connection).ExecuteNonQuery();
+                SqlCommand insert = new SqlCommand("INSERT INTO srlogs (logtext) VALUES (@t); INSERT INTO srlogs (logtext) VALUES (@t)", connection);
+                insert.Parameters.AddWithValue("@t", mark);
+                insert.ExecuteNonQuery();
                 SqlCommand update = new SqlCommand("UPDATE srlogs SET createdate = @d WHERE logtext = @t", connection);
                 update.Parameters.Add("@d", SqlDbType.DateTime).Value = DateTime.Now;
                 update.Parameters.AddWithValue("@t", mark);

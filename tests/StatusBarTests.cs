@@ -55,7 +55,7 @@ namespace BeldeFen.Tests
             finally
             {
                 FormPlugin.DefaultSettings.is_use_strict_pass = false;
-                Db.Scalar("DELETE FROM STAFF_INOF WHERE STAFF_ID = 4242; DELETE FROM DEPT_INFO WHERE DEPT_ID = " + dept);
+                Db.Scalar("DELETE FROM STAFF_INOF WHERE STAFF_ID = 4242; DELETE FROM DEPT_INFO WHERE DEPT_ID = @p0", dept);
             }
         }
 

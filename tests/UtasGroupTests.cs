@@ -54,7 +54,7 @@ namespace BeldeFen.Tests
             Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbName").Text = name + "x");
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
             Assert.True(Ui.WaitFor(() => Modules.RowOf(view, "UtasGroupName", name + "x") >= 0));
-            Assert.Equal("first", Db.Scalar("SELECT [Desc] FROM tUtasGroup WHERE UtasGroupName='" + name + "x'"));
+            Assert.Equal("first", Db.Scalar("SELECT [Desc] FROM tUtasGroup WHERE UtasGroupName=@p0", name + "x"));
             Ui.Run(() => form.Close());
         }
 
@@ -69,7 +69,7 @@ namespace BeldeFen.Tests
             Ui.Click(Ui.Field<SimpleButton>(form, "btDeleteRow"));
             Assert.Equal("Та устгахдаа итгэлтэй байна уу?", Ui.AnswerMessageBox(DialogResult.Yes));
             Assert.True(Ui.WaitFor(() => Modules.RowOf(view, "UtasGroupName", name) < 0));
-            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM tUtasGroup WHERE UtasGroupName='" + name + "'"));
+            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM tUtasGroup WHERE UtasGroupName=@p0", name));
             Ui.Run(() => form.Close());
         }
 

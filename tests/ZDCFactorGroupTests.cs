@@ -70,7 +70,7 @@ namespace BeldeFen.Tests
             });
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
             Assert.True(Ui.WaitFor(() => dialog.IsDisposed));
-            int id = (int)Db.Scalar("SELECT FactorGroupID FROM tZDCFactorGroup WHERE GroupDesc='" + name + "' AND HeadID=" + headId);
+            int id = (int)Db.Scalar("SELECT FactorGroupID FROM tZDCFactorGroup WHERE GroupDesc=@p0 AND HeadID=@p1", name, headId);
             Assert.NotNull(Node(tree, id));
 
             Focus(tree, id);
@@ -87,7 +87,7 @@ namespace BeldeFen.Tests
             });
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
             Assert.True(Ui.WaitFor(() => dialog.IsDisposed));
-            Assert.Equal(System.DBNull.Value, Db.Scalar("SELECT HeadID FROM tZDCFactorGroup WHERE GroupDesc='" + name + "x'"));
+            Assert.Equal(System.DBNull.Value, Db.Scalar("SELECT HeadID FROM tZDCFactorGroup WHERE GroupDesc=@p0", name + "x"));
             Ui.Run(() => form.Close());
         }
 
@@ -103,13 +103,13 @@ namespace BeldeFen.Tests
             Ui.Click(Ui.Field<SimpleButton>(form, "btDeleteRow"));
             Ui.AnswerMessageBox(DialogResult.Yes);
             Assert.Contains("tzdcfactorgroup", Ui.AnswerMessageBox(DialogResult.OK).ToLower());
-            Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tZDCFactorGroup WHERE FactorGroupID=" + head));
+            Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tZDCFactorGroup WHERE FactorGroupID=@p0", head));
 
             Focus(tree, child);
             Ui.Click(Ui.Field<SimpleButton>(form, "btDeleteRow"));
             Ui.AnswerMessageBox(DialogResult.Yes);
             Assert.True(Ui.WaitFor(() => Node(tree, child) == null));
-            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM tZDCFactorGroup WHERE FactorGroupID=" + child));
+            Assert.Equal(0, Db.Scalar("SELECT COUNT(*) FROM tZDCFactorGroup WHERE FactorGroupID=@p0", child));
             Ui.Run(() => form.Close());
         }
 
