@@ -31,7 +31,7 @@ namespace PluginInterface
         public int update_interval = 60;
         public int suulgats_id = -1;
 
-        /// <summary>Writes params.txt beside the exe in the key|value; form com_actions reads.</summary>
+        /// <summary>Writes params.txt beside the exe in the key|value; form that com_actions reads.</summary>
         public bool CreateOrSaveParamsFile()
         {
             try
