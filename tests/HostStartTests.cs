@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using PluginInterface;
 using Xunit;
@@ -8,11 +7,6 @@ namespace BeldeFen.Tests
 {
     public class HostStartTests
     {
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         [Fact]
         public void Splash_StopsInItsErrorStateAtTheHiddenBackgroundResource()
         {
@@ -26,11 +20,11 @@ namespace BeldeFen.Tests
             });
             try
             {
-                Assert.True(Ui.WaitFor(() => Field<Label>(form, "closeLabel").Visible));
-                string status = Ui.Run(() => Field<DevExpress.XtraEditors.LabelControl>(form, "statusLabel").Text);
+                Assert.True(Ui.WaitFor(() => Ui.Field<Label>(form, "closeLabel").Visible));
+                string status = Ui.Run(() => Ui.Field<DevExpress.XtraEditors.LabelControl>(form, "statusLabel").Text);
                 Assert.Contains("-1145362549", status);
-                Assert.True(Ui.Run(() => Field<DevExpress.XtraEditors.PictureEdit>(form, "startupToolPicture").Visible));
-                Assert.False(Ui.Run(() => Field<Panel>(form, "loginPanel").Visible));
+                Assert.True(Ui.Run(() => Ui.Field<DevExpress.XtraEditors.PictureEdit>(form, "startupToolPicture").Visible));
+                Assert.False(Ui.Run(() => Ui.Field<Panel>(form, "loginPanel").Visible));
             }
             finally
             {

@@ -90,7 +90,7 @@ namespace BeldeFen.Tests
             Form box = WaitForm<Form>(f => f.GetType().Name == "MessageBoxForm");
             return Run(() =>
             {
-                string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                string text = Field<string>(box, "msgbox_text");
                 box.DialogResult = answer;
                 return text;
             });

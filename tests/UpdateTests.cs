@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -208,14 +207,12 @@ namespace BeldeFen.Tests
         }
 
         /// <summary>
-        /// Opens the update folder once the start-up's other background work is done: com_actions'
-        /// Orion calls log through the same connection as the update check, and two threads on one
-        /// SqlConnection can hang each other.
+        /// Opens the update folder once the start-up check has asked it (Host lets the check start
+        /// only after com_actions' start-up work has ended).
         /// </summary>
         private static void AnswerAfterStartUp(UpdateServer server, int before = 0)
         {
-            IList queue = (IList)typeof(com_actions.com_actions).GetField("backgroundWorkerList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Assert.True(Ui.WaitFor(() => server.All().Length > before && queue.Count == 0), "the start-up did not end");
+            Assert.True(Ui.WaitFor(() => server.All().Length > before), "the start-up check did not ask");
             server.Gate.Set();
         }
 
