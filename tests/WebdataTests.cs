@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using FOnlineFileStaffs;
 using Xunit;
 
@@ -11,38 +8,13 @@ namespace BeldeFen.Tests
 {
     public class WebdataTests
     {
-        private static int FreePort()
+        /// <summary>A folder on 127.0.0.1 that serves body as /name (404 for any other name).</summary>
+        private static UpdateServer Serve(string name, byte[] body)
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        /// <summary>Serves one request on 127.0.0.1: body for /name, 404 otherwise.</summary>
-        private static string Serve(string name, byte[] body)
-        {
-            string prefix = "http://127.0.0.1:" + FreePort() + "/";
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add(prefix);
-            listener.Start();
-            new Thread(() =>
-            {
-                HttpListenerContext context = listener.GetContext();
-                if (context.Request.Url.AbsolutePath == "/" + name)
-                {
-                    context.Response.ContentLength64 = body.Length;
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                }
-                else
-                {
-                    context.Response.StatusCode = 404;
-                }
-                context.Response.Close();
-                listener.Stop();
-            }) { IsBackground = true }.Start();
-            return prefix;
+            UpdateServer server = new UpdateServer();
+            server.Put(name, body);
+            server.Gate.Set();
+            return server;
         }
 
         [Fact]
@@ -50,14 +22,16 @@ namespace BeldeFen.Tests
         {
             byte[] body = new byte[5000];
             new Random(7).NextBytes(body);
-            string url = Serve("Update.xml", body);
             string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "/Update.xml");
             List<int[]> events = new List<int[]>();
             BytesDownloadedEventHandler handler = e => events.Add(new[] { e.downloaded, e.total });
             webdata.bytesDownloaded += handler;
             try
             {
-                Assert.True(webdata.downloadFromWeb(url, "Update.xml", target));
+                using (UpdateServer server = Serve("Update.xml", body))
+                {
+                    Assert.True(webdata.downloadFromWeb(server.Url, "Update.xml", target));
+                }
             }
             finally
             {
@@ -77,14 +51,16 @@ namespace BeldeFen.Tests
         [Fact]
         public void DownloadFromWeb_MissingFileReturnsFalseAndLogsTheStatus()
         {
-            string url = Serve("other.zip", new byte[1]);
             string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".zip");
             string logged = null;
             PluginInterface.TOnWriteLog log = (text, toDb, noPopup) => logged = text;
             webdata.onWriteLog += log;
             try
             {
-                Assert.False(webdata.downloadFromWeb(url, "missing.zip", target));
+                using (UpdateServer server = Serve("other.zip", new byte[1]))
+                {
+                    Assert.False(webdata.downloadFromWeb(server.Url, "missing.zip", target));
+                }
             }
             finally
             {
