@@ -320,6 +320,8 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
 
     public void LogMessage(string cll, bool str, bool showinmessagex)
     {
+        // Workers log too; the status bar is the window's thread's.
+        if (InvokeRequired) { Invoke(new TOnWriteLog(LogMessage), cll, str, showinmessagex); return; }
         if (str)
         {
             SqlCommand cmd = new SqlCommand("INSERT INTO srlogs (logtext, createdate) VALUES (@log_text, @createdate)", FormPlugin.DBRes.conn);

@@ -90,17 +90,16 @@ public sealed class UpdateForm : FormPlugin
 	private void DownloadWorker_DoWork(object sender, DoWorkEventArgs e)
 	{
 		_XMLLIST.Sort();
-		totalDownloadProgressBar.Maximum = _XMLLIST.Count;
+		OnFormThread(delegate { totalDownloadProgressBar.Maximum = _XMLLIST.Count; });
 
 		String url;
 		StringBuilder swml = new StringBuilder(CallerStackProbe.oz(-1145369228));
 		foreach (_XML _x in _XMLLIST)
 		{
-			totalDownloadProgressBar.Value++;
+			OnFormThread(delegate { totalDownloadProgressBar.Value++; });
 			SetStatusText(statusLabel, CallerStackProbe.oz(-1145369284) + _x.FILENAME);
 
-			totalDownloadSizeProgressBar.Maximum = 0;
-			totalDownloadSizeProgressBar.Value = 0;
+			OnFormThread(delegate { totalDownloadSizeProgressBar.Maximum = 0; totalDownloadSizeProgressBar.Value = 0; });
 
 			webdata.bytesDownloaded -= new BytesDownloadedEventHandler(OnBytesDownloaded);
 			webdata.bytesDownloaded += new BytesDownloadedEventHandler(OnBytesDownloaded);
@@ -188,8 +187,16 @@ public sealed class UpdateForm : FormPlugin
 		Directory.CreateDirectory(updateFolder);
 	}
 
+	// The progress bars are painted by the form's thread: the download worker sets them through it.
+	private void OnFormThread(MethodInvoker set)
+	{
+		if (InvokeRequired) Invoke(set);
+		else set();
+	}
+
 	private void OnBytesDownloaded(ByteArgs e)
 	{
+		if (InvokeRequired) { Invoke(new BytesDownloadedEventHandler(OnBytesDownloaded), e); return; }
 		totalDownloadSizeProgressBar.Maximum = e.total;
 		if (totalDownloadSizeProgressBar.Value + e.downloaded <= totalDownloadSizeProgressBar.Maximum)
 		{
