@@ -58,6 +58,20 @@ namespace BeldeFen.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(history));
                 File.WriteAllText(history, "<RevisionsHistory><XMLUpdate><UPDATENO>0</UPDATENO></XMLUpdate></RevisionsHistory>");
             }
+            // A start that fails half-way is undone, as the main window's closing would.
+            try
+            {
+                Start(role, userId, settle);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        private void Start(string role, int userId, bool settle)
+        {
             // A test that starts the host on the UI thread (behind a modal dialog) doesn't wait.
             bool waits = Thread.CurrentThread.GetApartmentState() != ApartmentState.STA;
             Ui.Run(() =>
@@ -141,7 +155,7 @@ namespace BeldeFen.Tests
         {
             Ui.Run(() =>
             {
-                if (!Main.IsDisposed)
+                if (Main != null && !Main.IsDisposed)
                 {
                     Main.Dispose();
                 }

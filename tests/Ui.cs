@@ -3,8 +3,10 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit.Sdk;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: BeldeFen.Tests.CloseWhatTheTestLeft]
 
 namespace BeldeFen.Tests
 {
@@ -23,9 +25,20 @@ namespace BeldeFen.Tests
             Thread thread = new Thread(() =>
             {
                 Application.ThreadException += (sender, e) => error = e.Exception;
-                created = new Control();
-                IntPtr handle = created.Handle;
-                ready.Set();
+                try
+                {
+                    created = new Control();
+                    IntPtr handle = created.Handle;
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                    return;
+                }
+                finally
+                {
+                    ready.Set();
+                }
                 // MainForm's closing calls Application.Exit; the loop then starts again for the next test.
                 while (true)
                 {
@@ -36,6 +49,10 @@ namespace BeldeFen.Tests
             thread.IsBackground = true;
             thread.Start();
             ready.WaitOne();
+            if (created == null || !created.IsHandleCreated)
+            {
+                throw new InvalidOperationException("The UI thread did not start", error);
+            }
             marshal = created;
         }
 
@@ -108,12 +125,63 @@ namespace BeldeFen.Tests
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
         }
 
+        /// <summary>
+        /// Closes on their own threads the message boxes and forms still open (a modal one by its
+        /// answer Cancel, another with its MDI children), until none has been open for a second,
+        /// then reports what the UI thread failed with since the last wait.
+        /// </summary>
+        public static void CloseAll()
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            DateTime quiet = DateTime.Now;
+            do
+            {
+                Form[] open = Run(() => Application.OpenForms.Cast<Form>().Where(f => !f.IsMdiChild && !f.IsDisposed && f.IsHandleCreated).ToArray());
+                if (open.Length > 0)
+                {
+                    Assert(DateTime.Now < end, "left open: " + string.Join(", ", open.Select(f => f.GetType().Name)));
+                    quiet = DateTime.Now.AddSeconds(1);
+                }
+                foreach (Form form in open)
+                {
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        if (form.Modal)
+                        {
+                            form.DialogResult = DialogResult.Cancel;
+                        }
+                        else
+                        {
+                            form.Dispose();
+                        }
+                    }));
+                }
+                Thread.Sleep(100);
+            }
+            while (DateTime.Now < quiet);
+            Exception e = error;
+            error = null;
+            if (e != null)
+            {
+                throw new InvalidOperationException("The UI thread failed", e);
+            }
+        }
+
         public static void Assert(bool condition, string message)
         {
             if (!condition)
             {
                 throw new TimeoutException(message);
             }
+        }
+    }
+
+    /// <summary>Ends each test as if it had passed, so that a failure doesn't take the tests after it down.</summary>
+    public sealed class CloseWhatTheTestLeftAttribute : BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            Ui.CloseAll();
         }
     }
 }
