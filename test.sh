@@ -1,5 +1,6 @@
 #!/bin/bash
-# Builds everything, starts PostgreSQL and the SQL Server stand-in (scripts/servers.sh) and runs all
+# Builds everything, starts the servers (scripts/servers.sh: PostgreSQL, the SQL Server stand-in, the
+# file-archive stand-in, vsftpd) and runs all
 # tests under Mono inside Xvfb, installing what is missing.
 set -e
 cd "$(dirname "$0")"
