@@ -24,6 +24,9 @@ namespace BeldeFen.Tests
 
         public List<ModuleLauncher> Launchers;
 
+        /// <summary>The local update history as the build ships it beside BeldeFen.exe.</summary>
+        public static readonly string Shipped = AppDomain.CurrentDomain.BaseDirectory + "/Update/Update.xml";
+
         /// <summary>
         /// The program's folder is the test host's, which outlives a run: what an earlier run left
         /// there (update files, params.txt, cnf/) is removed before the first start.
@@ -51,12 +54,12 @@ namespace BeldeFen.Tests
         {
             // LoadParams stops at the hidden file-archive credentials while the settings row is open.
             Db.Scalar("UPDATE raltadex_organization_params SET date_end = GETDATE() WHERE date_end IS NULL AND params_id = 1");
-            // The local update history MainForm reads at start (it is there after the first update).
+            // The program's folder is the test host's: the update history the build puts beside the exe goes there too.
             string history = Application.StartupPath + "/Update/Update.xml";
             if (!File.Exists(history))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(history));
-                File.WriteAllText(history, "<RevisionsHistory><XMLUpdate><UPDATENO>0</UPDATENO></XMLUpdate></RevisionsHistory>");
+                File.Copy(Shipped, history);
             }
             // A start that fails half-way is undone, as the main window's closing would.
             try

@@ -37,7 +37,7 @@ namespace BeldeFen.Tests
             savedHistory = File.Exists(History) ? File.ReadAllText(History) : string.Empty;
             if (!savedHistory.Contains("<UPDATENO>"))
             {
-                savedHistory = "<RevisionsHistory><XMLUpdate><UPDATENO>0</UPDATENO></XMLUpdate></RevisionsHistory>";
+                savedHistory = File.ReadAllText(Host.Shipped);
             }
         }
 
