@@ -2,11 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraPrinting;
 
 namespace PluginInterface
 {
@@ -239,6 +243,35 @@ namespace PluginInterface
             using (SqlCommand cmd = new SqlCommand("SELECT GETDATE()", Conn ?? DBRes.conn))
             {
                 return Convert.ToDateTime(cmd.ExecuteScalar());
+            }
+        }
+
+        /// <summary>Shows the print preview of the grid's rows under title.</summary>
+        public void ShowPrint(GridControl grid, string title)
+        {
+            PrintingSystem printingSystem = new PrintingSystem();
+            PrintableComponentLink link = new PrintableComponentLink(printingSystem);
+            link.Component = grid;
+            link.PageHeaderFooter = new PageHeaderFooter(new PageHeaderArea(new string[] { "", title, "" }, new Font("Tahoma", 12f, FontStyle.Bold), BrickAlignment.Near), null);
+            link.CreateDocument();
+            link.ShowPreviewDialog();
+        }
+
+        /// <summary>Checks of typed numbers, in the current culture's format.</summary>
+        public static class MiniFunc
+        {
+            /// <summary>Whether text is a whole number (an int).</summary>
+            public static bool IsNumeric(string text)
+            {
+                int value;
+                return int.TryParse(text, NumberStyles.Integer, CultureInfo.CurrentCulture, out value);
+            }
+
+            /// <summary>Whether text is a number, with or without a fraction.</summary>
+            public static bool isFloat(string text)
+            {
+                double value;
+                return double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out value);
             }
         }
     }

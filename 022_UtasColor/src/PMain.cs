@@ -337,7 +337,7 @@ namespace UtasColor
 
             RefreshGrid();
 
-            IsChangedDB = false;
+            IsChangedDB = true;
         }
 
         //Контест дээрх цэснээс засварлах функцэд дуудагдана

@@ -209,6 +209,8 @@ namespace DevExpress.XtraEditors
             Properties.Attach(this);
         }
 
+        public event EventHandler EditValueChanged;
+
         public RepositoryItemTextEdit Properties { get; }
         public bool EnterMoveNextControl { get; set; }
 
@@ -216,6 +218,12 @@ namespace DevExpress.XtraEditors
         {
             get { return Text; }
             set { Text = Convert.ToString(value, CultureInfo.CurrentCulture); }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -402,6 +410,56 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // A date picker; EditValue and DateTime are the chosen date.
+    public class DateEdit : DateTimePicker
+    {
+        public DateEdit()
+        {
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = "yyyy.MM.dd";
+            Properties = new RepositoryItemDateEdit();
+            Properties.Attach(this);
+        }
+
+        public RepositoryItemDateEdit Properties { get; }
+
+        public DateTime DateTime
+        {
+            get { return Value; }
+            set { Value = value; }
+        }
+
+        public object EditValue
+        {
+            get { return Value; }
+            set
+            {
+                if (value != null && !(value is DBNull))
+                {
+                    Value = Convert.ToDateTime(value, CultureInfo.CurrentCulture);
+                }
+            }
+        }
+    }
+
+    // A check box whose caption is Properties.Caption; EditValue is Checked.
+    public class CheckEdit : CheckBox
+    {
+        public CheckEdit()
+        {
+            Properties = new RepositoryItemCheckEdit();
+            Properties.Attach(this);
+        }
+
+        public RepositoryItemCheckEdit Properties { get; }
+
+        public object EditValue
+        {
+            get { return Checked; }
+            set { Checked = value != null && !(value is DBNull) && Convert.ToBoolean(value, CultureInfo.InvariantCulture); }
+        }
+    }
+
     public class PictureEdit : PictureBox
     {
         private object editValue;
@@ -506,8 +564,12 @@ namespace DevExpress.XtraEditors
         public GroupControl()
         {
             ResizeRedraw = true;
+            AppearanceCaption.Changed += (s, e) => Invalidate();
             ApplyCaption();
         }
+
+        // The caption's colours and its text alignment (TextOptions.HAlignment).
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
 
         public bool ShowCaption
         {
@@ -535,12 +597,15 @@ namespace DevExpress.XtraEditors
             {
                 return;
             }
-            using (Brush brush = new SolidBrush(SystemColors.Control))
+            using (Brush brush = new SolidBrush(AppearanceCaption.BackColor.A == 255 ? AppearanceCaption.BackColor : SystemColors.Control))
             {
                 e.Graphics.FillRectangle(brush, caption);
             }
-            TextRenderer.DrawText(e.Graphics, Text, Font, caption, ForeColor,
-                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            HorzAlignment alignment = AppearanceCaption.TextOptions.HAlignment;
+            TextFormatFlags horizontal = alignment == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter
+                : alignment == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
+            TextRenderer.DrawText(e.Graphics, Text, Font, caption, AppearanceCaption.ForeColor.A == 255 ? AppearanceCaption.ForeColor : ForeColor,
+                horizontal | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
 
         private Rectangle CaptionBounds()
@@ -741,6 +806,26 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         private char passwordChar;
+        private bool readOnly;
+
+        // The text can be read and selected but not changed.
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set
+            {
+                readOnly = value;
+                if (OwnerEdit is TextBox textBox)
+                {
+                    textBox.ReadOnly = value;
+                }
+                else if (OwnerEdit != null)
+                {
+                    // An editor with no read-only mode of its own (a date picker) takes no input.
+                    OwnerEdit.Enabled = !value;
+                }
+            }
+        }
 
         public char PasswordChar
         {
@@ -828,6 +913,28 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
+    public class RepositoryItemDateEdit : RepositoryItemButtonEdit
+    {
+    }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        private string caption = "";
+
+        public string Caption
+        {
+            get { return caption; }
+            set
+            {
+                caption = value ?? "";
+                if (OwnerEdit != null)
+                {
+                    OwnerEdit.Text = caption;
+                }
+            }
+        }
+    }
+
     public class RepositoryItemPictureEdit : RepositoryItem
     {
     }
@@ -836,5 +943,23 @@ namespace DevExpress.XtraEditors.Repository
     {
         public Color StartColor { get; set; }
         public Color EndColor { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    // Marks controls whose value is in error with an icon and a tooltip, as WinForms' ErrorProvider does.
+    public class DXErrorProvider : ErrorProvider
+    {
+    }
+}
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    // What an editor draws and where; the project names this namespace only in a using, so the
+    // stand-in keeps this one type of it, which draws nothing itself.
+    public class BaseEditViewInfo
+    {
+        public Rectangle Bounds { get; set; }
     }
 }

@@ -25,7 +25,7 @@ namespace DevExpress.XtraGrid
         DisplayText
     }
 
-    public class GridControl : UserControl, ISupportInitialize
+    public class GridControl : UserControl, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
     {
         public const int InvalidRowHandle = int.MinValue;
 
@@ -218,6 +218,22 @@ namespace DevExpress.XtraGrid
         public SummaryItemType SummaryType { get; set; }
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
+    }
+
+    // A summary of each group of rows, shown in the column ShowInGroupColumnFooter names.
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem()
+        {
+        }
+
+        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat)
+            : base(summaryType, fieldName, displayFormat)
+        {
+            ShowInGroupColumnFooter = showInGroupColumnFooter;
+        }
+
+        public GridColumn ShowInGroupColumnFooter { get; set; }
     }
 
     public class GridColumnSummaryItem : GridSummaryItem
@@ -500,6 +516,25 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return GridControl?.Grid; }
         }
 
+        // The handle of the row at dataSourceIndex in the bound table, wherever sorting shows it.
+        public int GetRowHandle(int dataSourceIndex)
+        {
+            DataTable table = GridControl?.BoundTable();
+            if (Grid == null || table == null || dataSourceIndex < 0 || dataSourceIndex >= table.Rows.Count)
+            {
+                return GridControl.InvalidRowHandle;
+            }
+            DataRow row = table.Rows[dataSourceIndex];
+            for (int i = 0; i < Grid.Rows.Count; i++)
+            {
+                if ((Grid.Rows[i].DataBoundItem as DataRowView)?.Row == row)
+                {
+                    return i;
+                }
+            }
+            return GridControl.InvalidRowHandle;
+        }
+
         public DataRow GetDataRow(int rowHandle)
         {
             return RowView(rowHandle)?.Row;
@@ -762,6 +797,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
+        // Summaries of row groups; the stand-in shows no groups, so they are kept only.
+        public GridColumnSummaryItemCollection GroupSummary { get; } = new GridColumnSummaryItemCollection();
+
         public int ColumnPanelRowHeight
         {
             get { return columnPanelRowHeight; }
@@ -1000,5 +1038,22 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRowCell { get; internal set; }
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; internal set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Drawing
+{
+    // What a grid view draws on; the project names this namespace only in a using, so the
+    // stand-in keeps this one type of it.
+    public class GridViewDrawArgs
+    {
+        public GridViewDrawArgs(Graphics graphics, Rectangle bounds)
+        {
+            Graphics = graphics;
+            Bounds = bounds;
+        }
+
+        public Graphics Graphics { get; }
+        public Rectangle Bounds { get; }
     }
 }

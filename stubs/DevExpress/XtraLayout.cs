@@ -110,6 +110,7 @@ namespace DevExpress.XtraLayout
         public LayoutPadding Padding { get; set; }
         public LayoutPadding Spacing { get; set; }
         public Size TextSize { get; set; }
+        public DevExpress.Utils.Locations TextLocation { get; set; }
         public LayoutControlGroup Parent { get; internal set; }
 
         public string Text

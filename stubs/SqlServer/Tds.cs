@@ -428,9 +428,12 @@ namespace SqlServerStandIn
                 ushort minutes = r.UShort();
                 return Base1900.AddDays(days).AddMinutes(minutes);
             }
+            // SQL Server keeps datetime in 1/300 s and shows it in whole milliseconds (.000, .003,
+            // .007), as the datetime columns here (timestamp(3)) hold it, so that a value read back
+            // equals the value stored.
             int d = r.Int();
             uint ticks300 = r.UInt();
-            return Base1900.AddDays(d).AddTicks((long)Math.Round(ticks300 * (10000000.0 / 300.0)));
+            return Base1900.AddDays(d).AddTicks((long)Math.Round(ticks300 * 10.0 / 3.0) * TimeSpan.TicksPerMillisecond);
         }
 
         static decimal ReadMoney(TdsReader r, int len)
