@@ -234,6 +234,15 @@ namespace PluginInterface
             return result.ToString();
         }
 
+        /// <summary>Shows a print preview of the grid's rows under the title.</summary>
+        public void ShowPrint(DevExpress.XtraGrid.GridControl grid, string title)
+        {
+            using (PrintPreview preview = new PrintPreview(grid, title))
+            {
+                preview.ShowDialog(this);
+            }
+        }
+
         public DateTime GetServerDate()
         {
             using (SqlCommand cmd = new SqlCommand("SELECT GETDATE()", Conn ?? DBRes.conn))

@@ -66,6 +66,9 @@ namespace DevExpress.XtraGrid
             Grid.CellValueChanged += (s, e) => (mainView as ColumnView)?.CellValueChanged(e.RowIndex);
             Grid.RowEnter += (s, e) => (mainView as ColumnView)?.RowEntered(e.RowIndex);
             Grid.CellFormatting += (s, e) => (mainView as GridView)?.FormatCell(e);
+            // A lookup cell whose value is not in its list shows empty.
+            Grid.DataError += (s, e) => e.ThrowException = false;
+            Grid.CellFormatting += (s, e) => GridView.FormatLookUpCell(Grid, e);
             Grid.Paint += (s, e) => footer.Invalidate();
             footer.Paint += (s, e) => (mainView as GridView)?.PaintFooter(footer, e.Graphics);
         }
@@ -846,7 +849,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 DataColumn dataColumn = FindColumn(table, column.FieldName);
                 DataGridViewColumn gridColumn = dataColumn != null && dataColumn.DataType == typeof(bool)
                     ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
-                    : new DataGridViewTextBoxColumn();
+                    : LookUpColumn(column.ColumnEdit as RepositoryItemLookUpEdit) ?? new DataGridViewTextBoxColumn();
                 gridColumn.Tag = column;
                 gridColumn.Name = column.Name;
                 gridColumn.HeaderText = column.Caption;
@@ -890,6 +893,37 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Grid.Columns.Add(gridColumn);
             }
             ApplyOptions();
+        }
+
+        // A lookup column shows the DisplayMember of the row whose ValueMember is the cell's value, and edits by a list of them.
+        private static DataGridViewColumn LookUpColumn(RepositoryItemLookUpEdit lookUp)
+        {
+            DataView rows = lookUp?.DataView();
+            if (rows == null || string.IsNullOrEmpty(lookUp.DisplayMember) || string.IsNullOrEmpty(lookUp.ValueMember))
+            {
+                return null;
+            }
+            return new DataGridViewComboBoxColumn
+            {
+                DataSource = rows,
+                DisplayMember = lookUp.DisplayMember,
+                ValueMember = lookUp.ValueMember,
+                DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing
+            };
+        }
+
+        // Shows a lookup cell's DisplayMember (Mono's combo cell shows the value itself).
+        internal static void FormatLookUpCell(DataGridView grid, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewComboBoxColumn combo = e.ColumnIndex >= 0 ? grid.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn : null;
+            if (combo == null || e.Value == null || e.Value is DBNull)
+            {
+                return;
+            }
+            DataRowView row = ((DataView)combo.DataSource).Cast<DataRowView>()
+                .FirstOrDefault(r => Convert.ToString(r[combo.ValueMember], CultureInfo.InvariantCulture) == Convert.ToString(e.Value, CultureInfo.InvariantCulture));
+            e.Value = row == null ? "" : Convert.ToString(row[combo.DisplayMember], CultureInfo.CurrentCulture);
+            e.FormattingApplied = true;
         }
 
         internal void ApplyOptions()
