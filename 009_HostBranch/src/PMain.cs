@@ -231,9 +231,9 @@ namespace HostBranch
 			if(frm.ShowDialog()==DialogResult.OK) 
 			{
 				// Undo the offset of the leading "no head branch" item: combo index 3 maps to
-				// BranchIDList[2].
-				iHeadBranchID=frm.BranchIDList[frm.cbParent.SelectedIndex-1];
-				lbHeadBranch.Text=trvBranch.FindNodeByFieldValue("BranchID",iHeadBranchID).GetValue("BranchName").ToString();
+				// BranchIDList[2]; index 0 clears the head branch.
+				iHeadBranchID=frm.cbParent.SelectedIndex>0 ? frm.BranchIDList[frm.cbParent.SelectedIndex-1] : -1;
+				lbHeadBranch.Text=iHeadBranchID<0 ? "< Удирдах салбар сонгогдоогүй байна! >" : trvBranch.FindNodeByFieldValue("BranchID",iHeadBranchID).GetValue("BranchName").ToString();
 			}
 
 			frm.Dispose();		

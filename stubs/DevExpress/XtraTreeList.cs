@@ -8,6 +8,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -27,13 +28,32 @@ namespace DevExpress.XtraTreeList
         }
     }
 
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(TreeListNode node, TreeListColumn column, object value)
+        {
+            Node = node;
+            Column = column;
+            Value = value;
+        }
+
+        public TreeListNode Node { get; }
+        public TreeListColumn Column { get; }
+        public object Value { get; }
+    }
+
     public class TreeList : TreeView, ISupportInitialize
     {
         private readonly TreeListNodes nodes = new TreeListNodes();
         private object dataSource;
         private string keyFieldName = "";
-        private string parentFieldName = "";
+        private string parentFieldName = "ParentID";
         private bool initializing;
+        private TreeListColumn focusedColumn;
+        private TextEdit editor;
+        private TreeListNode editedNode;
 
         public TreeList()
         {
@@ -44,6 +64,115 @@ namespace DevExpress.XtraTreeList
 
         public TreeListColumnCollection Columns { get; }
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+
+        // Raised after the in-place editor has put a changed value into the node's row.
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        // The column the in-place editor edits: by default the first visible one.
+        public TreeListColumn FocusedColumn
+        {
+            get { return focusedColumn ?? VisibleColumns().FirstOrDefault(); }
+            set { focusedColumn = value; }
+        }
+
+        // The in-place editor while it is open, or null.
+        public TextEdit ActiveEditor
+        {
+            get { return editor; }
+        }
+
+        // Opens an editor over the focused node for the focused column (also F2 or a double click).
+        public void ShowEditor()
+        {
+            CloseEditor();
+            TreeListNode node = FocusedNode;
+            TreeListColumn column = FocusedColumn;
+            if (node == null || column == null || !OptionsBehavior.Editable || !column.OptionsColumn.AllowEdit)
+            {
+                return;
+            }
+            System.Drawing.Rectangle bounds = node.TreeNode.Bounds;
+            editedNode = node;
+            editor = new TextEdit { Text = Convert.ToString(node.GetValue(column), CultureInfo.CurrentCulture) };
+            editor.Bounds = new System.Drawing.Rectangle(bounds.X, bounds.Y, Math.Max(ClientSize.Width - bounds.X, 60), Math.Max(bounds.Height, editor.Height));
+            editor.KeyDown += EditorKeyDown;
+            editor.LostFocus += (s, e) => CloseEditor();
+            Controls.Add(editor);
+            editor.Focus();
+        }
+
+        // Puts the editor's value into the node's row and raises CellValueChanged when it changed.
+        public void CloseEditor()
+        {
+            TextEdit closing = editor;
+            if (closing == null)
+            {
+                return;
+            }
+            editor = null;
+            TreeListNode node = editedNode;
+            TreeListColumn column = FocusedColumn;
+            Controls.Remove(closing);
+            closing.Dispose();
+            DataColumn dataColumn = FindColumn(node.Row.Table, column.FieldName);
+            if (dataColumn == null || node.GetValue(column) == null || Convert.ToString(node.Row[dataColumn], CultureInfo.CurrentCulture) == closing.Text)
+            {
+                return;
+            }
+            node.Row[dataColumn] = closing.Text;
+            node.TreeNode.Text = NodeText(node);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(node, column, closing.Text));
+        }
+
+        // The node whose row has value in fieldName, or null.
+        public TreeListNode FindNodeByFieldValue(string fieldName, object value)
+        {
+            string key = Key(value);
+            return AllNodes(nodes).FirstOrDefault(n => key != null && Key(n.GetValue(fieldName)) == key);
+        }
+
+        // Enter keeps the value, Escape drops it, Tab keeps it and edits the next column.
+        private void EditorKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                editor.Text = Convert.ToString(editedNode.GetValue(FocusedColumn), CultureInfo.CurrentCulture);
+                CloseEditor();
+                Focus();
+            }
+            else if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab)
+            {
+                List<TreeListColumn> columns = VisibleColumns().ToList();
+                TreeListColumn next = columns[(columns.IndexOf(FocusedColumn) + 1) % columns.Count];
+                CloseEditor();
+                Focus();
+                if (e.KeyCode == Keys.Tab)
+                {
+                    FocusedColumn = next;
+                    ShowEditor();
+                }
+            }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.F2)
+            {
+                ShowEditor();
+            }
+        }
+
+        protected override void OnNodeMouseDoubleClick(TreeNodeMouseClickEventArgs e)
+        {
+            base.OnNodeMouseDoubleClick(e);
+            ShowEditor();
+        }
+
+        private IEnumerable<TreeListColumn> VisibleColumns()
+        {
+            return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex);
+        }
 
         // A DataTable or DataView.
         public object DataSource
@@ -228,6 +357,7 @@ namespace DevExpress.XtraTreeList.Columns
         public string Name { get; set; } = "";
         public int Width { get; set; } = 75;
         public TreeList TreeList { get; internal set; }
+        public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
 
         public string FieldName
         {
@@ -262,6 +392,15 @@ namespace DevExpress.XtraTreeList.Columns
             get { return visibleIndex; }
             set { visibleIndex = value; TreeList?.ColumnsChanged(); }
         }
+    }
+
+    // AllowEdit lets the in-place editor open on the column; the others only style.
+    public class TreeListOptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowMoveToCustomizationForm { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
     }
 
     public class TreeListColumnCollection : Collection<TreeListColumn>
@@ -323,6 +462,12 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public TreeListNodes Nodes { get; } = new TreeListNodes();
         public TreeListNode ParentNode { get; internal set; }
+
+        // 0 for a top-level node, 1 for its children, ...
+        public int Level
+        {
+            get { return ParentNode == null ? 0 : ParentNode.Level + 1; }
+        }
 
         internal DataRow Row { get; }
         internal TreeNode TreeNode { get; }

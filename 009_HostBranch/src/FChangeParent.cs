@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace HostBranch
+{
+	public partial class FChangeParent : PluginInterface.FormPlugin
+	{
+		/// <summary>The branch whose parent is changed.</summary>
+		public int ThisBranchID = -1;
+		/// <summary>
+		/// The BranchID of each lbBranch item after item 0 ("no parent"): item i is BranchIDList[i-1].
+		/// PMain fills both.
+		/// </summary>
+		public List<int> BranchIDList = new List<int>();
+
+		public FChangeParent()
+		{
+			InitializeComponent();
+		}
+
+		private void FChangeParent_Load(object sender, EventArgs e)
+		{
+			// A branch can't be its own parent: it is taken out of the list PMain filled, and the
+			// parent PMain selected is selected again.
+			int i = BranchIDList.IndexOf(ThisBranchID);
+			if (i >= 0)
+			{
+				int selectedID = lbBranch.SelectedIndex > 0 ? BranchIDList[lbBranch.SelectedIndex - 1] : -1;
+				lbBranch.Items.RemoveAt(i + 1);
+				BranchIDList.RemoveAt(i);
+				lbBranch.SelectedIndex = BranchIDList.IndexOf(selectedID) + 1;
+			}
+		}
+
+		private void btDone_Click(object sender, EventArgs e)
+		{
+			if (lbBranch.SelectedIndex < 0)
+			{
+				MessageBox.Show("Толгой салбарыг сонгоогүй байна!");
+				return;
+			}
+
+			SqlCommand cmd = new SqlCommand("UPDATE tHostBranch SET ParentID=@ParentID WHERE BranchID=@ThisBranchID", base.Conn);
+			cmd.Parameters.Add("@ThisBranchID", SqlDbType.Int).Value = ThisBranchID;
+			// Item 0 is "no parent": the branch becomes a top-level one.
+			if (lbBranch.SelectedIndex > 0)
+				cmd.Parameters.Add("@ParentID", SqlDbType.Int).Value = BranchIDList[lbBranch.SelectedIndex - 1];
+			else
+				cmd.Parameters.Add("@ParentID", SqlDbType.Int).Value = DBNull.Value;
+			try
+			{
+				cmd.ExecuteNonQuery();
+			}
+			catch (SqlException er)
+			{
+				SetOrShowErrMsg("tHostBranch update error: " + er.Message);
+				return;
+			}
+			this.DialogResult = DialogResult.OK;
+		}
+	}
+}
