@@ -20,6 +20,12 @@ namespace BeldeFen.Tests
                 {
                     FormPlugin.DBRes.conn = Db.Open();
                 }
+                // The "no value" list the host fills at login.
+                if (!FormPlugin.NULL.Contains(DBNull.Value))
+                {
+                    FormPlugin.NULL.Add(DBNull.Value);
+                    FormPlugin.NULL.Add(null);
+                }
                 T form = new T();
                 form.Text = baseName;
                 form.Conn = FormPlugin.DBRes.conn;
@@ -61,12 +67,13 @@ namespace BeldeFen.Tests
             });
         }
 
-        /// <summary>Types value into a cell as a user would, then moves to another row.</summary>
+        /// <summary>Types value into a cell as a user would (ending an edit left open first), then moves to another row.</summary>
         public static void EditCell(GridControl grid, int row, string field, object value)
         {
             Ui.Run(() =>
             {
                 DataGridView cells = grid.Controls.OfType<DataGridView>().First();
+                cells.EndEdit();
                 DataGridViewColumn column = cells.Columns.Cast<DataGridViewColumn>().First(c => string.Equals(c.DataPropertyName, field, StringComparison.OrdinalIgnoreCase));
                 cells.CurrentCell = cells.Rows[row].Cells[column.Index];
                 cells.CurrentCell.Value = value;

@@ -742,6 +742,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         private char passwordChar;
 
+        // Formats and mask of the text: kept, the text box holds the text as typed.
+        public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();
+        public DevExpress.Utils.FormatInfo EditFormat { get; } = new DevExpress.Utils.FormatInfo();
+        public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; } = new DevExpress.XtraEditors.Mask.MaskProperties();
+
         public char PasswordChar
         {
             get { return passwordChar; }
@@ -836,5 +841,13 @@ namespace DevExpress.XtraEditors.Repository
     {
         public Color StartColor { get; set; }
         public Color EndColor { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public class MaskProperties
+    {
+        public string EditMask { get; set; } = "";
     }
 }

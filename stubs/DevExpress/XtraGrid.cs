@@ -503,6 +503,39 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return GridControl?.Grid; }
         }
 
+        // The visible columns in VisibleIndex order.
+        public GridColumn[] VisibleColumns
+        {
+            get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToArray(); }
+        }
+
+        // The column of the grid's current cell; setting it moves the current cell within the focused row.
+        public GridColumn FocusedColumn
+        {
+            get { return Grid?.CurrentCell == null ? null : Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn; }
+            set
+            {
+                DataGridViewColumn gridColumn = value == null ? null : GridColumnOf(value);
+                if (gridColumn != null && Grid.CurrentCell != null)
+                {
+                    Grid.CurrentCell = Grid.Rows[Grid.CurrentCell.RowIndex].Cells[gridColumn.Index];
+                }
+            }
+        }
+
+        // Starts editing the current cell.
+        public void ShowEditor()
+        {
+            Grid?.BeginEdit(true);
+        }
+
+        // The index in the bound DataTable of the row shown at rowHandle, or -1.
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            DataRow row = GetDataRow(rowHandle);
+            return row == null ? -1 : row.Table.Rows.IndexOf(row);
+        }
+
         public DataRow GetDataRow(int rowHandle)
         {
             return RowView(rowHandle)?.Row;
@@ -905,11 +938,34 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             return new DataGridViewComboBoxColumn
             {
+                CellTemplate = new LookUpCell(),
                 DataSource = rows,
                 DisplayMember = lookUp.DisplayMember,
                 ValueMember = lookUp.ValueMember,
                 DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing
             };
+        }
+
+        // A lookup cell: Mono's combo cell gives back the chosen DisplayMember text, this gives its ValueMember,
+        // and its editor starts on no row for an empty cell.
+        private sealed class LookUpCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                string text = Convert.ToString(formattedValue, CultureInfo.CurrentCulture);
+                DataRowView row = ((DataView)DataSource).Cast<DataRowView>()
+                    .FirstOrDefault(r => Convert.ToString(r[DisplayMember], CultureInfo.CurrentCulture) == text);
+                return row == null ? (object)DBNull.Value : row[ValueMember];
+            }
+
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                if (DataGridView.EditingControl is ComboBox editor && (Value == null || Value is DBNull))
+                {
+                    editor.SelectedIndex = -1;
+                }
+            }
         }
 
         // Shows a lookup cell's DisplayMember (Mono's combo cell shows the value itself).

@@ -47,6 +47,15 @@ namespace SqlServerStandIn
                 Databases.Create(defaultDatabase, dropFirst: true);
                 int errors = LoadFiles(defaultDatabase, files);
                 Console.WriteLine($"Loaded {files.Length} file(s) into {defaultDatabase} with {errors} error(s).");
+                // Each folder of the load folder is another database of the server (the finance
+                // program's): its tables go into the schema of that name, which is where a
+                // three-part name Name.dbo.Table is translated to ("name"."table").
+                foreach (var dir in Directory.GetDirectories(load).OrderBy(d => d, StringComparer.Ordinal))
+                {
+                    var dbFiles = Directory.GetFiles(dir, "*.sql").OrderBy(f => f, StringComparer.Ordinal).ToArray();
+                    errors = LoadFiles(defaultDatabase, dbFiles, Path.GetFileName(dir));
+                    Console.WriteLine($"Loaded {dbFiles.Length} file(s) of database {Path.GetFileName(dir)} with {errors} error(s).");
+                }
             }
             else if (!Databases.Exists(defaultDatabase))
             {
@@ -83,10 +92,15 @@ namespace SqlServerStandIn
         }
 
         // Runs T-SQL files (GO-separated batches) as a client would, printing the errors.
-        static int LoadFiles(string database, string[] files)
+        static int LoadFiles(string database, string[] files, string schema = null)
         {
             int errors = 0;
             var session = Session.Open(database);
+            if (schema != null)
+            {
+                string q = Translator.Quote(schema);
+                session.PgExec($"CREATE SCHEMA IF NOT EXISTS {q}; SET search_path TO {q}, public", null);
+            }
             session.OnMessage = (isError, text) =>
             {
                 if (isError) errors++;
