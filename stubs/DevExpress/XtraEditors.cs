@@ -827,6 +827,11 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
 
+        // Formats and mask of the text: kept, the text box holds the text as typed.
+        public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();
+        public DevExpress.Utils.FormatInfo EditFormat { get; } = new DevExpress.Utils.FormatInfo();
+        public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; } = new DevExpress.XtraEditors.Mask.MaskProperties();
+
         public char PasswordChar
         {
             get { return passwordChar; }
@@ -961,5 +966,13 @@ namespace DevExpress.XtraEditors.ViewInfo
     public class BaseEditViewInfo
     {
         public Rectangle Bounds { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public class MaskProperties
+    {
+        public string EditMask { get; set; } = "";
     }
 }

@@ -66,6 +66,9 @@ namespace DevExpress.XtraGrid
             Grid.CellValueChanged += (s, e) => (mainView as ColumnView)?.CellValueChanged(e.RowIndex);
             Grid.RowEnter += (s, e) => (mainView as ColumnView)?.RowEntered(e.RowIndex);
             Grid.CellFormatting += (s, e) => (mainView as GridView)?.FormatCell(e);
+            // A lookup cell whose value is not in its list shows empty.
+            Grid.DataError += (s, e) => e.ThrowException = false;
+            Grid.CellFormatting += (s, e) => GridView.FormatLookUpCell(Grid, e);
             Grid.Paint += (s, e) => footer.Invalidate();
             footer.Paint += (s, e) => (mainView as GridView)?.PaintFooter(footer, e.Graphics);
         }
@@ -535,6 +538,39 @@ namespace DevExpress.XtraGrid.Views.Base
             return GridControl.InvalidRowHandle;
         }
 
+        // The visible columns in VisibleIndex order.
+        public GridColumn[] VisibleColumns
+        {
+            get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToArray(); }
+        }
+
+        // The column of the grid's current cell; setting it moves the current cell within the focused row.
+        public GridColumn FocusedColumn
+        {
+            get { return Grid?.CurrentCell == null ? null : Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn; }
+            set
+            {
+                DataGridViewColumn gridColumn = value == null ? null : GridColumnOf(value);
+                if (gridColumn != null && Grid.CurrentCell != null)
+                {
+                    Grid.CurrentCell = Grid.Rows[Grid.CurrentCell.RowIndex].Cells[gridColumn.Index];
+                }
+            }
+        }
+
+        // Starts editing the current cell.
+        public void ShowEditor()
+        {
+            Grid?.BeginEdit(true);
+        }
+
+        // The index in the bound DataTable of the row shown at rowHandle, or -1.
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            DataRow row = GetDataRow(rowHandle);
+            return row == null ? -1 : row.Table.Rows.IndexOf(row);
+        }
+
         public DataRow GetDataRow(int rowHandle)
         {
             return RowView(rowHandle)?.Row;
@@ -884,7 +920,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 DataColumn dataColumn = FindColumn(table, column.FieldName);
                 DataGridViewColumn gridColumn = dataColumn != null && dataColumn.DataType == typeof(bool)
                     ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
-                    : new DataGridViewTextBoxColumn();
+                    : LookUpColumn(column.ColumnEdit as RepositoryItemLookUpEdit) ?? new DataGridViewTextBoxColumn();
                 gridColumn.Tag = column;
                 gridColumn.Name = column.Name;
                 gridColumn.HeaderText = column.Caption;
@@ -928,6 +964,60 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Grid.Columns.Add(gridColumn);
             }
             ApplyOptions();
+        }
+
+        // A lookup column shows the DisplayMember of the row whose ValueMember is the cell's value, and edits by a list of them.
+        private static DataGridViewColumn LookUpColumn(RepositoryItemLookUpEdit lookUp)
+        {
+            DataView rows = lookUp?.DataView();
+            if (rows == null || string.IsNullOrEmpty(lookUp.DisplayMember) || string.IsNullOrEmpty(lookUp.ValueMember))
+            {
+                return null;
+            }
+            return new DataGridViewComboBoxColumn
+            {
+                CellTemplate = new LookUpCell(),
+                DataSource = rows,
+                DisplayMember = lookUp.DisplayMember,
+                ValueMember = lookUp.ValueMember,
+                DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing
+            };
+        }
+
+        // A lookup cell: Mono's combo cell gives back the chosen DisplayMember text, this gives its ValueMember,
+        // and its editor starts on no row for an empty cell.
+        private sealed class LookUpCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                string text = Convert.ToString(formattedValue, CultureInfo.CurrentCulture);
+                DataRowView row = ((DataView)DataSource).Cast<DataRowView>()
+                    .FirstOrDefault(r => Convert.ToString(r[DisplayMember], CultureInfo.CurrentCulture) == text);
+                return row == null ? (object)DBNull.Value : row[ValueMember];
+            }
+
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                if (DataGridView.EditingControl is ComboBox editor && (Value == null || Value is DBNull))
+                {
+                    editor.SelectedIndex = -1;
+                }
+            }
+        }
+
+        // Shows a lookup cell's DisplayMember (Mono's combo cell shows the value itself).
+        internal static void FormatLookUpCell(DataGridView grid, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewComboBoxColumn combo = e.ColumnIndex >= 0 ? grid.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn : null;
+            if (combo == null || e.Value == null || e.Value is DBNull)
+            {
+                return;
+            }
+            DataRowView row = ((DataView)combo.DataSource).Cast<DataRowView>()
+                .FirstOrDefault(r => Convert.ToString(r[combo.ValueMember], CultureInfo.InvariantCulture) == Convert.ToString(e.Value, CultureInfo.InvariantCulture));
+            e.Value = row == null ? "" : Convert.ToString(row[combo.DisplayMember], CultureInfo.CurrentCulture);
+            e.FormattingApplied = true;
         }
 
         internal void ApplyOptions()
