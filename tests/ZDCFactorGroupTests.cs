@@ -11,7 +11,7 @@ namespace BeldeFen.Tests
 {
     public class ZDCFactorGroupTests
     {
-        private static TreeListNode Node(TreeList tree, int id)
+        internal static TreeListNode Node(TreeList tree, int id)
         {
             return Ui.Run(() =>
             {
@@ -32,7 +32,7 @@ namespace BeldeFen.Tests
             });
         }
 
-        private static void Focus(TreeList tree, int id)
+        internal static void Focus(TreeList tree, int id)
         {
             TreeListNode node = Node(tree, id);
             Ui.Run(() => tree.FocusedNode = node);

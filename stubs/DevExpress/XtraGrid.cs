@@ -755,6 +755,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
 
+        private bool showColumnHeaders = true;
+
+        public bool ShowColumnHeaders
+        {
+            get { return showColumnHeaders; }
+            set { showColumnHeaders = value; Changed(); }
+        }
+
         public bool ColumnAutoWidth
         {
             get { return columnAutoWidth; }
@@ -995,6 +1003,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 : DataGridViewSelectionMode.FullRowSelect;
             Grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             Grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
+            Grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             if (OptionsView.RowAutoHeight)
             {
                 Grid.DefaultCellStyle.WrapMode = DataGridViewTriState.True;

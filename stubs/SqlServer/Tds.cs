@@ -430,7 +430,9 @@ namespace SqlServerStandIn
             }
             int d = r.Int();
             uint ticks300 = r.UInt();
-            return Base1900.AddDays(d).AddTicks((long)Math.Round(ticks300 * (10000000.0 / 300.0)));
+            // To whole milliseconds, the precision of the datetime columns (timestamp(3)), so a value
+            // read back from a column and sent again as a parameter compares equal, as on SQL Server.
+            return Base1900.AddDays(d).AddMilliseconds(Math.Round(ticks300 * (1000.0 / 300.0)));
         }
 
         static decimal ReadMoney(TdsReader r, int len)
