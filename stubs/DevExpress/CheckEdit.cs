@@ -6,6 +6,11 @@ namespace DevExpress.XtraEditors
 {
     public class CheckEdit : CheckBox
     {
+        public CheckEdit()
+        {
+            Properties.Attach(this);
+        }
+
         public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
 
         public object EditValue
@@ -20,6 +25,20 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemCheckEdit : RepositoryItem
     {
-        public string Caption { get; set; } = "";
+        private string caption = "";
+
+        // The text beside the box.
+        public string Caption
+        {
+            get { return caption; }
+            set
+            {
+                caption = value;
+                if (OwnerEdit != null)
+                {
+                    OwnerEdit.Text = value;
+                }
+            }
+        }
     }
 }

@@ -204,6 +204,13 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Data
 {
+    public enum ColumnSortOrder
+    {
+        None,
+        Ascending,
+        Descending
+    }
+
     public enum SummaryItemType
     {
         Sum,

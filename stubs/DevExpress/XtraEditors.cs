@@ -323,6 +323,12 @@ namespace DevExpress.XtraEditors
             filling = true;
             Items.Clear();
             DataView view = Properties.DataView();
+            LookUpColumnInfo sorted = System.Linq.Enumerable.FirstOrDefault(Properties.Columns, c => c.SortOrder != DevExpress.Data.ColumnSortOrder.None);
+            if (view != null && sorted != null)
+            {
+                view = new DataView(view.Table, view.RowFilter,
+                    "[" + sorted.FieldName + "]" + (sorted.SortOrder == DevExpress.Data.ColumnSortOrder.Descending ? " DESC" : ""), view.RowStateFilter);
+            }
             if (view != null && !string.IsNullOrEmpty(Properties.DisplayMember))
             {
                 foreach (DataRowView row in view)
@@ -642,6 +648,21 @@ namespace DevExpress.XtraEditors.Controls
             Width = width;
         }
 
+        public LookUpColumnInfo(string fieldName, string caption, int width)
+            : this(fieldName, width, caption)
+        {
+        }
+
+        public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType,
+            string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
+            : this(fieldName, width, caption)
+        {
+            SortOrder = sortOrder;
+        }
+
+        // The list shows its rows in this column's order.
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+
         public string FieldName { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; } = 20;
@@ -710,6 +731,26 @@ namespace DevExpress.XtraEditors.Repository
         public BorderStyles BorderStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+
+        private bool readOnly;
+
+        // The editor shows its value and takes no edits: a text box stops typing, a list is locked.
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set
+            {
+                readOnly = value;
+                if (OwnerEdit is TextBoxBase text)
+                {
+                    text.ReadOnly = value;
+                }
+                else if (OwnerEdit != null)
+                {
+                    OwnerEdit.Enabled = !value;
+                }
+            }
+        }
 
         protected Control OwnerEdit { get; private set; }
 

@@ -407,6 +407,20 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; }
     }
 
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            PrevFocusedRowHandle = prevFocusedRowHandle;
+            FocusedRowHandle = focusedRowHandle;
+        }
+
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+
     public class BaseView : Component, ISupportInitialize
     {
         private bool initializing;
@@ -469,6 +483,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // Raised once an edited row is left and its changes are in the DataTable.
         public event RowObjectEventHandler RowUpdated;
+
+        // Raised when the grid enters a row; the arguments' FocusedRowHandle is that row.
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
 
         public GridColumnCollection Columns { get; }
 
@@ -608,6 +625,7 @@ namespace DevExpress.XtraGrid.Views.Base
         // the handler may reload the data.
         internal void RowEntered(int rowIndex)
         {
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(FocusedRowHandle, rowIndex));
             DataRowView entered = RowView(rowIndex);
             if (editedRow == null || (entered != null && entered.Row == editedRow))
             {
