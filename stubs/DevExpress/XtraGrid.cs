@@ -423,6 +423,20 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; }
     }
 
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            PrevFocusedRowHandle = prevFocusedRowHandle;
+            FocusedRowHandle = focusedRowHandle;
+        }
+
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+
     public class BaseView : Component, ISupportInitialize
     {
         private bool initializing;
@@ -485,6 +499,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // Raised once an edited row is left and its changes are in the DataTable.
         public event RowObjectEventHandler RowUpdated;
+
+        // Raised when the grid enters a row; the arguments' FocusedRowHandle is that row.
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
 
         public GridColumnCollection Columns { get; }
 
@@ -643,6 +660,7 @@ namespace DevExpress.XtraGrid.Views.Base
         // the handler may reload the data.
         internal void RowEntered(int rowIndex)
         {
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(FocusedRowHandle, rowIndex));
             DataRowView entered = RowView(rowIndex);
             if (editedRow == null || (entered != null && entered.Row == editedRow))
             {
@@ -789,6 +807,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
+
+        private bool showColumnHeaders = true;
+
+        public bool ShowColumnHeaders
+        {
+            get { return showColumnHeaders; }
+            set { showColumnHeaders = value; Changed(); }
+        }
 
         public bool ColumnAutoWidth
         {
@@ -1033,6 +1059,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 : DataGridViewSelectionMode.FullRowSelect;
             Grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             Grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
+            Grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             if (OptionsView.RowAutoHeight)
             {
                 Grid.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
