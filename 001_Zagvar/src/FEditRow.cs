@@ -246,18 +246,18 @@ namespace Zagvar
 			if(tbUtasNo.Text.Trim().Length == 0)
 			{	s += "Утасны номероо сонгоогүй байна!\n";			}
 			// At least one of the three detail counts is required. Each non-blank one must pass
-			// MiniFunc.isFloat, and blanks are saved as NULL.
+			// MiniFunc.IsNumeric (a whole number, as the Int parameters take), and blanks are saved as NULL.
 			if(tbDetailCountIxBie.Text.Trim().Length == 0
 				&& tbDetailCountZax.Text.Trim().Length == 0
 				&& tbDetailCountOther.Text.Trim().Length == 0)
 			{	s += "Ядаж нэг төрлийн деталийн тоог оруулах ёстой!\n";			}
 			else
 			{
-				if(tbDetailCountIxBie.Text.Trim().Length > 0 && !MiniFunc.isFloat(tbDetailCountIxBie.Text.Trim()))
+				if(tbDetailCountIxBie.Text.Trim().Length > 0 && !MiniFunc.IsNumeric(tbDetailCountIxBie.Text.Trim()))
 				{	s += "Их биеийн деталийн тоог буруу оруулсан байна!\n";			}
-				if(tbDetailCountZax.Text.Trim().Length > 0 && !MiniFunc.isFloat(tbDetailCountZax.Text.Trim()))
+				if(tbDetailCountZax.Text.Trim().Length > 0 && !MiniFunc.IsNumeric(tbDetailCountZax.Text.Trim()))
 				{	s += "Захны деталийн тоог буруу оруулсан байна!\n";			}
-				if(tbDetailCountOther.Text.Trim().Length > 0 && !MiniFunc.isFloat(tbDetailCountOther.Text.Trim()))
+				if(tbDetailCountOther.Text.Trim().Length > 0 && !MiniFunc.IsNumeric(tbDetailCountOther.Text.Trim()))
 				{	s += "Бусад деталийн тоог буруу оруулсан байна!\n";			}				
 			}
 			if(lueZagvarGroup.Text.Trim().Length == 0)

@@ -107,6 +107,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
+        public ImageLocation ImageLocation { get; set; }
 
         public BorderStyles ButtonStyle
         {
@@ -250,6 +251,32 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // A number editor: the text is the number, EditValue the number as decimal (null when empty).
+    public class CalcEdit : TextEdit
+    {
+        public CalcEdit()
+            : base(new RepositoryItemCalcEdit())
+        {
+        }
+
+        public new RepositoryItemCalcEdit Properties
+        {
+            get { return (RepositoryItemCalcEdit)base.Properties; }
+        }
+
+        public new object EditValue
+        {
+            get { decimal d; return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out d) ? (object)d : null; }
+            set { base.EditValue = value; }
+        }
+
+        public decimal Value
+        {
+            get { return (decimal)(EditValue ?? 0m); }
+            set { EditValue = value; }
+        }
+    }
+
     // A combo box whose text is free to edit and whose list comes from Properties.Items.
     public class ComboBoxEdit : ComboBox
     {
@@ -259,8 +286,16 @@ namespace DevExpress.XtraEditors
             Properties.Attach(this);
         }
 
+        public event EventHandler EditValueChanged;
+
         public RepositoryItemComboBox Properties { get; }
         public bool EnterMoveNextControl { get; set; }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         public object EditValue
         {
@@ -342,6 +377,27 @@ namespace DevExpress.XtraEditors
             ShowValue();
         }
 
+        // Typed text (TextEditStyle.Standard) chooses the row it names, or no row; the text stays.
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (!filling && DropDownStyle == ComboBoxStyle.DropDown && SelectedIndex < 0 && editValue != null)
+            {
+                editValue = null;
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnTextUpdate(EventArgs e)
+        {
+            base.OnTextUpdate(e);
+            int index = FindStringExact(Text);
+            if (index >= 0)
+            {
+                SelectedIndex = index;
+            }
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
@@ -360,7 +416,11 @@ namespace DevExpress.XtraEditors
         private void ShowValue()
         {
             filling = true;
-            SelectedIndex = FindIndex(editValue);
+            int index = FindIndex(editValue);
+            if (index >= 0 || DropDownStyle != ComboBoxStyle.DropDown || editValue != null)
+            {
+                SelectedIndex = index;
+            }
             filling = false;
         }
 
@@ -421,7 +481,15 @@ namespace DevExpress.XtraEditors
             Properties.Attach(this);
         }
 
+        public event EventHandler EditValueChanged;
+
         public RepositoryItemDateEdit Properties { get; }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         public DateTime DateTime
         {
@@ -654,15 +722,36 @@ namespace DevExpress.XtraEditors.Controls
         Style3D
     }
 
+    // When a calculator editor drops its calculator down: the stand-in has none to drop.
+    public enum ShowDropDown
+    {
+        SingleClick,
+        DoubleClick,
+        Never
+    }
+
     public enum ButtonPredefines
     {
         Ellipsis,
         Combo,
-        Glyph
+        Glyph,
+        Delete
+    }
+
+    public enum TextEditStyles
+    {
+        Standard,
+        DisableTextEditor,
+        HideTextEditor
     }
 
     public class EditorButton
     {
+        public EditorButton()
+            : this(ButtonPredefines.Combo)
+        {
+        }
+
         public EditorButton(ButtonPredefines kind)
         {
             Kind = kind;
@@ -699,6 +788,12 @@ namespace DevExpress.XtraEditors.Controls
         {
             FieldName = fieldName;
             Caption = caption;
+        }
+
+        public LookUpColumnInfo(string fieldName, string caption, int width)
+            : this(fieldName, caption)
+        {
+            Width = width;
         }
 
         public LookUpColumnInfo(string fieldName, int width, string caption)
@@ -852,7 +947,28 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
+        private TextEditStyles textEditStyle;
+
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public ShowDropDown ShowDropDown { get; set; }
+
+        // Standard lets a lookup's text be typed; the other styles only pick from the list.
+        public TextEditStyles TextEditStyle
+        {
+            get { return textEditStyle; }
+            set
+            {
+                textEditStyle = value;
+                if (OwnerEdit is LookUpEdit lookUp)
+                {
+                    lookUp.DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+                }
+            }
+        }
+    }
+
+    public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
+    {
     }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
@@ -920,11 +1036,20 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
+        // The time part's editor in the calendar: kept, the picker edits the date.
+        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         private string caption = "";
+
+        // A read-only box shows its state and does not change on a click.
+        public bool ReadOnly
+        {
+            get { return OwnerEdit is CheckBox box && !box.AutoCheck; }
+            set { if (OwnerEdit is CheckBox box) box.AutoCheck = !value; }
+        }
 
         public string Caption
         {

@@ -350,8 +350,11 @@ namespace SqlServerStandIn
                 var (type, value) = Lookup(f, name);
                 object pg = type.ToPg(value);
                 // SQL Server converts a NULL string to whatever type it meets; PostgreSQL does the
-                // same with a NULL of unknown type, but not with a text one.
-                list.Add(new NpgsqlParameter { NpgsqlDbType = type.IsString && pg is DBNull ? NpgsqlDbType.Unknown : type.PgParamType(), Value = pg });
+                // same with a NULL literal, but not with a text one, nor with an untyped parameter
+                // where nothing gives it a type (@s IS NULL).
+                if (type.IsString && pg is DBNull)
+                    return "NULL";
+                list.Add(new NpgsqlParameter { NpgsqlDbType = type.PgParamType(), Value = pg });
                 index[name] = list.Count;
                 return "$" + list.Count;
             };

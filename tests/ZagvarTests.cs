@@ -1,0 +1,161 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using Zagvar;
+
+namespace BeldeFen.Tests
+{
+    public class ZagvarTests
+    {
+        // A model with a group, a gauge, a level, a machine group and a designer.
+        private static int Model(string code, string name)
+        {
+            int group = Modules.Insert("INSERT INTO tZagvarGroup (GroupName) VALUES (@p0)", Db.Unique("zgrp"));
+            int gage = Modules.Insert("INSERT INTO tGage (name) VALUES (@p0)", Db.Unique("gg"));
+            int level = Modules.Insert("INSERT INTO tZagvarLevel (LevelName) VALUES (@p0)", Db.Unique("lvl"));
+            int smg = Modules.Insert("INSERT INTO tFenlenixMachineGroup (GroupName) VALUES (@p0)", Db.Unique("smg"));
+            int position = Modules.Insert("INSERT INTO tLaborPosition (PositionName) VALUES (@p0)", Db.Unique("pos"));
+            Db.Scalar("INSERT INTO tDesignerPosition (LaborPositionID) VALUES (@p0)", position);
+            int branch = Modules.Insert("INSERT INTO tHostBranch (BranchName, BranchCode) VALUES (@p0, @p1)", Db.Unique("br"), Db.Unique("c"));
+            int labor = Modules.Insert("INSERT INTO tLabor (FirstName, LastName, LaborCode, BranchID, LaborPositionID) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                "Saraa", "Bold", Db.Unique("lc"), branch, position);
+            return Modules.Insert("INSERT INTO tZagvar (ZagvarCode, ZagvarName, SuljmelType, LaborID, IsHyber, gg_id, UtasNo, InDate, ZagvarLevelID, "
+                + "IsInStoll, ZagvarGroupID, DetailCountIxBie, [Desc], SMGID, minute_body, minute_other, Programmer, has_OT) "
+                + "VALUES (@p0, @p1, @p2, @p3, 1, @p4, @p5, GETDATE(), @p6, 0, @p7, 4, @p8, @p9, 12.5, 3.5, @p10, 0)",
+                code, name, "plain", labor, gage, "2/28", level, group, "desc", smg, "Oyun");
+        }
+
+        private static PMain OpenOn(int zagvarId, out GridView view)
+        {
+            PMain form = Modules.Open<PMain>("Zagvar");
+            GridView v = view = Ui.Field<GridView>(form, "gvZagvar");
+            Ui.Run(() => v.FocusedRowHandle = Modules.RowOf(v, "ZagvarID", zagvarId));
+            return form;
+        }
+
+        private static string Save(FEditRow dialog)
+        {
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            return Ui.AnswerMessageBox(DialogResult.OK).TrimEnd('\n');
+        }
+
+        [Fact]
+        public void List_ShowsTheModelWithItsGroupGaugeLevelAndDesigner()
+        {
+            string code = Db.Unique("Z");
+            int id = Model(code, "sweater");
+            PMain form = OpenOn(id, out GridView view);
+            int row = Modules.RowOf(view, "ZagvarID", id);
+            Assert.Equal(code, Ui.Run(() => view.GetRowCellValue(row, "ZagvarCode")));
+            Assert.Equal("B.Saraa", Ui.Run(() => view.GetRowCellValue(row, "LaborName")));
+            Assert.StartsWith("zgrp", (string)Ui.Run(() => view.GetRowCellValue(row, "GroupName")));
+            Assert.StartsWith("gg", (string)Ui.Run(() => view.GetRowCellValue(row, "GageName")));
+            Assert.StartsWith("lvl", (string)Ui.Run(() => view.GetRowCellValue(row, "LevelName")));
+            Ui.Run(() => form.Close());
+        }
+
+        [Fact]
+        public void Edit_SavesTheBasicDataAndRefusesWrongFields()
+        {
+            int id = Model(Db.Unique("Z"), "sweater");
+            int smg = (int)Db.Scalar("SELECT SMGID FROM tZagvar WHERE ZagvarID=@p0", id);
+            PMain form = OpenOn(id, out GridView view);
+            Ui.Click(Ui.Field<SimpleButton>(form, "btEditRow"));
+            FEditRow dialog = Ui.WaitForm<FEditRow>();
+            Assert.Equal("sweater", Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbZagvarName").Text));
+
+            Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbDetailCountIxBie").Text = "2.5");
+            Assert.Equal("Их биеийн деталийн тоог буруу оруулсан байна!", Save(dialog));
+            Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbDetailCountIxBie").Text = "");
+            Assert.Equal("Ядаж нэг төрлийн деталийн тоог оруулах ёстой!", Save(dialog));
+            Ui.Run(() => { Ui.Field<TextEdit>(dialog, "tbDetailCountIxBie").Text = "6"; Ui.Field<TextEdit>(dialog, "tbZagvarName").Text = ""; });
+            Assert.Equal("Загварын нэрийг оруулаагүй байна!", Save(dialog));
+
+            // The group modules are not in this code: the host's empty answer leaves both groups as they were.
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btChooseSMG"));
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btChooseZagvarGroup"));
+            Assert.True(Ui.WaitFor(() => Ui.Run(() => smg.Equals(Ui.Field<LookUpEdit>(dialog, "lueSMG").EditValue))));
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btEmptySMG"));
+            Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbZagvarName").Text = "cardigan");
+            Assert.Equal("Сүлжих машины төрлийг сонгоогүй байна!", Save(dialog));
+
+            Ui.Run(() => Ui.Field<LookUpEdit>(dialog, "lueSMG").EditValue = smg);
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.True(Ui.WaitFor(() => Modules.RowOf(view, "ZagvarName", "cardigan") >= 0));
+            Assert.Equal(6, Db.Scalar("SELECT DetailCountIxBie FROM tZagvar WHERE ZagvarID=@p0", id));
+            Assert.Equal(smg, Db.Scalar("SELECT SMGID FROM tZagvar WHERE ZagvarID=@p0", id));
+            Ui.Run(() => form.Close());
+        }
+
+        [Fact]
+        public void Edit_WarnsBeforeClosingWithUnsavedEdits()
+        {
+            int id = Model(Db.Unique("Z"), "sweater");
+            PMain form = OpenOn(id, out GridView view);
+            Ui.Click(Ui.Field<SimpleButton>(form, "btEditRow"));
+            FEditRow dialog = Ui.WaitForm<FEditRow>();
+            Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbZagvarName").Text = "unsaved");
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btCancel"));
+            // Under Mono the dialog ends whatever the answer (README); nothing is saved.
+            Assert.Equal("Та энэ цонхыг хадгалахгүйгээр хаах гэж байна! Цонхыг хаах уу?", Ui.AnswerMessageBox(DialogResult.No));
+            Assert.True(Ui.WaitFor(() => Ui.Run(() => dialog.IsDisposed)));
+            Assert.Equal("sweater", Db.Scalar("SELECT ZagvarName FROM tZagvar WHERE ZagvarID=@p0", id));
+            Ui.Run(() => form.Close());
+        }
+
+        [Fact]
+        public void New_SavesTheModelAndRefusesADuplicateCode()
+        {
+            string taken = Db.Unique("Z");
+            int other = Model(taken, "sweater");
+            int gage = (int)Db.Scalar("SELECT gg_id FROM tZagvar WHERE ZagvarID=@p0", other);
+            int group = (int)Db.Scalar("SELECT ZagvarGroupID FROM tZagvar WHERE ZagvarID=@p0", other);
+            int smg = (int)Db.Scalar("SELECT SMGID FROM tZagvar WHERE ZagvarID=@p0", other);
+            int count = (int)Db.Scalar("SELECT COUNT(*) FROM tZagvar");
+            PMain form = OpenOn(other, out GridView view);
+
+            Ui.Click(Ui.Field<SimpleButton>(form, "btNewRow"));
+            FEditRow dialog = Ui.WaitForm<FEditRow>();
+            Assert.StartsWith("Загварын кодыг оруулаагүй байна!", Save(dialog));
+            Ui.Run(() =>
+            {
+                Ui.Field<ComboBoxEdit>(dialog, "tbZagvarCode").Text = taken;
+                Ui.Field<TextEdit>(dialog, "tbZagvarName").Text = "vest";
+                Ui.Field<ComboBoxEdit>(dialog, "tbSuljmelType").Text = "rib";
+                Ui.Field<ComboBoxEdit>(dialog, "tbUtasNo").Text = "2/48";
+                Ui.Field<LookUpEdit>(dialog, "lueGage").EditValue = gage;
+                Ui.Field<LookUpEdit>(dialog, "lueZagvarGroup").EditValue = group;
+                Ui.Field<LookUpEdit>(dialog, "lueSMG").EditValue = smg;
+                Ui.Field<TextEdit>(dialog, "tbDetailCountZax").Text = "2";
+            });
+            // The unique code: the database's message, and the dialog stays open.
+            Assert.Contains("duplicate", Save(dialog), System.StringComparison.OrdinalIgnoreCase);
+            string code = Db.Unique("Z");
+            Ui.Run(() => Ui.Field<ComboBoxEdit>(dialog, "tbZagvarCode").Text = code);
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.True(Ui.WaitFor(() => Modules.RowOf(view, "ZagvarCode", code) >= 0));
+            Assert.Equal("vest", Db.Scalar("SELECT ZagvarName FROM tZagvar WHERE ZagvarCode=@p0 AND gg_id=@p1 AND SMGID=@p2", code, gage, smg));
+
+            // Left without saving, the new row goes again.
+            Ui.Click(Ui.Field<SimpleButton>(form, "btNewRow"));
+            dialog = Ui.WaitForm<FEditRow>();
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btCancel"));
+            Assert.True(Ui.WaitFor(() => !Ui.Run(() => dialog.Visible)));
+            Assert.True(Ui.WaitFor(() => count + 1 == (int)Db.Scalar("SELECT COUNT(*) FROM tZagvar")));
+            Ui.Run(() => form.Close());
+        }
+
+        [Fact]
+        public void SubModules_GetTheHostsEmptyAnswerForNow()
+        {
+            int id = Model(Db.Unique("Z"), "sweater");
+            PMain form = OpenOn(id, out GridView view);
+            // 004 (ZagvarOtherThing) and 023 (ZagvarColor) are not built yet.
+            Ui.Run(() => Ui.Field<SimpleButton>(form, "btOtherThing").PerformClick());
+            Ui.Run(() => Ui.Field<SimpleButton>(form, "btColor").PerformClick());
+            Assert.Equal(1, Ui.Run(() => Application.OpenForms.Count));
+            Ui.Run(() => form.Close());
+        }
+    }
+}
