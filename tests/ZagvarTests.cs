@@ -147,6 +147,60 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
+        public void Copy_MakesTheNewModelWithAllItsPartsAndRefusesWrongChoices()
+        {
+            string code = Db.Unique("Z");
+            int src = Model(code, "sweater");
+            int stage = Modules.Insert("INSERT INTO tZagvarDamjlaga (ZagvarID, DamjlagaInfoID, [Order], [Desc]) VALUES (@p0, 1, 8, @p1)", src, "knit");
+            Db.Scalar("INSERT INTO tZDCF (ZagvarDamjlagaID, ZDCostFactorID, ZDCostFactorCount) VALUES (@p0, 1, 2.5)", stage);
+            Db.Scalar("INSERT INTO tDirectCost (ZagvarDamjlagaID, ClothesSizeID, color_group_id, Cost, work_minute) VALUES (@p0, 1, 1, 300, 7.5)", stage);
+            int var = Modules.Insert("INSERT INTO tZagvarVar (ZagvarID, VarName) VALUES (@p0, @p1)", src, "red");
+            int color = Modules.Insert("INSERT INTO tUtasColor (ColorCode, ColorName) VALUES (@p0, @p1)", Db.Unique("c"), "red");
+            int zc = Modules.Insert("INSERT INTO tZagvarColor (ZagvarVarID, UtasColorID, ColorNumber, percent_prog) VALUES (@p0, @p1, 1, 100)", var, color);
+            Db.Scalar("INSERT INTO tZagvarColorWeight (ZagvarColorID, ClothesSizeID, [weight]) VALUES (@p0, 1, 0.45)", zc);
+            int unit = Modules.Insert("INSERT INTO tUnitInfo (UnitName) VALUES (@p0)", Db.Unique("u"));
+            int ot = Modules.Insert("INSERT INTO tOtherThing (OtherThingName, OtherThingCode, UnitInfoID, is_active) VALUES (@p0, @p1, @p2, 1)", "button", Db.Unique("ot"), unit);
+            Db.Scalar("INSERT INTO tZagvarOtherThing (ZagvarID, OtherThingID, Quantity) VALUES (@p0, @p1, 6)", src, ot);
+            PMain form = OpenOn(src, out GridView view);
+
+            Ui.Click(Ui.Field<SimpleButton>(form, "btCopy"));
+            FZagvarCodeForCopy dialog = Ui.WaitForm<FZagvarCodeForCopy>();
+            SimpleButton done = Ui.Field<SimpleButton>(dialog, "btDone");
+            Ui.Click(done);
+            Assert.Equal("Шинэ загварын кодоо оруулна уу!", Ui.AnswerMessageBox(DialogResult.OK));
+            Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbNewZagvarCode").Text = "new");
+            Ui.Click(done);
+            Assert.Equal("Хуулах загвараа сонгоно уу!", Ui.AnswerMessageBox(DialogResult.OK));
+            Ui.Run(() => Ui.Field<LookUpEdit>(dialog, "lueZagvarToCopy").Text = Db.Unique("none"));
+            Ui.Click(done);
+            Assert.Equal("Хуулах загвар талбарт бичигдсэн код бүхий загвар бүртгэлгүй байна!", Ui.AnswerMessageBox(DialogResult.OK));
+            // Picking the source puts its code in the new code: an existing code.
+            Ui.Run(() => Ui.Field<LookUpEdit>(dialog, "lueZagvarToCopy").EditValue = src);
+            Ui.Click(done);
+            Assert.Equal("Ийм кодтой загвар бүртгэгдсэн байна!", Ui.AnswerMessageBox(DialogResult.OK));
+
+            string copy = Db.Unique("Z");
+            Ui.Click(Ui.Field<SimpleButton>(form, "btCopy"));
+            dialog = Ui.WaitForm<FZagvarCodeForCopy>(f => f != dialog);
+            Ui.Run(() =>
+            {
+                Ui.Field<LookUpEdit>(dialog, "lueZagvarToCopy").EditValue = src;
+                Ui.Field<TextEdit>(dialog, "tbNewZagvarCode").Text = copy;
+            });
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.True(Ui.WaitFor(() => Modules.RowOf(view, "ZagvarCode", copy) >= 0));
+            int id = (int)Db.Scalar("SELECT ZagvarID FROM tZagvar WHERE ZagvarCode=@p0", copy);
+            Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tZagvar z JOIN tZagvar s ON s.ZagvarID=@p1 WHERE z.ZagvarID=@p0 AND z.ZagvarName=s.ZagvarName "
+                + "AND z.gg_id=s.gg_id AND z.SMGID=s.SMGID AND z.LaborID=s.LaborID AND z.minute_body=12.5", id, src));
+            Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tZagvarDamjlaga d JOIN tZDCF f ON f.ZagvarDamjlagaID=d.ZagvarDamjlagaID "
+                + "JOIN tDirectCost c ON c.ZagvarDamjlagaID=d.ZagvarDamjlagaID WHERE d.ZagvarID=@p0 AND d.[Desc]='knit' AND f.ZDCostFactorCount=2.5 AND c.Cost=300 AND c.work_minute=7.5", id));
+            Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tZagvarVar v JOIN tZagvarColor c ON c.ZagvarVarID=v.ZagvarVarID "
+                + "JOIN tZagvarColorWeight w ON w.ZagvarColorID=c.ZagvarColorID WHERE v.ZagvarID=@p0 AND c.UtasColorID=@p1 AND w.[weight]=0.45", id, color));
+            Assert.Equal(6.0, Db.Scalar("SELECT Quantity FROM tZagvarOtherThing WHERE ZagvarID=@p0 AND OtherThingID=@p1", id, ot));
+            Ui.Run(() => form.Close());
+        }
+
+        [Fact]
         public void SubModules_GetTheHostsEmptyAnswerForNow()
         {
             int id = Model(Db.Unique("Z"), "sweater");
