@@ -1,6 +1,7 @@
 // Stand-in for the file-archive web API: the POST calls of webdata.cs under /api/fileactions/,
-// done on the files of one folder. Each call carries "user:password:path" as its Basic credential;
-// a Windows path "D:\arch\a.txt" is the file D/arch/a.txt under the folder.
+// done on the files of one folder, and the folder's files served for download under /files/.
+// Each call carries "user:password:path" as its Basic credential; a Windows path "D:\arch\a.txt"
+// is the file D/arch/a.txt under the folder.
 using System;
 using System.IO;
 using System.Text;
@@ -40,6 +41,8 @@ namespace FileArchiveStandIn
             app.MapPost("/api/fileactions/renamefilesinzfighistoryfolder", (HttpRequest request) => Answer(request, Rename));
             app.MapPost("/api/fileactions/filesmetadatafromzfighistoryfolder", (HttpRequest request) => Answer(request, Exists));
             app.MapPost("/api/fileactions/createdirectoryinzfighistoryfolder", (HttpRequest request) => Answer(request, CreateDirectory));
+            // Downloads: the archive's files as they are, for webdata.downloadFromWeb (no credential).
+            app.MapGet("/files/{**path}", (string path) => Download(path));
             Console.WriteLine("File-archive stand-in listening on 127.0.0.1:" + port + " (folder " + root + ")");
             app.Run();
             return 0;
@@ -128,6 +131,20 @@ namespace FileArchiveStandIn
         {
             bool exists = File.Exists(Local(path));
             return Results.Json(new { is_succeeded = true, is_exists = exists, msg = exists ? "file exists" : "file not found" });
+        }
+
+        static IResult Download(string path)
+        {
+            string file;
+            try
+            {
+                file = Local(path);
+            }
+            catch (ArgumentException)
+            {
+                return Results.NotFound();
+            }
+            return File.Exists(file) ? Results.File(file, "application/octet-stream") : Results.NotFound();
         }
 
         static IResult CreateDirectory(HttpRequest request, string path)
