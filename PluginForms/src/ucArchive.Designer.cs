@@ -123,6 +123,14 @@ namespace PluginForms
             this.btDelete.Text = "Устгах";
             this.btDelete.Click += new System.EventHandler(this.btDelete_Click);
             // 
+            // openFileDialog1
+            // 
+            this.openFileDialog1.RestoreDirectory = true;
+            // 
+            // saveFileDialog1
+            // 
+            this.saveFileDialog1.RestoreDirectory = true;
+            // 
             // ucArchive
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
