@@ -201,6 +201,28 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
+        public void ClothesSize_GivesTheChosenSizeAndCancelForTheSameOne()
+        {
+            int small = Modules.Insert("INSERT INTO tClothesSize ([Size], [Order]) VALUES (@p0, 1)", Db.Unique("S"));
+            int large = Modules.Insert("INSERT INTO tClothesSize ([Size], [Order]) VALUES (@p0, 3)", Db.Unique("L"));
+            foreach (int chosen in new[] { large, small })
+            {
+                // Opened directly: nothing in this code opens it (README).
+                FClothesSize dialog = Modules.Create<FClothesSize>("Zagvar");
+                dialog.iClothesSizeID = small;
+                DialogResult[] result = new DialogResult[1];
+                Ui.Post(() => result[0] = dialog.ShowDialog());
+                Assert.True(Ui.WaitFor(() => Ui.Run(() => dialog.Visible)));
+                GridView view = Ui.Field<GridView>(dialog, "gvClothesSize");
+                Ui.Run(() => view.FocusedRowHandle = Modules.RowOf(view, "ClothesSizeID", chosen));
+                Ui.Click(Ui.Field<SimpleButton>(dialog, "btChoose"));
+                Assert.True(Ui.WaitFor(() => !Ui.Run(() => dialog.Visible)));
+                Assert.Equal(chosen == large ? DialogResult.OK : DialogResult.Cancel, Ui.Run(() => result[0]));
+                Assert.Equal(chosen, dialog.iClothesSizeID);
+            }
+        }
+
+        [Fact]
         public void SubModules_GetTheHostsEmptyAnswerForNow()
         {
             int id = Model(Db.Unique("Z"), "sweater");
