@@ -203,8 +203,8 @@ namespace tModulePermission
                 foreach (System.Type TK in TAry)
                 {
                     // Only the simple type name is matched, with case and namespace ignored, so
-                    // any type called PluginMain qualifies.
-                    if ((TK.Name.ToLower() == "pluginmain"))
+                    // any type called PMain qualifies (the host creates <Namespace>.PMain).
+                    if ((TK.Name.ToLower() == "pmain"))
                     {
                         IsSecond = true;
                         break;

@@ -502,6 +502,50 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // A colour in a text box: EditValue is a Color (an int is taken as ARGB), shown as the box's
+    // back colour and its HTML name; a double click picks another in the colour dialog.
+    public class ColorEdit : TextEdit
+    {
+        private Color color = Color.Empty;
+
+        public ColorEdit()
+            : base(new RepositoryItemColorEdit())
+        {
+            ReadOnly = true;
+        }
+
+        public new RepositoryItemColorEdit Properties { get { return (RepositoryItemColorEdit)base.Properties; } }
+
+        public Color Color
+        {
+            get { return color; }
+            set
+            {
+                color = value;
+                BackColor = value.A == 255 ? value : SystemColors.Window;
+                Text = value.IsEmpty ? "" : ColorTranslator.ToHtml(value);
+            }
+        }
+
+        public new object EditValue
+        {
+            get { return color; }
+            set { Color = value is int argb ? Color.FromArgb(argb) : value is Color c ? c : Color.Empty; }
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            using (ColorDialog dialog = new ColorDialog { Color = color })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Color = dialog.Color;
+                }
+            }
+        }
+    }
+
     public class MarqueeProgressBarControl : ProgressBar
     {
         public MarqueeProgressBarControl()
@@ -652,6 +696,20 @@ namespace DevExpress.XtraEditors.Controls
         Simple,
         Flat,
         Style3D
+    }
+
+    public enum TextEditStyles
+    {
+        Standard,
+        DisableTextEditor,
+        HideTextEditor
+    }
+
+    public enum CameraMenuItemVisibility
+    {
+        Auto,
+        Always,
+        Never
     }
 
     public enum ButtonPredefines
@@ -922,6 +980,11 @@ namespace DevExpress.XtraEditors.Repository
     {
     }
 
+    public class RepositoryItemColorEdit : RepositoryItemButtonEdit
+    {
+        public TextEditStyles TextEditStyle { get; set; }
+    }
+
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         private string caption = "";
@@ -942,6 +1005,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
+        public string NullText { get; set; } = "";
+        public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
