@@ -33,6 +33,12 @@ namespace PluginInterface
             Controls.Add(captionLabel);
         }
 
+        /// <summary>Shows msg as the window's text, from any thread.</summary>
+        public void SetMsg(string msg)
+        {
+            BeginInvoke(new Action(() => captionLabel.Text = msg));
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);

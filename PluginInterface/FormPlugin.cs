@@ -101,6 +101,31 @@ namespace PluginInterface
             XtraMessageBox.Show(msg);
         }
 
+        private static FLoadingForm loadingForm;
+
+        /// <summary>Runs process behind the loading window; ifSucceed runs when it ended without an exception, else the exception is shown.</summary>
+        public static void ShowLoading(FLoadingForm.TheProcess process, FLoadingForm.TheActionIfSucceed ifSucceed)
+        {
+            using (loadingForm = new FLoadingForm(process, "..."))
+            {
+                if (loadingForm.ShowDialog() == DialogResult.OK)
+                {
+                    ifSucceed();
+                }
+                else if (loadingForm.Error != null)
+                {
+                    SetOrShowErrMsg(loadingForm.Error.Message);
+                }
+            }
+            loadingForm = null;
+        }
+
+        /// <summary>Shows msg in the loading window of ShowLoading while its process runs.</summary>
+        public static void SetProcessMsg(string msg)
+        {
+            loadingForm?.SetMsg(msg);
+        }
+
         public static void SRLOG(string action, string msg)
         {
             onSRLOG?.Invoke(action, msg);

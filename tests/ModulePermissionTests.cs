@@ -32,10 +32,8 @@ namespace BeldeFen.Tests
         [Fact]
         public void AddModule_RegistersAModuleDllThatTheListAndTheHostShowAndRefusesOthers()
         {
-            if (_static.rm == null)
-            {
-                _static.rm = new ResourceManager("BeldeFen._resource", typeof(MainForm).Assembly);
-            }
+            // The host's images, named as the tests' Host names them (Program.Main's name is hidden).
+            _static.rm = new ResourceManager("BeldeFen._resource", typeof(MainForm).Assembly);
             int last = (int)Db.Scalar("SELECT MAX(ModuleID) FROM Rm_Module");
             string image = Path.Combine(Path.GetTempPath(), Db.Unique("module") + ".png");
             using (Bitmap bitmap = new Bitmap(40, 30))

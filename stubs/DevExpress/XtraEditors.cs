@@ -546,6 +546,23 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // A number in a text box: Value is the typed number (0 when the text is not one).
+    public class CalcEdit : TextEdit
+    {
+        public CalcEdit()
+            : base(new RepositoryItemCalcEdit())
+        {
+        }
+
+        public new RepositoryItemCalcEdit Properties { get { return (RepositoryItemCalcEdit)base.Properties; } }
+
+        public decimal Value
+        {
+            get { decimal value; return decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) ? value : 0m; }
+            set { Text = value.ToString(CultureInfo.CurrentCulture); }
+        }
+    }
+
     public class MarqueeProgressBarControl : ProgressBar
     {
         public MarqueeProgressBarControl()
@@ -703,6 +720,14 @@ namespace DevExpress.XtraEditors.Controls
         Standard,
         DisableTextEditor,
         HideTextEditor
+    }
+
+    // When a drop-down editor opens its list; the stand-in's lists open on their button.
+    public enum ShowDropDown
+    {
+        SingleClick,
+        DoubleClick,
+        Never
     }
 
     public enum CameraMenuItemVisibility
@@ -938,6 +963,7 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceDropDownHeader { get; } = new AppearanceObject();
         public int DropDownRows { get; set; } = 7;
         public string NullText { get; set; } = "";
+        public ShowDropDown ShowDropDown { get; set; }
         public int PopupWidth { get; set; }
         public bool ShowFooter { get; set; } = true;
         public bool ShowHeader { get; set; } = true;
@@ -978,6 +1004,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
+    }
+
+    public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
+    {
+        public ShowDropDown ShowDropDown { get; set; }
     }
 
     public class RepositoryItemColorEdit : RepositoryItemButtonEdit

@@ -498,7 +498,8 @@ namespace DevExpress.XtraGrid.Views.Base
             get
             {
                 DataGridViewCell cell = Grid?.CurrentCell;
-                return cell == null ? GridControl.InvalidRowHandle : cell.RowIndex;
+                // While RowUpdated runs, the updated row is still the focused one, as in DevExpress.
+                return updatedHandle >= 0 ? updatedHandle : cell == null ? GridControl.InvalidRowHandle : cell.RowIndex;
             }
             set
             {
@@ -562,6 +563,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ShowEditor()
         {
             Grid?.BeginEdit(true);
+        }
+
+        // Saves the value being edited into the row, leaving the cell in edit.
+        public void PostEditor()
+        {
+            Grid?.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         // The index in the bound DataTable of the row shown at rowHandle, or -1.
@@ -660,6 +667,8 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        private int updatedHandle = -1;
+
         private void RaiseRowUpdated(DataRow row)
         {
             if (row.RowState == DataRowState.Detached || row.RowState == DataRowState.Deleted || Grid == null)
@@ -681,7 +690,15 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             if (handle >= 0)
             {
-                RowUpdated?.Invoke(this, new RowObjectEventArgs(handle, Grid.Rows[handle].DataBoundItem));
+                updatedHandle = handle;
+                try
+                {
+                    RowUpdated?.Invoke(this, new RowObjectEventArgs(handle, Grid.Rows[handle].DataBoundItem));
+                }
+                finally
+                {
+                    updatedHandle = -1;
+                }
             }
         }
 
@@ -970,7 +987,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         private static DataGridViewColumn LookUpColumn(RepositoryItemLookUpEdit lookUp)
         {
             DataView rows = lookUp?.DataView();
-            if (rows == null || string.IsNullOrEmpty(lookUp.DisplayMember) || string.IsNullOrEmpty(lookUp.ValueMember))
+            // Members the data source lacks give a plain cell with the value.
+            if (rows == null || string.IsNullOrEmpty(lookUp.DisplayMember) || string.IsNullOrEmpty(lookUp.ValueMember)
+                || !rows.Table.Columns.Contains(lookUp.DisplayMember) || !rows.Table.Columns.Contains(lookUp.ValueMember))
             {
                 return null;
             }
