@@ -576,6 +576,50 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // A colour in a text box: EditValue is a Color (an int is taken as ARGB), shown as the box's
+    // back colour and its HTML name; a double click picks another in the colour dialog.
+    public class ColorEdit : TextEdit
+    {
+        private Color color = Color.Empty;
+
+        public ColorEdit()
+            : base(new RepositoryItemColorEdit())
+        {
+            ReadOnly = true;
+        }
+
+        public new RepositoryItemColorEdit Properties { get { return (RepositoryItemColorEdit)base.Properties; } }
+
+        public Color Color
+        {
+            get { return color; }
+            set
+            {
+                color = value;
+                BackColor = value.A == 255 ? value : SystemColors.Window;
+                Text = value.IsEmpty ? "" : ColorTranslator.ToHtml(value);
+            }
+        }
+
+        public new object EditValue
+        {
+            get { return color; }
+            set { Color = value is int argb ? Color.FromArgb(argb) : value is Color c ? c : Color.Empty; }
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            using (ColorDialog dialog = new ColorDialog { Color = color })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Color = dialog.Color;
+                }
+            }
+        }
+    }
+
     public class MarqueeProgressBarControl : ProgressBar
     {
         public MarqueeProgressBarControl()
@@ -728,11 +772,25 @@ namespace DevExpress.XtraEditors.Controls
         Style3D
     }
 
-    // When a calculator editor drops its calculator down: the stand-in has none to drop.
+    public enum TextEditStyles
+    {
+        Standard,
+        DisableTextEditor,
+        HideTextEditor
+    }
+
+    // When a drop-down editor opens its list; the stand-in's lists open on their button.
     public enum ShowDropDown
     {
         SingleClick,
         DoubleClick,
+        Never
+    }
+
+    public enum CameraMenuItemVisibility
+    {
+        Auto,
+        Always,
         Never
     }
 
@@ -742,13 +800,6 @@ namespace DevExpress.XtraEditors.Controls
         Combo,
         Glyph,
         Delete
-    }
-
-    public enum TextEditStyles
-    {
-        Standard,
-        DisableTextEditor,
-        HideTextEditor
     }
 
     public class EditorButton
@@ -1003,10 +1054,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
-    {
-    }
-
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
     }
@@ -1032,6 +1079,7 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceDropDownHeader { get; } = new AppearanceObject();
         public int DropDownRows { get; set; } = 7;
         public string NullText { get; set; } = "";
+        public ShowDropDown ShowDropDown { get; set; }
         public int PopupWidth { get; set; }
         public bool ShowFooter { get; set; } = true;
         public bool ShowHeader { get; set; } = true;
@@ -1076,6 +1124,16 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
     }
 
+    public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
+    {
+        public ShowDropDown ShowDropDown { get; set; }
+    }
+
+    public class RepositoryItemColorEdit : RepositoryItemButtonEdit
+    {
+        public TextEditStyles TextEditStyle { get; set; }
+    }
+
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         private string caption = "";
@@ -1103,6 +1161,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
+        public string NullText { get; set; } = "";
+        public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
