@@ -56,14 +56,28 @@ namespace BeldeFen.Tests
             marshal = created;
         }
 
+        /// <summary>
+        /// Runs func on the UI thread and returns its result; a call that doesn't end within a
+        /// minute (a modal window opened inside it) fails the test instead of hanging the run.
+        /// </summary>
         public static T Run<T>(Func<T> func)
         {
-            return (T)marshal.Invoke(func);
+            if (!marshal.InvokeRequired)
+            {
+                return func();
+            }
+            IAsyncResult call = marshal.BeginInvoke(func);
+            Assert(call.AsyncWaitHandle.WaitOne(60000), "The UI thread did not answer within a minute");
+            return (T)marshal.EndInvoke(call);
         }
 
         public static void Run(Action action)
         {
-            marshal.Invoke(action);
+            Run<object>(() =>
+            {
+                action();
+                return null;
+            });
         }
 
         /// <summary>Starts action on the UI thread without waiting (for modal dialogs).</summary>
