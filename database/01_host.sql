@@ -144,3 +144,9 @@ CREATE TABLE Rm_Module (
     moduleImage varbinary(max) NULL
 )
 GO
+
+-- The project's helper that raises its message as a user error (018, 023: exec sp_raiserror N'...').
+CREATE PROCEDURE sp_raiserror @msg nvarchar(2000)
+AS
+    RAISERROR(@msg, 16, 1)
+GO
