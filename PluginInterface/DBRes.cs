@@ -48,7 +48,18 @@ namespace PluginInterface
                     {
                         ds.Tables[tableName].Clear();
                     }
-                    new SqlDataAdapter(cmd).Fill(ds, tableName);
+                    // The rows are read to the end first: a grid bound to the table reacts to the new rows
+                    // (and may query again on this connection) only once the reader is closed.
+                    DataTable loaded = new DataTable(tableName);
+                    new SqlDataAdapter(cmd).Fill(loaded);
+                    if (ds.Tables.Contains(tableName))
+                    {
+                        ds.Tables[tableName].Load(loaded.CreateDataReader());
+                    }
+                    else
+                    {
+                        ds.Tables.Add(loaded);
+                    }
                     cmd.Parameters.Clear();
                 }
                 return true;

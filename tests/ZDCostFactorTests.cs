@@ -66,7 +66,7 @@ namespace BeldeFen.Tests
             Ui.Run(() => form.Close());
         }
 
-        [Fact(Skip = "Flaky under Mono's DataGridView: committing a grid row can reload the factor list while a reader of the shared connection is open, and LoadCost then fails with \"There is already an open DataReader\" (README)")]
+        [Fact]
         public void AddAndEditInTheGrid_SaveTheFactorAndRefuseAnEmptyCode()
         {
             int group = FactorGroup();
@@ -76,8 +76,10 @@ namespace BeldeFen.Tests
             GridView view = Ui.Field<GridView>(form, "gvFactor");
 
             Ui.Click(Ui.Field<SimpleButton>(form, "btNewRow"));
-            Modules.EditCell(grid, Ui.Run(() => view.RowCount) - 1, "FactorDesc", "нэр");
+            string refused = Db.Unique("нэр");
+            Modules.EditCell(grid, Ui.Run(() => view.RowCount) - 1, "FactorDesc", refused);
             Assert.Equal("Та хүчин зүйлийн кодыг оруулаагүй байна!", Ui.AnswerMessageBox(DialogResult.OK));
+            Assert.True(Ui.WaitFor(() => Modules.RowOf(view, "FactorDesc", refused) < 0));
 
             Ui.Click(Ui.Field<SimpleButton>(form, "btNewRow"));
             Ui.Run(() =>
