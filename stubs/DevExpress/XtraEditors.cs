@@ -1192,8 +1192,16 @@ namespace DevExpress.XtraEditors.ViewInfo
 
 namespace DevExpress.XtraEditors.Mask
 {
+    public enum MaskType
+    {
+        None,
+        RegEx
+    }
+
+    // The mask is kept, not enforced.
     public class MaskProperties
     {
         public string EditMask { get; set; } = "";
+        public MaskType MaskType { get; set; }
     }
 }

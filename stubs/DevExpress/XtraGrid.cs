@@ -617,6 +617,11 @@ namespace DevExpress.XtraGrid.Views.Base
             return name == null ? null : row[name];
         }
 
+        public object GetFocusedRowCellValue(string fieldName)
+        {
+            return GetRowCellValue(FocusedRowHandle, fieldName);
+        }
+
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             SetRowCellValue(rowHandle, column.FieldName, value);
