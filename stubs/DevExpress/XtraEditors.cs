@@ -214,6 +214,13 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemTextEdit Properties { get; }
         public bool EnterMoveNextControl { get; set; }
+        private string toolTip;
+
+        public string ToolTip
+        {
+            get { return toolTip; }
+            set { toolTip = value; EditorHelper.SetToolTip(this, value); }
+        }
 
         public object EditValue
         {
