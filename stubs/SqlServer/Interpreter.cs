@@ -499,7 +499,7 @@ namespace SqlServerStandIn
             string sql = Render(tr, sel);
             var r = PgExec(sql, ps);
             var names = Translator.ResultNames(sel.QueryExpression);
-            SendResult(r, tr.Info, names, f);
+            SendResult(r, tr.Info, names, f, Translator.ResultCasts(sel.QueryExpression));
         }
 
         string Render(Translator tr, TSqlStatement st)
@@ -590,7 +590,7 @@ namespace SqlServerStandIn
         }
 
         // Sends a PostgreSQL result as a SQL Server result set.
-        void SendResult(PgResult r, Translation info, List<string> names, Frame f)
+        void SendResult(PgResult r, Translation info, List<string> names, Frame f, List<SqlType> casts = null)
         {
             if (!r.HasRows)
             {
@@ -604,6 +604,8 @@ namespace SqlServerStandIn
                 string name = names != null && names.Count == r.Names.Count ? names[i] : Spelling(r.Names[i], info);
                 string declaredFrom = names != null && names.Count == r.Names.Count && names[i] != "" ? names[i] : r.Names[i];
                 var type = ResultType(r.PgTypes[i], declaredFrom, info);
+                if (type.Name == "smallint" && casts != null && casts.Count == r.Names.Count && casts[i]?.Name is "bit" or "tinyint")
+                    type = casts[i];
                 var col = ResultColumn.ForType(name, type);
                 col.FitTo(r.Rows, i);
                 cols.Add(col);

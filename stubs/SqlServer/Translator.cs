@@ -473,6 +473,27 @@ namespace SqlServerStandIn
             return names;
         }
 
+        // The type each result column is CAST or CONVERTed to (null when it isn't), which PostgreSQL's
+        // types can't tell for bit and tinyint (both come back as smallint).
+        public static List<SqlType> ResultCasts(QueryExpression q)
+        {
+            while (q is BinaryQueryExpression b)
+                q = b.FirstQueryExpression;
+            while (q is QueryParenthesisExpression p)
+                q = p.QueryExpression;
+            if (q is not QuerySpecification spec)
+                return null;
+            var types = new List<SqlType>();
+            foreach (var e in spec.SelectElements)
+            {
+                var x = (e as SelectScalarExpression)?.Expression;
+                while (x is ParenthesisExpression pe)
+                    x = pe.Expression;
+                types.Add(x is CastCall cc ? SqlType.FromReference(cc.DataType) : x is ConvertCall cv ? SqlType.FromReference(cv.DataType) : null);
+            }
+            return types;
+        }
+
         // ---- statements whose shape differs in PostgreSQL ----
 
         // Without a column list SQL Server fills the columns other than the identity column, in order.
