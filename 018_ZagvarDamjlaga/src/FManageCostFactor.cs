@@ -342,7 +342,8 @@ namespace ZagvarDamjlaga
                         "    tZagvarDamjlaga zd LEFT OUTER JOIN "+
                         "    tZDCF zf "+
                         "        ON zd.ZagvarDamjlagaID=zf.ZagvarDamjlagaID AND zf.ZDCostFactorID="+iZDCostFactorID.ToString()+" "+
-                        "WHERE zd.ZagvarID=" + iZagvarIDRest.ToString() + " AND zd.DamjlagaInfoID=" + iDamjlagaInfoID.ToString(), "entry");
+                        "WHERE zd.ZagvarID=" + iZagvarIDRest.ToString() + " AND zd.DamjlagaInfoID=" + iDamjlagaInfoID.ToString(), "entry",
+                        CommandType.Text, false, Conn, tran);
 
                     // No row means this model has no such stage, so nothing is added for it.
                     if (ds.Tables["entry"].Rows.Count == 0) continue;

@@ -552,10 +552,11 @@ namespace ZagvarDamjlaga
                                                             "  zd.ZagvarID=" + zagvarID.ToString() + " " +
                                                             "  AND zd.DamjlagaInfoID=@DamjlagaInfoID" +
                                                             "  AND zf.ZDCostFactorID=" + iZDCostFactorIDforDelete.ToString() +
-                                                            " exec spUpdateCardUnelgee_ZDCF @ZagvarDamjlagaID", Conn);
+                                                            " declare @ZagvarDamjlagaIDRest int select @ZagvarDamjlagaIDRest = ZagvarDamjlagaID FROM tZagvarDamjlaga" +
+                                                            " WHERE ZagvarID=" + zagvarID.ToString() + " AND DamjlagaInfoID=@DamjlagaInfoID" +
+                                                            " exec spUpdateCardUnelgee_ZDCF @ZagvarDamjlagaIDRest", Conn);
                         cmd.Transaction = tran;
                         cmd.Parameters.AddWithValue("@DamjlagaInfoID", lueDamjlaga.EditValue);
-                        cmd.Parameters.Add("@ZagvarDamjlagaID", SqlDbType.Int).Value = iZagvarDamjlagaID;
                         try
                         {
                             cmd.ExecuteNonQuery();
