@@ -188,5 +188,18 @@ namespace DevExpress.XtraPrinting.Preview
             Controls.Add(list);
             Controls.Add(header);
         }
+
+        // A report's page (XtraReports), shown at its size under the title, scrolled when larger.
+        public PrintPreviewFormEx(string title, Image page)
+            : this(title, new string[0], new List<string[]>())
+        {
+            Panel sheet = new Panel { Name = "pnPage", Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray };
+            sheet.Controls.Add(new PictureBox { Name = "pbPage", Image = (Image)page.Clone(), SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(10, 10) });
+            Rectangle screen = Screen.PrimaryScreen.WorkingArea;
+            ClientSize = new Size(Math.Min(page.Width + 40, screen.Width - 40), Math.Min(page.Height + 60, screen.Height - 40));
+            Controls.RemoveByKey("lvDocument");
+            Controls.Add(sheet);
+            sheet.BringToFront();
+        }
     }
 }
