@@ -222,3 +222,45 @@ namespace DevExpress.Data
         None
     }
 }
+
+// The namespaces below are named only in a using (015 PMain); the stand-in keeps one type of each.
+namespace DevExpress.Utils.Drawing
+{
+    // The state an element is drawn in.
+    public enum ObjectState
+    {
+        Normal,
+        Hot,
+        Pressed,
+        Disabled,
+        Selected
+    }
+}
+
+namespace DevExpress.Utils.Win
+{
+    // A drop-down window of an editor.
+    public interface IPopupControl
+    {
+    }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle
+    {
+        Flat,
+        UltraFlat,
+        Style3D,
+        Office2003,
+        Skin
+    }
+}
+
+namespace DevExpress.Skins
+{
+    // Where the skins are registered; the stand-in draws no skins.
+    public static class SkinManager
+    {
+    }
+}

@@ -897,6 +897,14 @@ namespace DevExpress.XtraEditors.Controls
     {
         internal Action Changed;
 
+        public void AddRange(object[] items)
+        {
+            foreach (object item in items)
+            {
+                Add(item);
+            }
+        }
+
         protected override void InsertItem(int index, object item)
         {
             base.InsertItem(index, item);
@@ -1129,6 +1137,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         // The time part's editor in the calendar: kept, the picker edits the date.
         public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemButtonEdit VistaTimeProperties { get; } = new RepositoryItemButtonEdit();
     }
 
     public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
