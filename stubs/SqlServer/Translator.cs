@@ -385,7 +385,7 @@ namespace SqlServerStandIn
                 if (fmt != null)
                 {
                     if (type.IsString)
-                        return $"to_char({expr}, '{fmt}')";
+                        return type.Length > 0 ? $"CAST(to_char({expr}, '{fmt}') AS varchar({type.Length}))" : $"to_char({expr}, '{fmt}')";
                     if (type.Name is "datetime" or "date" or "smalldatetime" or "datetime2")
                         return $"(CASE WHEN pg_typeof({expr})::text IN ('text','character varying','unknown','character') THEN to_timestamp(({expr})::text, '{fmt}')::timestamp ELSE ({expr})::timestamp END)";
                 }
