@@ -120,6 +120,12 @@ namespace PluginInterface
             loadingForm = null;
         }
 
+        /// <summary>Runs process behind the loading window; an exception it ends with is shown.</summary>
+        public static void ShowLoading(FLoadingForm.TheProcess process)
+        {
+            ShowLoading(process, () => { });
+        }
+
         /// <summary>Shows msg in the loading window of ShowLoading while its process runs.</summary>
         public static void SetProcessMsg(string msg)
         {
