@@ -12,7 +12,7 @@ namespace SqlServerStandIn
     {
         public static bool Handles(TSqlStatement st) =>
             st is CreateTableStatement || st is CreateIndexStatement || st is ViewStatementBody
-            || st is ProcedureStatementBody || st is FunctionStatementBody
+            || st is ProcedureStatementBody || st is FunctionStatementBody || st is CreateTriggerStatement
             || st is DropTableStatement || st is DropViewStatement || st is DropProcedureStatement
             || st is DropFunctionStatement || st is DropIndexStatement
             || st is AlterTableAddTableElementStatement || st is AlterTableAlterColumnStatement
@@ -105,6 +105,15 @@ namespace SqlServerStandIn
                     ApplyToCatalog(s.Catalog, fs);
                     Forget(s, "func", name);
                     Persist(s, "func", name, Text(fs));
+                    break;
+                }
+                case CreateTriggerStatement tg:
+                {
+                    if (tg.TriggerType == TriggerType.InsteadOf)
+                        throw new SqlError(50000, 16, "INSTEAD OF triggers are not supported by the stand-in.");
+                    foreach (var action in tg.TriggerActions)
+                        s.PgExec(TriggerSql(tg.Name.BaseIdentifier.Value, tg.TriggerObject.Name.BaseIdentifier.Value, action.TriggerActionType, tg.StatementList), null);
+                    Persist(s, "trigger", tg.Name.BaseIdentifier.Value, Text(tg));
                     break;
                 }
                 case DropTableStatement dt:
@@ -335,6 +344,25 @@ namespace SqlServerStandIn
             }
         }
 
+        // ---- a trigger becomes one PostgreSQL statement trigger per event; its body runs as
+        // PL/pgSQL on the temporary tables inserted and deleted, filled from the statement's rows ----
+
+        static string TriggerSql(string name, string table, TriggerActionType action, StatementList body)
+        {
+            string evt = action == TriggerActionType.Insert ? "INSERT" : action == TriggerActionType.Update ? "UPDATE" : "DELETE";
+            string fn = Q(name + "__" + evt.ToLowerInvariant());
+            string none = Q(table) + " WHERE false";
+            var w = new PlpgsqlWriter();
+            w.Raw("DROP TABLE IF EXISTS pg_temp.inserted;\nDROP TABLE IF EXISTS pg_temp.deleted;\n"
+                + "CREATE TEMP TABLE inserted ON COMMIT DROP AS SELECT * FROM " + (evt == "DELETE" ? none : "standin_new") + ";\n"
+                + "CREATE TEMP TABLE deleted ON COMMIT DROP AS SELECT * FROM " + (evt == "INSERT" ? none : "standin_old") + ";\n");
+            w.Statements(body.Statements);
+            string refs = evt == "INSERT" ? "NEW TABLE AS standin_new" : evt == "DELETE" ? "OLD TABLE AS standin_old" : "NEW TABLE AS standin_new OLD TABLE AS standin_old";
+            return "CREATE OR REPLACE FUNCTION " + fn + "() RETURNS trigger LANGUAGE plpgsql AS $standin$\n" + w.Result() + "\n$standin$;\n"
+                + "DROP TRIGGER IF EXISTS " + fn + " ON " + Q(table) + ";\n"
+                + "CREATE TRIGGER " + fn + " AFTER " + evt + " ON " + Q(table) + " REFERENCING " + refs + " FOR EACH STATEMENT EXECUTE FUNCTION " + fn + "()";
+        }
+
         // ---- user functions become PostgreSQL functions so that queries can call them ----
 
         static string ParamPgType(SqlType t)
@@ -383,7 +411,7 @@ namespace SqlServerStandIn
         }
     }
 
-    // Writes the body of a T-SQL scalar function as PL/pgSQL (variables become "@name").
+    // Writes the body of a T-SQL scalar function or trigger as PL/pgSQL (variables become "@name").
     class PlpgsqlWriter
     {
         readonly StringBuilder declare = new StringBuilder();
@@ -391,6 +419,8 @@ namespace SqlServerStandIn
         int loops;
 
         public string Result() => "DECLARE\n" + declare + "BEGIN\n" + body + "RETURN NULL;\nEND;";
+
+        public void Raw(string sql) => body.Append(sql);
 
         static string Var(string name)
         {
@@ -472,8 +502,17 @@ namespace SqlServerStandIn
                     break;
                 case PredicateSetStatement:
                     break;
+                case InsertStatement ins:
+                    body.Append(Translator.For(ins, Var).Insert(ins.InsertSpecification, null)).Append(";\n");
+                    break;
+                case UpdateStatement up:
+                    body.Append(Translator.For(up, Var).Update(up.UpdateSpecification)).Append(";\n");
+                    break;
+                case DeleteStatement del:
+                    body.Append(Translator.For(del, Var).Delete(del.DeleteSpecification)).Append(";\n");
+                    break;
                 default:
-                    throw new SqlError(50000, 16, $"The stand-in cannot use {st.GetType().Name} inside a scalar function.");
+                    throw new SqlError(50000, 16, $"The stand-in cannot use {st.GetType().Name} inside a scalar function or trigger.");
             }
         }
     }

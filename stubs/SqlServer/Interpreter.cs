@@ -134,6 +134,10 @@ namespace SqlServerStandIn
                     lastError = e.Number;
                     throw;
                 }
+                // A statement that ends without an error clears @@ERROR; the statements inside a
+                // block, an IF, a loop, a TRY or a procedure set it themselves.
+                if (!(st is BeginEndBlockStatement || st is IfStatement || st is WhileStatement || st is TryCatchStatement || st is ExecuteStatement))
+                    lastError = 0;
                 if (flow != Flow.Next)
                     return flow;
             }
@@ -286,6 +290,10 @@ namespace SqlServerStandIn
                     return Flow.Next;
                 case UpdateStatement up:
                 {
+                    var target = FindTable((up.UpdateSpecification.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value);
+                    if (target != null)
+                        f = Converted(f, target, up.UpdateSpecification.SetClauses.OfType<AssignmentSetClause>().Where(a => a.Column != null)
+                            .Select(a => (a.Column.MultiPartIdentifier.Identifiers.Last().Value, a.NewValue)));
                     var tr = Translator.For(up, VarRenderer(f, out var ps2));
                     RunDml(tr.Update(up.UpdateSpecification), ps2, TdsConst.CmdUpdate, f);
                     return Flow.Next;
@@ -549,10 +557,18 @@ namespace SqlServerStandIn
             var spec = ins.InsertSpecification;
             if (spec.InsertSource is ExecuteInsertSource)
                 throw new SqlError(50000, 16, "INSERT ... EXEC is not supported by the stand-in.");
-            var tr = Translator.For(ins, VarRenderer(f, out var ps));
             string table = (spec.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value
                 ?? (spec.Target as VariableTableReference)?.Variable.Name;
             var def = FindTable(table);
+            var items = spec.InsertSource is SelectInsertSource sel && sel.Select is QuerySpecification q
+                ? q.SelectElements.Select(e => (e as SelectScalarExpression)?.Expression).ToList()
+                : spec.InsertSource is ValuesInsertSource v && v.RowValues.Count == 1 ? v.RowValues[0].ColumnValues.ToList() : null;
+            var columns = def == null ? null : spec.Columns.Count > 0
+                ? spec.Columns.Select(c => c.MultiPartIdentifier.Identifiers.Last().Value).ToList()
+                : def.Columns.Where(c => !c.Identity).Select(c => c.Name).ToList();
+            if (items != null && columns != null)
+                f = Converted(f, def, columns.Zip(items, (c, e) => (c, e)));
+            var tr = Translator.For(ins, VarRenderer(f, out var ps));
             string sql = tr.Insert(spec, def);
             var identity = def?.Identity;
             if (identity != null && spec.OutputClause == null)
@@ -565,6 +581,28 @@ namespace SqlServerStandIn
                 return;
             }
             RunDml(sql, ps, TdsConst.CmdInsert, f);
+        }
+
+        // SQL Server converts a string variable put into a column of another type; PostgreSQL
+        // doesn't, so the statement gets a frame where such a variable holds the column's type.
+        Frame Converted(Frame f, TableDef def, IEnumerable<(string column, ScalarExpression value)> pairs)
+        {
+            Frame copy = null;
+            foreach (var (column, value) in pairs)
+            {
+                var col = def.Find(column);
+                if (value is VariableReference vr && col != null && !col.Type.IsString && f.Vars.TryGetValue(vr.Name, out var v) && v.Type.IsString)
+                {
+                    if (copy == null)
+                    {
+                        copy = new Frame { InProc = f.InProc, ProcName = f.ProcName };
+                        foreach (var kv in f.Vars)
+                            copy.Vars[kv.Key] = kv.Value;
+                    }
+                    copy.Vars[vr.Name] = new Variable { Name = vr.Name, Type = col.Type, Value = col.Type.Coerce(v.Value) };
+                }
+            }
+            return copy ?? f;
         }
 
         public TableDef FindTable(string name)
