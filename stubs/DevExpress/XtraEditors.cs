@@ -805,7 +805,7 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButton
     {
         public EditorButton()
-            : this(ButtonPredefines.Combo)
+            : this(ButtonPredefines.Ellipsis)
         {
         }
 
@@ -826,6 +826,33 @@ namespace DevExpress.XtraEditors.Controls
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
         public Image Image { get; set; }
+    }
+
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button)
+        {
+            Button = button;
+        }
+
+        public EditorButton Button { get; }
+    }
+
+    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+
+    // An editor's value is about to change.
+    public class ChangingEventArgs : CancelEventArgs
+    {
+        public ChangingEventArgs(object oldValue, object newValue)
+        {
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public object OldValue { get; }
+        public object NewValue { get; }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>
@@ -960,6 +987,14 @@ namespace DevExpress.XtraEditors.Repository
 
         protected Control OwnerEdit { get; private set; }
 
+        // Raised by a grid cell's editor while its value changes.
+        public event ChangingEventHandler EditValueChanging;
+
+        internal void RaiseEditValueChanging(object sender, object oldValue, object newValue)
+        {
+            EditValueChanging?.Invoke(sender, new ChangingEventArgs(oldValue, newValue));
+        }
+
         internal void Attach(Control edit)
         {
             OwnerEdit = edit;
@@ -1039,6 +1074,14 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public ShowDropDown ShowDropDown { get; set; }
 
+        // Raised when a button of the editor other than its drop-down button is pressed.
+        public event ButtonPressedEventHandler ButtonClick;
+
+        internal void RaiseButtonClick(object sender, EditorButton button)
+        {
+            ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(button));
+        }
+
         // Standard lets a lookup's text be typed; the other styles only pick from the list.
         public TextEditStyles TextEditStyle
         {
@@ -1088,8 +1131,10 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; Refresh(); }
+            set { dataSource = value; Refresh(); DataSourceChanged?.Invoke(); }
         }
+
+        internal event Action DataSourceChanged;
 
         public string DisplayMember
         {

@@ -11,6 +11,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -63,7 +65,9 @@ namespace DevExpress.XtraGrid
                 mainView?.RaiseDoubleClick(e);
             };
             Grid.KeyDown += (s, e) => mainView?.RaiseKeyDown(e);
-            Grid.CellValueChanged += (s, e) => (mainView as ColumnView)?.CellValueChanged(e.RowIndex);
+            Grid.CellValueChanged += (s, e) => (mainView as ColumnView)?.CellEdited(e.RowIndex, e.ColumnIndex);
+            Grid.EditingControlShowing += (s, e) => (mainView as ColumnView)?.EditorShown(e.Control);
+            Grid.CellEndEdit += (s, e) => (mainView as ColumnView)?.EditorHidden();
             Grid.RowEnter += (s, e) => (mainView as ColumnView)?.RowEntered(e.RowIndex);
             Grid.CellFormatting += (s, e) => (mainView as GridView)?.FormatCell(e);
             // A lookup cell whose value is not in its list shows empty.
@@ -272,6 +276,7 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumn Column;
 
         public bool AllowMove { get; set; } = true;
+        public bool AllowShowHide { get; set; } = true;
 
         // false makes the column's cells read-only.
         public bool AllowEdit
@@ -279,6 +284,14 @@ namespace DevExpress.XtraGrid.Columns
             get { return allowEdit; }
             set { allowEdit = value; Column?.Changed(); }
         }
+    }
+
+    // Filter options of a column: kept only, the stand-in's grid filters nothing by column.
+    public class OptionsColumnFilter
+    {
+        public bool AllowAutoFilter { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public DefaultBoolean AllowFilterModeChanging { get; set; }
     }
 
     public class GridColumn : Component
@@ -300,6 +313,8 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
         public ColumnFilterMode FilterMode { get; set; }
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public string ToolTip { get; set; } = "";
         public RepositoryItem ColumnEdit { get; set; }
         public ColumnView View { get; internal set; }
 
@@ -437,6 +452,40 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle { get; }
     }
 
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+
+    // The view's filter: the row filter of the DataView the grid shows.
+    public class ViewFilter
+    {
+        internal ColumnView View;
+
+        public void Clear()
+        {
+            if (View?.GridControl?.DataSource is DataView view)
+            {
+                view.RowFilter = "";
+            }
+            else if (View?.GridControl?.BoundTable() is DataTable table)
+            {
+                table.DefaultView.RowFilter = "";
+            }
+        }
+    }
+
     public class BaseView : Component, ISupportInitialize
     {
         private bool initializing;
@@ -495,6 +544,157 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView()
         {
             Columns = new GridColumnCollection(this);
+            ActiveFilter.View = this;
+        }
+
+        // Raised when a user's edit of a cell is put into its row, and by SetRowCellValue.
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+
+        public ViewFilter ActiveFilter { get; } = new ViewFilter();
+
+        // The editor of the cell being edited, or null. A lookup cell's is a LookUpEdit whose
+        // Properties are the cell editor's own: a new DataSource changes the list the cell offers.
+        public Control ActiveEditor { get; private set; }
+
+        private Control cellEditor;
+        private ComboBox listShown;
+        private EventHandler editorChanged;
+        private bool showingList, settingValue;
+        private Button ellipsis;
+        private RepositoryItemButtonEdit ellipsisItem;
+
+        internal void EditorShown(Control editor)
+        {
+            GridColumn column = FocusedColumn;
+            RepositoryItem item = column?.ColumnEdit;
+            cellEditor = ActiveEditor = editor;
+            if (item is RepositoryItemLookUpEdit lookUp && editor is ComboBox combo)
+            {
+                LookUpEdit edit = new LookUpEdit();
+                edit.Properties.DisplayMember = lookUp.DisplayMember;
+                edit.Properties.ValueMember = lookUp.ValueMember;
+                edit.Properties.DataSource = lookUp.DataSource;
+                edit.Properties.DataSourceChanged += () => ShowList(combo, edit.Properties);
+                ActiveEditor = edit;
+            }
+            if (item != null)
+            {
+                object oldValue = GetRowCellValue(FocusedRowHandle, column);
+                editorChanged = (s, e) =>
+                {
+                    if (!showingList)
+                    {
+                        item.RaiseEditValueChanging(ActiveEditor, oldValue, EditorValue(editor));
+                    }
+                };
+                if (editor is ComboBox box)
+                {
+                    box.SelectedIndexChanged += editorChanged;
+                }
+                else
+                {
+                    editor.TextChanged += editorChanged;
+                }
+            }
+            ellipsisItem = item as RepositoryItemButtonEdit;
+            if (ellipsisItem != null && ellipsisItem.Buttons.Any(b => b.Kind == ButtonPredefines.Ellipsis))
+            {
+                ShowEllipsis();
+            }
+            ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal void EditorHidden()
+        {
+            if (cellEditor == null)
+            {
+                return;
+            }
+            if (editorChanged != null)
+            {
+                cellEditor.TextChanged -= editorChanged;
+                if (cellEditor is ComboBox box)
+                {
+                    box.SelectedIndexChanged -= editorChanged;
+                }
+                editorChanged = null;
+            }
+            if (ActiveEditor != cellEditor)
+            {
+                ActiveEditor.Dispose();
+            }
+            // The editor lets go of the list ShownEditor gave it, which HiddenEditor may dispose.
+            if (listShown != null)
+            {
+                listShown.DataSource = null;
+                listShown = null;
+            }
+            ActiveEditor = cellEditor = null;
+            ellipsis?.Hide();
+            HiddenEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        // The value an editor holds: a list's chosen ValueMember, a number typed, other text, or DBNull.
+        private static object EditorValue(Control editor)
+        {
+            if (editor is ComboBox combo)
+            {
+                return combo.SelectedIndex < 0 ? DBNull.Value : combo.SelectedValue ?? combo.SelectedItem;
+            }
+            string text = editor.Text.Trim();
+            if (text.Length == 0)
+            {
+                return DBNull.Value;
+            }
+            return decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal number) ? (object)number : text;
+        }
+
+        // Gives the cell's list editor the rows of properties' DataSource, keeping the cell's value chosen.
+        private void ShowList(ComboBox combo, RepositoryItemLookUpEdit properties)
+        {
+            object value = GetRowCellValue(FocusedRowHandle, FocusedColumn);
+            showingList = true;
+            try
+            {
+                combo.DataSource = properties.DataView();
+                listShown = combo;
+                combo.ValueMember = properties.ValueMember;
+                combo.DisplayMember = properties.DisplayMember;
+                combo.SelectedIndex = -1;
+                if (value != null && !(value is DBNull))
+                {
+                    combo.SelectedValue = value;
+                }
+            }
+            finally
+            {
+                showingList = false;
+            }
+        }
+
+        // The editor's "..." button, beside the cell being edited; pressing it ends the edit, then
+        // raises the ButtonClick of the column's editor.
+        private void ShowEllipsis()
+        {
+            if (ellipsis == null)
+            {
+                ellipsis = new Button { Text = "...", Width = 22 };
+                ellipsis.Click += (s, e) =>
+                {
+                    object editor = ActiveEditor;
+                    RepositoryItemButtonEdit item = ellipsisItem;
+                    Grid.EndEdit();
+                    item?.RaiseButtonClick(editor, item.Buttons.First(b => b.Kind == ButtonPredefines.Ellipsis));
+                };
+                Grid.Controls.Add(ellipsis);
+            }
+            Rectangle cell = Grid.GetCellDisplayRectangle(Grid.CurrentCell.ColumnIndex, Grid.CurrentCell.RowIndex, false);
+            ellipsis.Bounds = new Rectangle(cell.Right, cell.Top, 22, cell.Height);
+            ellipsis.Show();
+            ellipsis.BringToFront();
         }
 
         // Raised once an edited row is left and its changes are in the DataTable.
@@ -576,6 +776,12 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        // Shows the rows again, as they are now in the data source.
+        public void RefreshData()
+        {
+            GridControl?.RefreshDataSource();
+        }
+
         // Starts editing the current cell.
         public void ShowEditor()
         {
@@ -628,7 +834,20 @@ namespace DevExpress.XtraGrid.Views.Base
             string name = DataColumnName(row, fieldName);
             if (name != null)
             {
-                row[name] = value ?? DBNull.Value;
+                settingValue = true;
+                try
+                {
+                    row[name] = value ?? DBNull.Value;
+                }
+                finally
+                {
+                    settingValue = false;
+                }
+                GridColumn column = Columns[fieldName];
+                if (column != null)
+                {
+                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, row[name]));
+                }
             }
         }
 
@@ -653,12 +872,16 @@ namespace DevExpress.XtraGrid.Views.Base
             Refresh();
         }
 
-        internal void CellValueChanged(int rowIndex)
+        internal void CellEdited(int rowIndex, int columnIndex)
         {
             DataRowView row = RowView(rowIndex);
             if (row != null)
             {
                 editedRow = row.Row;
+                if (!settingValue && columnIndex >= 0 && Grid.Columns[columnIndex].Tag is GridColumn column)
+                {
+                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowIndex, column, GetRowCellValue(rowIndex, column.FieldName)));
+                }
             }
         }
 
@@ -860,6 +1083,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : ColumnView
     {
         private int columnPanelRowHeight = -1;
+        private readonly HashSet<RepositoryItemLookUpEdit> lookUpsWaited = new HashSet<RepositoryItemLookUpEdit>();
 
         public GridView()
         {
@@ -964,6 +1188,17 @@ namespace DevExpress.XtraGrid.Views.Grid
                 DataGridViewColumn gridColumn = dataColumn != null && dataColumn.DataType == typeof(bool)
                     ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
                     : LookUpColumn(column.ColumnEdit as RepositoryItemLookUpEdit) ?? new DataGridViewTextBoxColumn();
+                // A lookup given its list after the grid was bound shows it from then on.
+                if (column.ColumnEdit is RepositoryItemLookUpEdit lookUp && !(gridColumn is DataGridViewComboBoxColumn) && lookUpsWaited.Add(lookUp))
+                {
+                    lookUp.DataSourceChanged += () =>
+                    {
+                        if (Grid != null && Grid.Columns.Cast<DataGridViewColumn>().Any(c => (c.Tag as GridColumn)?.ColumnEdit == lookUp && !(c is DataGridViewComboBoxColumn)))
+                        {
+                            Refresh();
+                        }
+                    };
+                }
                 gridColumn.Tag = column;
                 gridColumn.Name = column.Name;
                 gridColumn.HeaderText = column.Caption;
