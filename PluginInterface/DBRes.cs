@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 
 namespace PluginInterface
 {
@@ -46,9 +47,22 @@ namespace PluginInterface
                     cmd.Parameters.AddRange(parameters);
                     if (!isMerge && ds.Tables.Contains(tableName))
                     {
-                        ds.Tables[tableName].Clear();
+                        DataTable table = ds.Tables[tableName];
+                        DataTable rows = new DataTable(tableName);
+                        new SqlDataAdapter(cmd).Fill(rows);
+                        table.Clear();
+                        // The same name is refilled by queries of other shapes: columns that differ replace the table's.
+                        if (rows.Columns.Cast<DataColumn>().Any(c => c.Ordinal >= table.Columns.Count || table.Columns[c.Ordinal].DataType != c.DataType
+                            || !string.Equals(table.Columns[c.Ordinal].ColumnName, c.ColumnName, StringComparison.OrdinalIgnoreCase)))
+                        {
+                            table.Columns.Clear();
+                        }
+                        table.Merge(rows, false, MissingSchemaAction.Add);
                     }
-                    new SqlDataAdapter(cmd).Fill(ds, tableName);
+                    else
+                    {
+                        new SqlDataAdapter(cmd).Fill(ds, tableName);
+                    }
                     cmd.Parameters.Clear();
                 }
                 return true;

@@ -271,6 +271,19 @@ namespace PluginInterface
             }
         }
 
+        /// <summary>Focuses the row of view that shows the row of table whose idField is id (a row just added).</summary>
+        public void SetFocusNewRow_OnGrid(DevExpress.XtraGrid.Views.Grid.GridView view, DataTable table, int id, string idField)
+        {
+            for (int i = 0; i < table.Rows.Count; i++)
+            {
+                if (table.Rows[i].RowState != DataRowState.Deleted && Equals(Convert.ToString(table.Rows[i][idField]), Convert.ToString(id)))
+                {
+                    view.FocusedRowHandle = view.GetRowHandle(i);
+                    return;
+                }
+            }
+        }
+
         /// <summary>Shows the print preview of the grid's rows under title.</summary>
         public void ShowPrint(GridControl grid, string title)
         {
