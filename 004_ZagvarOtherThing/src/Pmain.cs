@@ -79,6 +79,7 @@ namespace ZagvarOtherThing
 
 		private void PMain_FormClosed(object sender, FormClosedEventArgs e)
 		{
+			if (resultList == null) return;
 			resultList[0] = DialogResult;
 			resultList[1] = IsDBChanged;
 		}
