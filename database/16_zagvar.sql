@@ -77,7 +77,7 @@ GO
 
 CREATE TABLE tZagvarColorWeight (
     ZagvarColorWeightID int IDENTITY(1,1) PRIMARY KEY,
-    ZagvarColorID int NOT NULL REFERENCES tZagvarColor (ZagvarColorID),
+    ZagvarColorID int NOT NULL REFERENCES tZagvarColor (ZagvarColorID) ON DELETE CASCADE,
     ClothesSizeID int NOT NULL,
     [weight] numeric(18, 3) NULL
 )

@@ -127,7 +127,8 @@ namespace BeldeFen.Tests
             string used = Db.Unique("used");
             int freeId = Colour(free, null, true);
             int usedId = Colour(used, null, true);
-            Db.Scalar("INSERT INTO tZagvarColor (ZagvarVarID, UtasColorID, ColorNumber) VALUES (1, @p0, 1)", usedId);
+            int variant = Modules.Insert("INSERT INTO tZagvarVar (ZagvarID, VarName) VALUES (1, N'v')");
+            Db.Scalar("INSERT INTO tZagvarColor (ZagvarVarID, UtasColorID, ColorNumber) VALUES (@p0, @p1, 1)", variant, usedId);
             PMain form = Modules.Create<PMain>("UtasColor");
             ModuleResult[] result = Modules.Pick(form, freeId);
             GridView view = Ui.Field<GridView>(form, "gvColor");

@@ -293,13 +293,14 @@ namespace ZagvarColor
             
             // Setting DialogResult closes the modal form. PMain_FormClosed then copies the result
             // and the change flag into resultList.
-            resultList[1] = var_id;
+            if (resultList != null) resultList[1] = var_id;
             
             this.DialogResult = DialogResult.OK;
         }
 
         private void PMain_FormClosed(object sender, FormClosedEventArgs e)
         {
+            if (resultList == null) return;
             resultList[0] = this.DialogResult;
             resultList[2] = IsDBChanged;
         }
