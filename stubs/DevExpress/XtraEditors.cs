@@ -1121,7 +1121,24 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
         // The time part's editor in the calendar: kept, the picker edits the date.
-        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
+        public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
+        // The calendar's look and whether it edits the time too: kept, the picker is the same.
+        public DefaultBoolean CalendarTimeEditing { get; set; }
+        public CalendarView CalendarView { get; set; }
+        public DefaultBoolean VistaDisplayMode { get; set; }
+    }
+
+    public enum CalendarView
+    {
+        Default,
+        Classic,
+        Vista
+    }
+
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+        public bool ValidateOnEnterKey { get; set; }
     }
 
     public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
