@@ -271,7 +271,8 @@ namespace SqlServerStandIn
                     catch (SqlError e)
                     {
                         tryDepth--;
-                        if (e.Number == 1205 || (Tx != null && e.AbortBatch && false))
+                        // A deadlock's statement has rolled the transaction back already (PgExec).
+                        if ((e.Number == 1205 && Tx != null) || (Tx != null && e.AbortBatch && false))
                             RollbackTran(null);
                         var saved = caught;
                         caught = e;
