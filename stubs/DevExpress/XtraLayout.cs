@@ -311,3 +311,13 @@ namespace DevExpress.XtraLayout
         }
     }
 }
+
+namespace DevExpress.XtraLayout.Converter
+{
+    // The designer's tool that turns a form's controls into a layout; at run time it only keeps the
+    // names of the items it was told to hide.
+    public class LayoutConverter : Component
+    {
+        public System.Collections.Generic.List<string> HiddenItems { get; } = new System.Collections.Generic.List<string>();
+    }
+}
