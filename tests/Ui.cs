@@ -22,6 +22,7 @@ namespace BeldeFen.Tests
         {
             ManualResetEvent ready = new ManualResetEvent(false);
             Control created = null;
+            Exception failed = null;
             Thread thread = new Thread(() =>
             {
                 Application.ThreadException += (sender, e) => error = e.Exception;
@@ -32,7 +33,8 @@ namespace BeldeFen.Tests
                 }
                 catch (Exception e)
                 {
-                    error = e;
+                    // Not the static field: this class's constructor, which waits below, still holds it.
+                    failed = e;
                     return;
                 }
                 finally
@@ -51,7 +53,7 @@ namespace BeldeFen.Tests
             ready.WaitOne();
             if (created == null || !created.IsHandleCreated)
             {
-                throw new InvalidOperationException("The UI thread did not start", error);
+                throw new InvalidOperationException("The UI thread did not start", failed);
             }
             marshal = created;
         }
