@@ -59,6 +59,7 @@ namespace DevExpress.XtraPivotGrid
     public class PivotGridFieldAppearances
     {
         public AppearanceObject Value { get; } = new AppearanceObject();
+        public AppearanceObject Header { get; } = new AppearanceObject();
     }
 
     public class PivotGridField
@@ -75,6 +76,8 @@ namespace DevExpress.XtraPivotGrid
         public PivotSortOrder SortOrder { get; set; }
         public PivotGridFieldOptions Options { get; } = new PivotGridFieldOptions();
         public PivotGridFieldAppearances Appearance { get; } = new PivotGridFieldAppearances();
+        // How a data field's cells show their sums ("n0").
+        public FormatInfo CellFormat { get; } = new FormatInfo();
 
         public string Caption
         {
@@ -136,6 +139,7 @@ namespace DevExpress.XtraPivotGrid
 
     public class PivotGridOptionsView
     {
+        public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowDataHeaders { get; set; } = true;
         public bool ShowFilterHeaders { get; set; } = true;
         public bool ShowFilterSeparatorBar { get; set; } = true;
@@ -211,6 +215,7 @@ namespace DevExpress.XtraPivotGrid
     {
         private object dataSource;
         private bool initializing;
+        private int updating;
         private List<object[]> rowValues = new List<object[]>();
         private List<object[]> columnValues = new List<object[]>();
         private PivotGridField[] rowFields = new PivotGridField[0];
@@ -289,6 +294,24 @@ namespace DevExpress.XtraPivotGrid
         public void EndInit()
         {
             initializing = false;
+            Rebuild();
+        }
+
+        // Between BeginUpdate and EndUpdate the pivot is not rebuilt; EndUpdate and RefreshData
+        // rebuild it from its data source's rows.
+        public void BeginUpdate()
+        {
+            updating++;
+        }
+
+        public void EndUpdate()
+        {
+            updating = Math.Max(0, updating - 1);
+            Rebuild();
+        }
+
+        public void RefreshData()
+        {
             Rebuild();
         }
 
@@ -385,7 +408,7 @@ namespace DevExpress.XtraPivotGrid
 
         private void Rebuild()
         {
-            if (initializing)
+            if (initializing || updating > 0)
             {
                 return;
             }
@@ -433,6 +456,10 @@ namespace DevExpress.XtraPivotGrid
             foreach (DataGridViewColumn column in Grid.Columns)
             {
                 column.SortMode = DataGridViewColumnSortMode.NotSortable;
+                if (column.Index >= RowFieldColumns && dataField != null)
+                {
+                    column.DefaultCellStyle.Format = dataField.CellFormat.FormatString;
+                }
             }
             for (int r = 0; r <= rowValues.Count; r++)
             {
@@ -469,5 +496,14 @@ namespace DevExpress.XtraPivotGrid
                 }
             }
         }
+    }
+}
+
+namespace DevExpress.XtraPivotGrid.Data
+{
+    // The pivot's data engine; 015 names this namespace only in a using, so the stand-in keeps
+    // this one type of it, which holds nothing.
+    public class PivotGridData
+    {
     }
 }
