@@ -66,13 +66,13 @@ namespace UildverTimeInterval
             // Builds the segment list from three kinds of row: -1 for all segments, each full
             // segment name with its id, and each text before the first ':' as its own entry. The
             // left join finds no segment for a prefix unless one has that exact name, so ISNULL
-            // gives the prefix id 0. Example: a segment named 'A:B' yields 'A:B' with its own id
-            // and 'A' with id 0. For a name without ':' both halves of the inner UNION produce the
-            // same text, and UNION keeps it once.
+            // gives the prefix an id of its own below -1. Example: a segment named 'A:B' yields
+            // 'A:B' with its own id and 'A' with a negative id. For a name without ':' both halves
+            // of the inner UNION produce the same text, and UNION keeps it once.
             DBRes.Fill(ds, "select * from " +
                             "( " +
                                 "select -1 id, N'[Бүх сегментээр]' name union all " +
-                                "select ISNULL(s.id, 0) id, l.name " +
+                                "select ISNULL(s.id, -1 - CAST(ROW_NUMBER() over (order by l.name) AS int)) id, l.name " +
                                 "from " +
                                     "( " +
                                         "select case when CHARINDEX(':', name) > 0 then SUBSTRING(name, 1, CHARINDEX(':', name) - 1) else name end name from tZagvarSegment union " +
@@ -166,16 +166,16 @@ namespace UildverTimeInterval
             {
                 DBRes.AddParam(new SqlParameter("@ZahialgaID", SqlDbType.Int)).Value = lueZahialga.EditValue;
             }
-            // Segment ids: -1 means all segments, 0 means a name-only entry, and above 0 is a real
+            // Segment ids: -1 means all segments, below -1 a name-only entry, and above 0 is a real
             // segment id.
             if (Convert.ToInt32(lueZagvarSegment.EditValue) == -1)
             {
                 DBRes.AddParam(new SqlParameter("@ZagvarSegmentID", SqlDbType.Int)).Value = DBNull.Value;
             }
-            // Id 0 marks a lookup entry that exists only as the text before ':' of some segment
-            // name, so there is no id to send. The trimmed display text goes as @SegmentNameShort
+            // An id below -1 marks a lookup entry that exists only as the text before ':' of some
+            // segment name, so there is no id to send. The trimmed display text goes as @SegmentNameShort
             // instead, with a NULL @ZagvarSegmentID.
-            if (Convert.ToInt32(lueZagvarSegment.EditValue) == 0)
+            if (Convert.ToInt32(lueZagvarSegment.EditValue) < -1)
             {
                 DBRes.AddParam(new SqlParameter("@ZagvarSegmentID", SqlDbType.Int)).Value = DBNull.Value;
                 DBRes.AddParam(new SqlParameter("@SegmentNameShort", SqlDbType.NVarChar, 50)).Value = lueZagvarSegment.Text.Trim();
