@@ -65,7 +65,8 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    // Prints a WinForms control as it shows on screen, at its own size.
+    // Prints a WinForms control as it shows on screen, at its own size (its child controls drawn
+    // over it one by one, as Mono's DrawToBitmap leaves them out).
     public class WinControlContainer : XRControl
     {
         public Control WinControl { get; set; }
@@ -82,10 +83,24 @@ namespace DevExpress.XtraReports.UI
             {
                 return;
             }
-            using (Bitmap image = new Bitmap(bounds.Width, bounds.Height))
+            g.SetClip(bounds);
+            DrawControl(WinControl, g, bounds.Location);
+            g.ResetClip();
+        }
+
+        private static void DrawControl(Control control, Graphics g, Point at)
+        {
+            if (control.Width > 0 && control.Height > 0)
             {
-                WinControl.DrawToBitmap(image, new Rectangle(Point.Empty, bounds.Size));
-                g.DrawImage(image, bounds.Location);
+                using (Bitmap image = new Bitmap(control.Width, control.Height))
+                {
+                    control.DrawToBitmap(image, new Rectangle(Point.Empty, control.Size));
+                    g.DrawImage(image, at);
+                }
+            }
+            foreach (Control child in control.Controls.Cast<Control>().Reverse().Where(c => c.Visible))
+            {
+                DrawControl(child, g, new Point(at.X + child.Left, at.Y + child.Top));
             }
         }
     }
