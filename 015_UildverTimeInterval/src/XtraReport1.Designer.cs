@@ -77,90 +77,90 @@ namespace UildverTimeInterval
             this.xrLabel1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.xrLabel1.Location = new System.Drawing.Point(0, 40);
             this.xrLabel1.Name = "xrLabel1";
-            this.xrLabel1.Size = new System.Drawing.Size(115, 20);
+            this.xrLabel1.Size = new System.Drawing.Size(135, 20);
             this.xrLabel1.Text = "Хамрах хугацаа:";
             // 
             // lbHamrahTime
             // 
             this.lbHamrahTime.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.lbHamrahTime.Location = new System.Drawing.Point(115, 40);
+            this.lbHamrahTime.Location = new System.Drawing.Point(135, 40);
             this.lbHamrahTime.Name = "lbHamrahTime";
             this.lbHamrahTime.Size = new System.Drawing.Size(175, 20);
             // 
             // xrLabel2
             // 
             this.xrLabel2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-            this.xrLabel2.Location = new System.Drawing.Point(300, 40);
+            this.xrLabel2.Location = new System.Drawing.Point(320, 40);
             this.xrLabel2.Name = "xrLabel2";
-            this.xrLabel2.Size = new System.Drawing.Size(60, 20);
+            this.xrLabel2.Size = new System.Drawing.Size(70, 20);
             this.xrLabel2.Text = "Үечлэл:";
             // 
             // lbInterval
             // 
             this.lbInterval.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.lbInterval.Location = new System.Drawing.Point(360, 40);
+            this.lbInterval.Location = new System.Drawing.Point(390, 40);
             this.lbInterval.Name = "lbInterval";
-            this.lbInterval.Size = new System.Drawing.Size(140, 20);
+            this.lbInterval.Size = new System.Drawing.Size(110, 20);
             // 
             // xrLabel3
             // 
             this.xrLabel3.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.xrLabel3.Location = new System.Drawing.Point(510, 40);
             this.xrLabel3.Name = "xrLabel3";
-            this.xrLabel3.Size = new System.Drawing.Size(110, 20);
+            this.xrLabel3.Size = new System.Drawing.Size(130, 20);
             this.xrLabel3.Text = "Сегмент:";
             // 
             // lbSegment
             // 
             this.lbSegment.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.lbSegment.Location = new System.Drawing.Point(620, 40);
+            this.lbSegment.Location = new System.Drawing.Point(640, 40);
             this.lbSegment.Name = "lbSegment";
-            this.lbSegment.Size = new System.Drawing.Size(157, 20);
+            this.lbSegment.Size = new System.Drawing.Size(137, 20);
             // 
             // xrLabel4
             // 
             this.xrLabel4.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.xrLabel4.Location = new System.Drawing.Point(0, 62);
             this.xrLabel4.Name = "xrLabel4";
-            this.xrLabel4.Size = new System.Drawing.Size(115, 20);
+            this.xrLabel4.Size = new System.Drawing.Size(135, 20);
             this.xrLabel4.Text = "Захиалга:";
             // 
             // lbZahialga
             // 
             this.lbZahialga.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.lbZahialga.Location = new System.Drawing.Point(115, 62);
+            this.lbZahialga.Location = new System.Drawing.Point(135, 62);
             this.lbZahialga.Name = "lbZahialga";
             this.lbZahialga.Size = new System.Drawing.Size(175, 20);
             // 
             // xrLabel5
             // 
             this.xrLabel5.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
-            this.xrLabel5.Location = new System.Drawing.Point(300, 62);
+            this.xrLabel5.Location = new System.Drawing.Point(320, 62);
             this.xrLabel5.Name = "xrLabel5";
-            this.xrLabel5.Size = new System.Drawing.Size(60, 20);
+            this.xrLabel5.Size = new System.Drawing.Size(70, 20);
             this.xrLabel5.Text = "Цех:";
             // 
             // lbTsehName
             // 
             this.lbTsehName.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.lbTsehName.Location = new System.Drawing.Point(360, 62);
+            this.lbTsehName.Location = new System.Drawing.Point(390, 62);
             this.lbTsehName.Name = "lbTsehName";
-            this.lbTsehName.Size = new System.Drawing.Size(140, 20);
+            this.lbTsehName.Size = new System.Drawing.Size(110, 20);
             // 
             // xrLabel6
             // 
             this.xrLabel6.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.xrLabel6.Location = new System.Drawing.Point(510, 62);
             this.xrLabel6.Name = "xrLabel6";
-            this.xrLabel6.Size = new System.Drawing.Size(110, 20);
+            this.xrLabel6.Size = new System.Drawing.Size(130, 20);
             this.xrLabel6.Text = "Загварын бүлэг:";
             // 
             // lbGroupName
             // 
             this.lbGroupName.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.lbGroupName.Location = new System.Drawing.Point(620, 62);
+            this.lbGroupName.Location = new System.Drawing.Point(640, 62);
             this.lbGroupName.Name = "lbGroupName";
-            this.lbGroupName.Size = new System.Drawing.Size(157, 20);
+            this.lbGroupName.Size = new System.Drawing.Size(137, 20);
             // 
             // lbChartName
             // 
