@@ -132,10 +132,32 @@ CREATE TABLE tCDWhoDo (
 )
 GO
 
--- After a new rate of a factor (019 FManageCost, FOneCost): prices again every card step whose model
--- stage counts the factor, by 008 FLineCost's rule. A step's rate is the sum over the stage's tZDCF rows
--- that hold for the card's size and colour group of the latest tZDCost of the factor for that size and
--- colour group times its count; a sample card's rate is multiplied by the factor's ParamForEhZagvar.
+-- A card step's rate by 008 FLineCost's rule: the sum over its model stage's tZDCF rows that hold for the
+-- card's size and colour group of the latest tZDCost of the factor for that size and colour group times
+-- its count; a sample card's rate is multiplied by the factor's ParamForEhZagvar.
+CREATE VIEW vCardDamjlagaCost AS
+SELECT cd.CardDamjlagaID, zd.ZagvarDamjlagaID,
+    SUM(c.Cost * cf.ZDCostFactorCount * (CASE WHEN k.IsSample = 1 THEN f.ParamForEhZagvar ELSE 1.0 END)) Cost,
+    SUM(c.Cost * cf.ZDCostFactorCount) CostRegular
+FROM tCardDamjlaga cd
+INNER JOIN tCard k ON cd.CardID = k.CardID
+INNER JOIN tCardProperty cp ON cd.CardID = cp.CardID
+INNER JOIN tZagvarVar zv ON cp.ZagvarVarID = zv.ZagvarVarID
+INNER JOIN tZagvarDamjlaga zd ON cp.ZagvarID = zd.ZagvarID AND cd.DamjlagaInfoID = zd.DamjlagaInfoID
+INNER JOIN tZDCF cf ON zd.ZagvarDamjlagaID = cf.ZagvarDamjlagaID
+    AND (cf.color_group_id IS NULL OR zv.group_id = cf.color_group_id)
+    AND (cf.size_id IS NULL OR cp.ClothesSizeID = cf.size_id)
+INNER JOIN tZDCostFactor f ON cf.ZDCostFactorID = f.ZDCostFactorID
+INNER JOIN tZDCost c ON c.ZDCostID = (
+    SELECT MAX(c1.ZDCostID) FROM tZDCost c1
+    WHERE c1.ZDCostFactorID = cf.ZDCostFactorID AND c1.ClothesSizeID = cp.ClothesSizeID AND c1.color_group_id = zv.group_id
+        AND c1.[Date] = (SELECT MAX(c2.[Date]) FROM tZDCost c2
+            WHERE c2.ZDCostFactorID = cf.ZDCostFactorID AND c2.ClothesSizeID = cp.ClothesSizeID AND c2.color_group_id = zv.group_id))
+GROUP BY cd.CardDamjlagaID, zd.ZagvarDamjlagaID
+GO
+
+-- After a new rate of a factor (019 FManageCost, FOneCost): prices again, by vCardDamjlagaCost, every
+-- card step whose model stage counts the factor.
 CREATE PROCEDURE spUpdateCardUnelgee_ZDCostFactor
     @ZDCostFactorID int
 AS
@@ -144,27 +166,8 @@ BEGIN
         UnelgeeFirst = r.Cost,
         UnelgeeRegular = r.CostRegular
     FROM tCDWhoDo w
-    INNER JOIN (
-        SELECT cd.CardDamjlagaID,
-            SUM(c.Cost * cf.ZDCostFactorCount * (CASE WHEN k.IsSample = 1 THEN f.ParamForEhZagvar ELSE 1.0 END)) Cost,
-            SUM(c.Cost * cf.ZDCostFactorCount) CostRegular
-        FROM tCardDamjlaga cd
-        INNER JOIN tCard k ON cd.CardID = k.CardID
-        INNER JOIN tCardProperty cp ON cd.CardID = cp.CardID
-        INNER JOIN tZagvarVar zv ON cp.ZagvarVarID = zv.ZagvarVarID
-        INNER JOIN tZagvarDamjlaga zd ON cp.ZagvarID = zd.ZagvarID AND cd.DamjlagaInfoID = zd.DamjlagaInfoID
-        INNER JOIN tZDCF cf ON zd.ZagvarDamjlagaID = cf.ZagvarDamjlagaID
-            AND (cf.color_group_id IS NULL OR zv.group_id = cf.color_group_id)
-            AND (cf.size_id IS NULL OR cp.ClothesSizeID = cf.size_id)
-        INNER JOIN tZDCostFactor f ON cf.ZDCostFactorID = f.ZDCostFactorID
-        INNER JOIN tZDCost c ON c.ZDCostID = (
-            SELECT MAX(c1.ZDCostID) FROM tZDCost c1
-            WHERE c1.ZDCostFactorID = cf.ZDCostFactorID AND c1.ClothesSizeID = cp.ClothesSizeID AND c1.color_group_id = zv.group_id
-                AND c1.[Date] = (SELECT MAX(c2.[Date]) FROM tZDCost c2
-                    WHERE c2.ZDCostFactorID = cf.ZDCostFactorID AND c2.ClothesSizeID = cp.ClothesSizeID AND c2.color_group_id = zv.group_id))
-        WHERE EXISTS (SELECT 1 FROM tZDCF u WHERE u.ZagvarDamjlagaID = zd.ZagvarDamjlagaID AND u.ZDCostFactorID = @ZDCostFactorID)
-        GROUP BY cd.CardDamjlagaID
-    ) r ON w.CardDamjlagaID = r.CardDamjlagaID
+    INNER JOIN vCardDamjlagaCost r ON w.CardDamjlagaID = r.CardDamjlagaID
+    WHERE EXISTS (SELECT 1 FROM tZDCF u WHERE u.ZagvarDamjlagaID = r.ZagvarDamjlagaID AND u.ZDCostFactorID = @ZDCostFactorID)
 END
 GO
 

@@ -85,10 +85,8 @@ ELSE
     VALUES (@ZagvarDamjlagaID, @SizeID, @group_id, @Cost, @Cost / NULLIF(@rate, 0) * 60)
 GO
 
--- After a stage's cost factors or direct rates change (018): prices again the card steps of the stage
--- (the steps of its production step on the cards of its model) by spUpdateCardUnelgee_ZDCostFactor's
--- rule: the sum over the stage's tZDCF rows that hold for the card's size and colour group of the
--- latest rate times the count, a sample card's rate multiplied by the factor's ParamForEhZagvar.
+-- After a stage's cost factors or direct rates change (018): prices again, by vCardDamjlagaCost, the
+-- card steps of the stage (the steps of its production step on the cards of its model).
 -- Runs in the caller's transaction; a stage not saved yet (-1) has no card steps.
 CREATE PROCEDURE spUpdateCardUnelgee_ZDCF
     @ZagvarDamjlagaID int
@@ -98,27 +96,8 @@ BEGIN
         UnelgeeFirst = r.Cost,
         UnelgeeRegular = r.CostRegular
     FROM tCDWhoDo w
-    INNER JOIN (
-        SELECT cd.CardDamjlagaID,
-            SUM(c.Cost * cf.ZDCostFactorCount * (CASE WHEN k.IsSample = 1 THEN f.ParamForEhZagvar ELSE 1.0 END)) Cost,
-            SUM(c.Cost * cf.ZDCostFactorCount) CostRegular
-        FROM tCardDamjlaga cd
-        INNER JOIN tCard k ON cd.CardID = k.CardID
-        INNER JOIN tCardProperty cp ON cd.CardID = cp.CardID
-        INNER JOIN tZagvarVar zv ON cp.ZagvarVarID = zv.ZagvarVarID
-        INNER JOIN tZagvarDamjlaga zd ON cp.ZagvarID = zd.ZagvarID AND cd.DamjlagaInfoID = zd.DamjlagaInfoID
-        INNER JOIN tZDCF cf ON zd.ZagvarDamjlagaID = cf.ZagvarDamjlagaID
-            AND (cf.color_group_id IS NULL OR zv.group_id = cf.color_group_id)
-            AND (cf.size_id IS NULL OR cp.ClothesSizeID = cf.size_id)
-        INNER JOIN tZDCostFactor f ON cf.ZDCostFactorID = f.ZDCostFactorID
-        INNER JOIN tZDCost c ON c.ZDCostID = (
-            SELECT MAX(c1.ZDCostID) FROM tZDCost c1
-            WHERE c1.ZDCostFactorID = cf.ZDCostFactorID AND c1.ClothesSizeID = cp.ClothesSizeID AND c1.color_group_id = zv.group_id
-                AND c1.[Date] = (SELECT MAX(c2.[Date]) FROM tZDCost c2
-                    WHERE c2.ZDCostFactorID = cf.ZDCostFactorID AND c2.ClothesSizeID = cp.ClothesSizeID AND c2.color_group_id = zv.group_id))
-        WHERE zd.ZagvarDamjlagaID = @ZagvarDamjlagaID
-        GROUP BY cd.CardDamjlagaID
-    ) r ON w.CardDamjlagaID = r.CardDamjlagaID
+    INNER JOIN vCardDamjlagaCost r ON w.CardDamjlagaID = r.CardDamjlagaID
+    WHERE r.ZagvarDamjlagaID = @ZagvarDamjlagaID
 END
 GO
 
