@@ -300,6 +300,11 @@ namespace SqlServerStandIn
                     PgExec("TRUNCATE TABLE " + Translator.Quote(tt.TableName.BaseIdentifier.Value) + " RESTART IDENTITY", null);
                     return Flow.Next;
                 default:
+                    if (IsCursorStatement(st))
+                    {
+                        ExecCursor(st, f);
+                        return Flow.Next;
+                    }
                     if (Ddl.Handles(st))
                     {
                         Ddl.Run(this, st, f);
@@ -371,7 +376,7 @@ namespace SqlServerStandIn
                 case "@@identity": return (new SqlType("decimal", 0, 38, 0), lastIdentity);
                 case "@@trancount": return (SqlType.Of("int"), TranCount);
                 case "@@spid": return (SqlType.Of("smallint"), (short)Pg.ProcessID);
-                case "@@fetch_status": return (SqlType.Of("int"), -1);
+                case "@@fetch_status": return (SqlType.Of("int"), fetchStatus);
                 case "@@version": return (SqlType.Of("nvarchar"), "Microsoft SQL Server stand-in on PostgreSQL");
                 case "@@servername": return (SqlType.Of("nvarchar"), "STANDIN");
                 case "error_message()": return (SqlType.Of("nvarchar"), caught != null ? caught.Message : DBNull.Value);

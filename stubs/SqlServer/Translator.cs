@@ -249,6 +249,15 @@ namespace SqlServerStandIn
                     Replace(i, i, () => "ILIKE");
         }
 
+        // A common table expression that names itself is recursive: PostgreSQL wants WITH RECURSIVE.
+        public override void Visit(WithCtesAndXmlNamespaces node)
+        {
+            bool recursive = node.CommonTableExpressions.Any(cte => Enumerable.Range(cte.QueryExpression.FirstTokenIndex, cte.QueryExpression.LastTokenIndex - cte.QueryExpression.FirstTokenIndex + 1)
+                .Any(i => Unquote(tokens[i].Text).Equals(cte.ExpressionName.Value, StringComparison.OrdinalIgnoreCase)));
+            if (recursive && tokens[node.FirstTokenIndex].TokenType == TSqlTokenType.With)
+                Replace(node.FirstTokenIndex, node.FirstTokenIndex, () => "WITH RECURSIVE");
+        }
+
         public override void Visit(GlobalVariableExpression node)
         {
             Replace(node, () => variable(node.Name.ToLowerInvariant()));
