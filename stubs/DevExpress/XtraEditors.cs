@@ -689,6 +689,9 @@ namespace DevExpress.XtraEditors
         // The caption's colours and its text alignment (TextOptions.HAlignment).
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
 
+        // The body's colours: kept, the controls inside keep their own.
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
         public bool ShowCaption
         {
             get { return showCaption; }
@@ -769,7 +772,8 @@ namespace DevExpress.XtraEditors.Controls
         NoBorder,
         Simple,
         Flat,
-        Style3D
+        Style3D,
+        Office2003
     }
 
     public enum TextEditStyles
@@ -794,18 +798,28 @@ namespace DevExpress.XtraEditors.Controls
         Never
     }
 
+    public enum PopupBorderStyles
+    {
+        Default,
+        Simple,
+        Flat,
+        Style3D,
+        NoBorder
+    }
+
     public enum ButtonPredefines
     {
         Ellipsis,
         Combo,
         Glyph,
-        Delete
+        Delete,
+        Plus
     }
 
     public class EditorButton
     {
         public EditorButton()
-            : this(ButtonPredefines.Combo)
+            : this(ButtonPredefines.Ellipsis)
         {
         }
 
@@ -826,6 +840,33 @@ namespace DevExpress.XtraEditors.Controls
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
         public Image Image { get; set; }
+    }
+
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button)
+        {
+            Button = button;
+        }
+
+        public EditorButton Button { get; }
+    }
+
+    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+
+    // An editor's value is about to change.
+    public class ChangingEventArgs : CancelEventArgs
+    {
+        public ChangingEventArgs(object oldValue, object newValue)
+        {
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public object OldValue { get; }
+        public object NewValue { get; }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>
@@ -860,6 +901,12 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType,
+            string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment)
+            : this(fieldName, width, caption)
+        {
+        }
+
+        public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType,
             string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
             : this(fieldName, width, caption)
         {
@@ -890,6 +937,14 @@ namespace DevExpress.XtraEditors.Controls
     {
         internal Action Changed;
 
+        public void AddRange(object[] items)
+        {
+            foreach (object item in items)
+            {
+                Add(item);
+            }
+        }
+
         protected override void InsertItem(int index, object item)
         {
             base.InsertItem(index, item);
@@ -918,6 +973,14 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
+    public enum CalendarView
+    {
+        Default,
+        Classic,
+        Vista,
+        TouchUI
+    }
+
     // Editor settings; when an editor owns them (its Properties) they act on that editor.
     public class RepositoryItem : Component, ISupportInitialize
     {
@@ -959,6 +1022,14 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         protected Control OwnerEdit { get; private set; }
+
+        // Raised by a grid cell's editor while its value changes.
+        public event ChangingEventHandler EditValueChanging;
+
+        internal void RaiseEditValueChanging(object sender, object oldValue, object newValue)
+        {
+            EditValueChanging?.Invoke(sender, new ChangingEventArgs(oldValue, newValue));
+        }
 
         internal void Attach(Control edit)
         {
@@ -1039,6 +1110,14 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public ShowDropDown ShowDropDown { get; set; }
 
+        // Raised when a button of the editor other than its drop-down button is pressed.
+        public event ButtonPressedEventHandler ButtonClick;
+
+        internal void RaiseButtonClick(object sender, EditorButton button)
+        {
+            ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(button));
+        }
+
         // Standard lets a lookup's text be typed; the other styles only pick from the list.
         public TextEditStyles TextEditStyle
         {
@@ -1081,6 +1160,7 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get; set; } = "";
         public ShowDropDown ShowDropDown { get; set; }
         public int PopupWidth { get; set; }
+        public PopupBorderStyles PopupBorderStyle { get; set; }
         public bool ShowFooter { get; set; } = true;
         public bool ShowHeader { get; set; } = true;
 
@@ -1088,8 +1168,10 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; Refresh(); }
+            set { dataSource = value; Refresh(); DataSourceChanged?.Invoke(); }
         }
+
+        internal event Action DataSourceChanged;
 
         public string DisplayMember
         {
@@ -1122,6 +1204,10 @@ namespace DevExpress.XtraEditors.Repository
     {
         // The time part's editor in the calendar: kept, the picker edits the date.
         public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemButtonEdit VistaTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public DefaultBoolean CalendarTimeEditing { get; set; }
+        public CalendarView CalendarView { get; set; }
+        public DefaultBoolean VistaDisplayMode { get; set; }
     }
 
     public class RepositoryItemCalcEdit : RepositoryItemButtonEdit

@@ -11,6 +11,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -63,13 +65,17 @@ namespace DevExpress.XtraGrid
                 mainView?.RaiseDoubleClick(e);
             };
             Grid.KeyDown += (s, e) => mainView?.RaiseKeyDown(e);
-            Grid.CellValueChanged += (s, e) => (mainView as ColumnView)?.CellValueChanged(e.RowIndex);
+            Grid.CellValueChanged += (s, e) => (mainView as ColumnView)?.CellEdited(e.RowIndex, e.ColumnIndex);
+            Grid.EditingControlShowing += (s, e) => (mainView as ColumnView)?.EditorShown(e.Control);
+            Grid.CellEndEdit += (s, e) => (mainView as ColumnView)?.EditorHidden();
             Grid.RowEnter += (s, e) => (mainView as ColumnView)?.RowEntered(e.RowIndex);
             Grid.CellFormatting += (s, e) => (mainView as GridView)?.FormatCell(e);
             // A lookup cell whose value is not in its list shows empty.
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.CellFormatting += (s, e) => GridView.FormatLookUpCell(Grid, e);
             Grid.Paint += (s, e) => footer.Invalidate();
+            Grid.CellBeginEdit += (s, e) => e.Cancel = (mainView as ColumnView)?.RaiseShowingEditor() ?? false;
+            Grid.CurrentCellChanged += (s, e) => (mainView as ColumnView)?.CurrentCellChanged();
             footer.Paint += (s, e) => (mainView as GridView)?.PaintFooter(footer, e.Graphics);
         }
 
@@ -272,6 +278,7 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumn Column;
 
         public bool AllowMove { get; set; } = true;
+        public bool AllowShowHide { get; set; } = true;
 
         // false makes the column's cells read-only.
         public bool AllowEdit
@@ -279,6 +286,14 @@ namespace DevExpress.XtraGrid.Columns
             get { return allowEdit; }
             set { allowEdit = value; Column?.Changed(); }
         }
+    }
+
+    // Filter options of a column: kept only, the stand-in's grid filters nothing by column.
+    public class OptionsColumnFilter
+    {
+        public bool AllowAutoFilter { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public DefaultBoolean AllowFilterModeChanging { get; set; }
     }
 
     public class GridColumn : Component
@@ -300,6 +315,8 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
         public ColumnFilterMode FilterMode { get; set; }
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public string ToolTip { get; set; } = "";
         public RepositoryItem ColumnEdit { get; set; }
         public ColumnView View { get; internal set; }
 
@@ -371,6 +388,11 @@ namespace DevExpress.XtraGrid.Columns
             get { return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); }
         }
 
+        public GridColumn ColumnByFieldName(string fieldName)
+        {
+            return this[fieldName];
+        }
+
         public void AddRange(GridColumn[] columns)
         {
             foreach (GridColumn column in columns)
@@ -407,6 +429,20 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn)
+        {
+            PrevFocusedColumn = prevFocusedColumn;
+            FocusedColumn = focusedColumn;
+        }
+
+        public GridColumn PrevFocusedColumn { get; }
+        public GridColumn FocusedColumn { get; }
+    }
+
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
 
     public class RowObjectEventArgs : EventArgs
@@ -435,6 +471,40 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+
+    // The view's filter: the row filter of the DataView the grid shows.
+    public class ViewFilter
+    {
+        internal ColumnView View;
+
+        public void Clear()
+        {
+            if (View?.GridControl?.DataSource is DataView view)
+            {
+                view.RowFilter = "";
+            }
+            else if (View?.GridControl?.BoundTable() is DataTable table)
+            {
+                table.DefaultView.RowFilter = "";
+            }
+        }
     }
 
     public class BaseView : Component, ISupportInitialize
@@ -495,6 +565,149 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView()
         {
             Columns = new GridColumnCollection(this);
+            ActiveFilter.View = this;
+        }
+
+        // Raised when a user's edit of a cell is put into its row, and by SetRowCellValue.
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+
+        public ViewFilter ActiveFilter { get; } = new ViewFilter();
+
+        // The editor of the cell being edited, or null. A lookup cell's is a LookUpEdit whose
+        // Properties are the cell editor's own: a new DataSource changes the list the cell offers.
+        public Control ActiveEditor { get; private set; }
+
+        private Control cellEditor;
+        private EventHandler editorChanged;
+        private bool showingList, settingValue;
+        private Button ellipsis;
+        private RepositoryItemButtonEdit ellipsisItem;
+
+        internal void EditorShown(Control editor)
+        {
+            GridColumn column = FocusedColumn;
+            RepositoryItem item = column?.ColumnEdit;
+            cellEditor = ActiveEditor = editor;
+            if (item is RepositoryItemLookUpEdit lookUp && editor is ComboBox combo)
+            {
+                LookUpEdit edit = new LookUpEdit();
+                edit.Properties.DisplayMember = lookUp.DisplayMember;
+                edit.Properties.ValueMember = lookUp.ValueMember;
+                edit.Properties.DataSource = lookUp.DataSource;
+                edit.Properties.DataSourceChanged += () => ShowList(combo, edit.Properties);
+                ActiveEditor = edit;
+            }
+            if (item != null)
+            {
+                object oldValue = GetRowCellValue(FocusedRowHandle, column);
+                editorChanged = (s, e) =>
+                {
+                    if (!showingList)
+                    {
+                        item.RaiseEditValueChanging(ActiveEditor, oldValue, EditorValue(editor));
+                    }
+                };
+                if (editor is ComboBox box)
+                {
+                    box.SelectedIndexChanged += editorChanged;
+                }
+                else
+                {
+                    editor.TextChanged += editorChanged;
+                }
+            }
+            ellipsisItem = item as RepositoryItemButtonEdit;
+            if (ellipsisItem != null && ellipsisItem.Buttons.Any(b => b.Kind == ButtonPredefines.Ellipsis))
+            {
+                ShowEllipsis();
+            }
+            ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal void EditorHidden()
+        {
+            if (cellEditor == null)
+            {
+                return;
+            }
+            if (editorChanged != null)
+            {
+                cellEditor.TextChanged -= editorChanged;
+                if (cellEditor is ComboBox box)
+                {
+                    box.SelectedIndexChanged -= editorChanged;
+                }
+                editorChanged = null;
+            }
+            if (ActiveEditor != cellEditor)
+            {
+                ActiveEditor.Dispose();
+            }
+            ActiveEditor = cellEditor = null;
+            ellipsis?.Hide();
+            HiddenEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        // The value an editor holds: a list's chosen ValueMember, a number typed, other text, or DBNull.
+        private static object EditorValue(Control editor)
+        {
+            if (editor is ComboBox combo)
+            {
+                return combo.SelectedIndex < 0 ? DBNull.Value : combo.SelectedValue ?? combo.SelectedItem;
+            }
+            string text = editor.Text.Trim();
+            if (text.Length == 0)
+            {
+                return DBNull.Value;
+            }
+            return decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal number) ? (object)number : text;
+        }
+
+        // Gives the cell's list editor the rows of properties' DataSource, keeping the cell's value chosen.
+        private void ShowList(ComboBox combo, RepositoryItemLookUpEdit properties)
+        {
+            object value = GetRowCellValue(FocusedRowHandle, FocusedColumn);
+            showingList = true;
+            try
+            {
+                combo.DataSource = properties.DataView();
+                combo.ValueMember = properties.ValueMember;
+                combo.DisplayMember = properties.DisplayMember;
+                combo.SelectedIndex = -1;
+                if (value != null && !(value is DBNull))
+                {
+                    combo.SelectedValue = value;
+                }
+            }
+            finally
+            {
+                showingList = false;
+            }
+        }
+
+        // The editor's "..." button, beside the cell being edited; pressing it ends the edit, then
+        // raises the ButtonClick of the column's editor.
+        private void ShowEllipsis()
+        {
+            if (ellipsis == null)
+            {
+                ellipsis = new Button { Text = "...", Width = 22 };
+                ellipsis.Click += (s, e) =>
+                {
+                    object editor = ActiveEditor;
+                    RepositoryItemButtonEdit item = ellipsisItem;
+                    Grid.EndEdit();
+                    item?.RaiseButtonClick(editor, item.Buttons.First(b => b.Kind == ButtonPredefines.Ellipsis));
+                };
+                Grid.Controls.Add(ellipsis);
+            }
+            Rectangle cell = Grid.GetCellDisplayRectangle(Grid.CurrentCell.ColumnIndex, Grid.CurrentCell.RowIndex, false);
+            ellipsis.Bounds = new Rectangle(cell.Right, cell.Top, 22, cell.Height);
+            ellipsis.Show();
+            ellipsis.BringToFront();
         }
 
         // Raised once an edited row is left and its changes are in the DataTable.
@@ -504,6 +717,38 @@ namespace DevExpress.XtraGrid.Views.Base
         public event FocusedRowChangedEventHandler FocusedRowChanged;
 
         public GridColumnCollection Columns { get; }
+
+        // Raised before a cell's editor opens; Cancel keeps the cell closed.
+        public event CancelEventHandler ShowingEditor;
+
+        // Raised when the current cell moves to another column.
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+
+        private GridColumn focusedColumn;
+
+        internal bool RaiseShowingEditor()
+        {
+            CancelEventArgs e = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, e);
+            return e.Cancel;
+        }
+
+        internal void CurrentCellChanged()
+        {
+            GridColumn column = FocusedColumn;
+            if (column != focusedColumn)
+            {
+                GridColumn previous = focusedColumn;
+                focusedColumn = column;
+                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(previous, column));
+            }
+        }
+
+        // Ends the edit of the current cell, putting its value into the row.
+        public void CloseEditor()
+        {
+            Grid?.EndEdit();
+        }
 
         public int RowCount
         {
@@ -576,6 +821,12 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        // Shows the rows again, as they are now in the data source.
+        public void RefreshData()
+        {
+            GridControl?.RefreshDataSource();
+        }
+
         // Starts editing the current cell.
         public void ShowEditor()
         {
@@ -633,7 +884,20 @@ namespace DevExpress.XtraGrid.Views.Base
             string name = DataColumnName(row, fieldName);
             if (name != null)
             {
-                row[name] = value ?? DBNull.Value;
+                settingValue = true;
+                try
+                {
+                    row[name] = value ?? DBNull.Value;
+                }
+                finally
+                {
+                    settingValue = false;
+                }
+                GridColumn column = Columns[fieldName];
+                if (column != null)
+                {
+                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, row[name]));
+                }
             }
         }
 
@@ -658,12 +922,16 @@ namespace DevExpress.XtraGrid.Views.Base
             Refresh();
         }
 
-        internal void CellValueChanged(int rowIndex)
+        internal void CellEdited(int rowIndex, int columnIndex)
         {
             DataRowView row = RowView(rowIndex);
             if (row != null)
             {
                 editedRow = row.Row;
+                if (!settingValue && columnIndex >= 0 && Grid.Columns[columnIndex].Tag is GridColumn column)
+                {
+                    CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowIndex, column, GetRowCellValue(rowIndex, column.FieldName)));
+                }
             }
         }
 
@@ -779,6 +1047,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Appearance { get; }
     }
 
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance)
+        {
+            RowHandle = rowHandle;
+            Appearance = appearance;
+        }
+
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
     // Option objects; the ones with an effect on the grid tell the view when they change.
     public class GridViewOptions
     {
@@ -795,6 +1077,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool editable = true;
 
         public bool AutoExpandAllGroups { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
 
         public bool Editable
         {
@@ -857,6 +1140,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
     }
 
+    // AllowSort false: a header click doesn't sort; the others are kept only.
+    public class GridOptionsCustomization : GridViewOptions
+    {
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+    }
+
     public class GridViewAppearances
     {
         public AppearanceObject Empty { get; } = new AppearanceObject();
@@ -865,6 +1157,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : ColumnView
     {
         private int columnPanelRowHeight = -1;
+        private readonly HashSet<RepositoryItemLookUpEdit> lookUpsWaited = new HashSet<RepositoryItemLookUpEdit>();
 
         public GridView()
         {
@@ -876,9 +1169,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event RowCellStyleEventHandler RowCellStyle;
 
+        // The colours of a whole row, which RowCellStyle may change for a cell.
+        public event RowStyleEventHandler RowStyle;
+
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
         // Summaries of row groups; the stand-in shows no groups, so they are kept only.
@@ -969,13 +1266,24 @@ namespace DevExpress.XtraGrid.Views.Grid
                 DataGridViewColumn gridColumn = dataColumn != null && dataColumn.DataType == typeof(bool)
                     ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
                     : LookUpColumn(column.ColumnEdit as RepositoryItemLookUpEdit) ?? new DataGridViewTextBoxColumn();
+                // A lookup given its list after the grid was bound shows it from then on.
+                if (column.ColumnEdit is RepositoryItemLookUpEdit lookUp && !(gridColumn is DataGridViewComboBoxColumn) && lookUpsWaited.Add(lookUp))
+                {
+                    lookUp.DataSourceChanged += () =>
+                    {
+                        if (Grid != null && Grid.Columns.Cast<DataGridViewColumn>().Any(c => (c.Tag as GridColumn)?.ColumnEdit == lookUp && !(c is DataGridViewComboBoxColumn)))
+                        {
+                            Refresh();
+                        }
+                    };
+                }
                 gridColumn.Tag = column;
                 gridColumn.Name = column.Name;
                 gridColumn.HeaderText = column.Caption;
                 gridColumn.DataPropertyName = dataColumn != null ? dataColumn.ColumnName : column.FieldName;
                 gridColumn.Width = Math.Max(column.Width, 5);
                 gridColumn.FillWeight = Math.Max(column.Width, 1);
-                gridColumn.SortMode = DataGridViewColumnSortMode.Automatic;
+                gridColumn.SortMode = OptionsCustomization.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 if (column.DisplayFormat.FormatType != FormatType.None)
                 {
                     gridColumn.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
@@ -1102,13 +1410,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void FormatCell(DataGridViewCellFormattingEventArgs e)
         {
-            if (RowCellStyle == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+            if ((RowCellStyle == null && RowStyle == null) || e.RowIndex < 0 || e.ColumnIndex < 0)
             {
                 return;
             }
             GridColumn column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
             AppearanceObject appearance = new AppearanceObject();
-            RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
+            RowStyle?.Invoke(this, new RowStyleEventArgs(e.RowIndex, appearance));
+            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
             if (appearance.BackColor.A == 255)
             {
                 e.CellStyle.BackColor = appearance.BackColor;
