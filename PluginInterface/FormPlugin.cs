@@ -72,6 +72,7 @@ namespace PluginInterface
         public bool IsDBChanged;
         public bool isEditable = true;
         public bool isDeletable = true;
+        public bool is_can_see_cost = true;
         public bool isLoading = true;
         /// <summary>Whether the user may rearrange the form's layout.</summary>
         public bool isLayoutCustomizable;

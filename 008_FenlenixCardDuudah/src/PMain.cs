@@ -305,11 +305,11 @@ namespace FenlenixCardDuudah
             // flag again.
             LoadCardOther();
 
-            btDone.Enabled = true;
-            gvDamjlaga.OptionsBehavior.Editable = true;
-            tsmDeleteDamjlaga.Enabled = true;
+            btDone.Enabled = isEditable;
+            gvDamjlaga.OptionsBehavior.Editable = isEditable;
+            tsmDeleteDamjlaga.Enabled = isDeletable;
 
-            gvCardWeight.OptionsBehavior.Editable = true;
+            gvCardWeight.OptionsBehavior.Editable = isEditable;
 
             // Weights become read-only once any move line takes this card into the workshop coded
             // 'nyrav'.
