@@ -594,6 +594,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (item is RepositoryItemLookUpEdit lookUp && editor is ComboBox combo)
             {
                 LookUpEdit edit = new LookUpEdit();
+                // Like DevExpress's, the editor sits in the grid (hidden: the cell's list is what shows).
+                edit.Visible = false;
+                GridControl.Controls.Add(edit);
                 edit.Properties.DisplayMember = lookUp.DisplayMember;
                 edit.Properties.ValueMember = lookUp.ValueMember;
                 edit.Properties.DataSource = lookUp.DataSource;
@@ -735,8 +738,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void CurrentCellChanged()
         {
+            // A grid left without a current cell (its rows reloaded) keeps its focused column.
             GridColumn column = FocusedColumn;
-            if (column != focusedColumn)
+            if (column != null && column != focusedColumn)
             {
                 GridColumn previous = focusedColumn;
                 focusedColumn = column;
@@ -894,6 +898,11 @@ namespace DevExpress.XtraGrid.Views.Base
                     settingValue = false;
                 }
                 GridColumn column = Columns[fieldName];
+                // The cell being edited shows the new value in its editor, which its end then keeps.
+                if (Grid.IsCurrentCellInEditMode && Grid.CurrentCell.RowIndex == rowHandle && column != null && GridColumnOf(column)?.Index == Grid.CurrentCell.ColumnIndex)
+                {
+                    Grid.RefreshEdit();
+                }
                 if (column != null)
                 {
                     CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, row[name]));
@@ -1349,8 +1358,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
             {
                 string text = Convert.ToString(formattedValue, CultureInfo.CurrentCulture);
+                // Of rows showing the same text (two workers of one name), the cell's own value stays.
                 DataRowView row = ((DataView)DataSource).Cast<DataRowView>()
-                    .FirstOrDefault(r => Convert.ToString(r[DisplayMember], CultureInfo.CurrentCulture) == text);
+                    .Where(r => Convert.ToString(r[DisplayMember], CultureInfo.CurrentCulture) == text)
+                    .OrderBy(r => Equals(r[ValueMember], Value) ? 0 : 1).FirstOrDefault();
                 return row == null ? (object)DBNull.Value : row[ValueMember];
             }
 
