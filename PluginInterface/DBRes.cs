@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 
 namespace PluginInterface
 {
@@ -44,21 +45,29 @@ namespace PluginInterface
                 {
                     cmd.CommandType = cmdType;
                     cmd.Parameters.AddRange(parameters);
-                    if (!isMerge && ds.Tables.Contains(tableName))
-                    {
-                        ds.Tables[tableName].Clear();
-                    }
                     // The rows are read to the end first: a grid bound to the table reacts to the new rows
                     // (and may query again on this connection) only once the reader is closed.
-                    DataTable loaded = new DataTable(tableName);
-                    new SqlDataAdapter(cmd).Fill(loaded);
-                    if (ds.Tables.Contains(tableName))
+                    DataTable rows = new DataTable(tableName);
+                    new SqlDataAdapter(cmd).Fill(rows);
+                    if (!ds.Tables.Contains(tableName))
                     {
-                        ds.Tables[tableName].Load(loaded.CreateDataReader());
+                        ds.Tables.Add(rows);
+                    }
+                    else if (isMerge)
+                    {
+                        ds.Tables[tableName].Load(rows.CreateDataReader());
                     }
                     else
                     {
-                        ds.Tables.Add(loaded);
+                        DataTable table = ds.Tables[tableName];
+                        table.Clear();
+                        // The same name is refilled by queries of other shapes: columns that differ replace the table's.
+                        if (rows.Columns.Cast<DataColumn>().Any(c => c.Ordinal >= table.Columns.Count || table.Columns[c.Ordinal].DataType != c.DataType
+                            || !string.Equals(table.Columns[c.Ordinal].ColumnName, c.ColumnName, StringComparison.OrdinalIgnoreCase)))
+                        {
+                            table.Columns.Clear();
+                        }
+                        table.Merge(rows, false, MissingSchemaAction.Add);
                     }
                     cmd.Parameters.Clear();
                 }

@@ -581,6 +581,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public Control ActiveEditor { get; private set; }
 
         private Control cellEditor;
+        private ComboBox listShown;
         private EventHandler editorChanged;
         private bool showingList, settingValue;
         private Button ellipsis;
@@ -649,6 +650,12 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 ActiveEditor.Dispose();
             }
+            // The editor lets go of the list ShownEditor gave it, which HiddenEditor may dispose.
+            if (listShown != null)
+            {
+                listShown.DataSource = null;
+                listShown = null;
+            }
             ActiveEditor = cellEditor = null;
             ellipsis?.Hide();
             HiddenEditor?.Invoke(this, EventArgs.Empty);
@@ -677,6 +684,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 combo.DataSource = properties.DataView();
+                listShown = combo;
                 combo.ValueMember = properties.ValueMember;
                 combo.DisplayMember = properties.DisplayMember;
                 combo.SelectedIndex = -1;
