@@ -1,71 +1,14 @@
--- Production cards at work (008_FenlenixCardDuudah, 021_FenlenixCard): a card's workshop route and
--- its moves between workshops, the completion of its step records, their piece-rate lines, reworks,
--- and the lookups of the work entry (shifts, knitted details, outside organisations). tCard,
--- tCardProperty, tCardDamjlaga and tCDWhoDo are in 14_zdcostfactor.sql.
+-- Production cards at work (008_FenlenixCardDuudah, 021_FenlenixCard): the completion of a card's
+-- step records, their piece-rate lines, reworks, its moves between workshops, and the lookups of the
+-- work entry (shifts, knitted details, outside organisations). tCard, tCardProperty, tCardDamjlaga
+-- and tCDWhoDo are in 14_zdcostfactor.sql; the card's step plan (tCardRouter, tCardDamjlagaRouter),
+-- workshop route (tCard_Tseh_Order) and moves (tCard_Move, tCard_Move_Line) in 21_zahialga.sql.
 
--- The date a card was made, a worker's dismissal and the date a step record's pay was calculated
--- (by the pay run, which is not in this code): such a record can't be deleted.
-ALTER TABLE tCard ADD CreatedDate datetime NULL
-GO
+-- A worker's dismissal and the date a step record's pay was calculated (by the pay run, which is not
+-- in this code): such a record can't be deleted.
 ALTER TABLE tLabor ADD FiredDate datetime NULL
 GO
 ALTER TABLE tCDWhoDo ADD TsalinTootssonDate datetime NULL
-GO
-
--- The card's plan of steps with their planned rate (Cost) and minutes (TimeToWork) for the card's
--- quantity; 008 FLineCost sets the minutes, 021 FUpdateQuantity the quantity.
-CREATE TABLE tCardRouter (
-    CardRouterID int IDENTITY(1,1) PRIMARY KEY,
-    CardID int NOT NULL REFERENCES tCard (CardID) ON DELETE CASCADE
-)
-GO
-
-CREATE TABLE tCardDamjlagaRouter (
-    CDRID int IDENTITY(1,1) PRIMARY KEY,
-    CardRouterID int NOT NULL REFERENCES tCardRouter (CardRouterID) ON DELETE CASCADE,
-    CardDamjlagaID int NOT NULL REFERENCES tCardDamjlaga (CardDamjlagaID),
-    Quantity int NULL,
-    Cost float NULL,
-    TimeToWork float NULL
-)
-GO
-
--- A card's route: the workshops it passes, in [Order]. date_moved: when the card was moved into the
--- workshop; date_completed: when its steps there were all done (spUpdateCardCanGoToNext); the
--- weights the workshop weighed the card with, in and out (kg).
-CREATE TABLE tCard_Tseh_Order (
-    id int IDENTITY(1,1) PRIMARY KEY,
-    CardID int NOT NULL REFERENCES tCard (CardID) ON DELETE CASCADE,
-    [Order] float NOT NULL,
-    TsehID int NOT NULL REFERENCES tTseh (TsehID),
-    date_moved datetime NULL,
-    date_completed datetime NULL,
-    temp_weight_in float NULL,
-    temp_weight_out float NULL
-)
-GO
-
--- A move of cards from one workshop to another, and its cards: the route rows they left (from_order)
--- and entered (to_order), with the weight each left with. A card's first move is from the workshop
--- coded 'created' into the first of its route.
-CREATE TABLE tCard_Move (
-    id int IDENTITY(1,1) PRIMARY KEY,
-    from_tseh_id int NOT NULL REFERENCES tTseh (TsehID),
-    to_tseh_id int NOT NULL REFERENCES tTseh (TsehID),
-    date_moved datetime NOT NULL,
-    UserID int NULL,
-    created_date datetime NOT NULL DEFAULT GETDATE()
-)
-GO
-
-CREATE TABLE tCard_Move_Line (
-    id int IDENTITY(1,1) PRIMARY KEY,
-    move_id int NOT NULL REFERENCES tCard_Move (id) ON DELETE CASCADE,
-    CardID int NOT NULL REFERENCES tCard (CardID) ON DELETE CASCADE,
-    from_order float NULL,
-    to_order float NULL,
-    weight_out float NULL
-)
 GO
 
 -- The end of a step record (its DateInState), the quantity done and the minutes entered with it.
@@ -148,14 +91,6 @@ CREATE VIEW vCommunicator AS
 SELECT CommunicatorID, CommName FROM tCommunicator
 GO
 
--- A card's steps with the workshop and order its model gives them (the card's model stage).
-CREATE VIEW vCardDamjlaga AS
-SELECT cd.CardDamjlagaID, cd.CardID, cd.DamjlagaInfoID, cd.Quantity, zd.ZagvarDamjlagaID, zd.TsehID, zd.[Order]
-FROM tCardDamjlaga cd
-    LEFT JOIN tCardProperty cp ON cd.CardID = cp.CardID
-    LEFT JOIN tZagvarDamjlaga zd ON zd.ZagvarID = cp.ZagvarID AND zd.DamjlagaInfoID = cd.DamjlagaInfoID
-GO
-
 CREATE FUNCTION dbo.GetTsehByCode (@code varchar(50))
 RETURNS int
 AS
@@ -202,13 +137,13 @@ BEGIN
     UPDATE o SET date_completed = CASE
         WHEN o.date_moved IS NULL THEN NULL
         WHEN EXISTS (SELECT 1 FROM tCDWhoDo cw
-                INNER JOIN vCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID
+                INNER JOIN tCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID
                 INNER JOIN tDamjlagaInfo di ON cd.DamjlagaInfoID = di.DamjlagaInfoID
             WHERE cd.CardID = o.CardID AND cd.TsehID = o.TsehID AND di.IsCanIgnore = 0
                 AND NOT EXISTS (SELECT 1 FROM tCDCompleted cc WHERE cc.CDWhoDoID = cw.CDWhoDoID)) THEN NULL
         ELSE ISNULL((SELECT MAX(cc.DateInState) FROM tCDCompleted cc
                 INNER JOIN tCDWhoDo cw ON cc.CDWhoDoID = cw.CDWhoDoID
-                INNER JOIN vCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID
+                INNER JOIN tCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID
             WHERE cd.CardID = o.CardID AND cd.TsehID = o.TsehID), o.date_moved)
         END
     FROM tCard_Tseh_Order o
@@ -278,7 +213,7 @@ SELECT
     CASE WHEN EXISTS (SELECT 1 FROM tCard_Tseh_Order o WHERE o.CardID = cd.CardID AND o.TsehID = cd.TsehID AND o.date_completed IS NOT NULL)
         THEN N'Хаагдсан' ELSE N'' END StrHaalt,
     GETDATE() serverdate
-FROM vCardDamjlaga cd
+FROM tCardDamjlaga cd
     INNER JOIN tCDWhoDo cw ON cd.CardDamjlagaID = cw.CardDamjlagaID
     INNER JOIN tDamjlagaInfo di ON cd.DamjlagaInfoID = di.DamjlagaInfoID
     LEFT JOIN tTseh t ON cd.TsehID = t.TsehID
@@ -383,6 +318,15 @@ BEGIN
         WHERE ShiljuulegDate = @ShiljuulegDate AND UserID = @UserID AND CardID > @CardID
     END
 END
+GO
+
+-- The quantity of each size of an order line (ListID: tOMListCS) that no card holds yet; a sub-card
+-- (HeadCardID) is part of its head card's quantity.
+CREATE VIEW vPosibleZahialga AS
+SELECT cs.OMListCSID ListID,
+    cs.Quantity - ISNULL((SELECT SUM(c.Quantity) FROM tCard c INNER JOIN tCardProperty cp ON c.CardID = cp.CardID
+        WHERE cp.ListID = cs.OMListCSID AND c.HeadCardID IS NULL), 0) Quantity
+FROM tOMListCS cs
 GO
 
 INSERT INTO Rm_Module (ModuleName, ModuleNameMon, ModuleGuid, FileName, WritedBy, [Version], IsAdd, IsOperate)

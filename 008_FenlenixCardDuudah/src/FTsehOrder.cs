@@ -32,7 +32,7 @@ namespace FenlenixCardDuudah
             DBRes.Fill(ds, @"SELECT m.date_moved, f.TsehName FromTsehName, t.TsehName ToTsehName, l.weight_out
                 FROM tCard_Move_Line l
                     INNER JOIN tCard_Move m ON l.move_id = m.id
-                    INNER JOIN tTseh f ON m.from_tseh_id = f.TsehID
+                    LEFT JOIN tTseh f ON m.from_tseh_id = f.TsehID
                     INNER JOIN tTseh t ON m.to_tseh_id = t.TsehID
                 WHERE l.CardID = @CardID ORDER BY m.date_moved, m.id", "Move");
             gcMove.DataSource = ds.Tables["Move"];
