@@ -57,6 +57,8 @@ namespace FenlenixCard
         private void FManageStep1_Load(object sender, EventArgs e)
         {
             InitAll();
+            // Filling tbQuantity above marked the card as changed.
+            IsChanged = false;
             // The RIGHT JOIN keeps the card even without a plannable row, and ISNULL then limits
             // the allowance to the card's current count. For example, 20 plannable plus 15 on the
             // card allows 35. The LEFT JOIN leaves the old weight empty when there is no move
