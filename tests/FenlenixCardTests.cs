@@ -14,34 +14,36 @@ namespace BeldeFen.Tests
     public class FenlenixCardTests
     {
         /// <summary>
-        /// A card of 10 made as rows: its model has a knitting step (rated by factors), a quality step
-        /// (both in knitting) and a sewing step; its route is knitting then sewing, and its first
-        /// move has taken it into knitting. Returns the card's id.
+        /// A card of 10 made by 005's spCreateCardByFullAction for a plan line of an order of 12: its
+        /// model has a knitting step (rated after the work), a quality step (both in knitting) and a
+        /// sewing step, each at a direct rate of 10 and 3 minutes a piece; its first move has taken it
+        /// from 'created' into knitting. Returns the card's id.
         /// </summary>
         internal static int Card()
         {
-            return (int)Db.Scalar(@"DECLARE @z int, @cg int, @v int, @s int, @d1 int, @d2 int, @d3 int, @c int, @r int, @m int
+            return (int)Db.Scalar(@"DECLARE @z int, @cg int, @v int, @s int, @o int, @ol int, @cs int, @p int, @c int, @date datetime
+                SET @date = DATEADD(hour, -25, GETDATE())
                 INSERT INTO tZagvar (ZagvarCode, UtasNo) VALUES (@p0, '2/28') SET @z = SCOPE_IDENTITY()
                 INSERT INTO tZagvarVarGroup (name) VALUES (@p0) SET @cg = SCOPE_IDENTITY()
                 INSERT INTO tZagvarVar (ZagvarID, VarName, group_id) VALUES (@z, N'Хар', @cg) SET @v = SCOPE_IDENTITY()
                 INSERT INTO tClothesSize ([Size], [Order]) VALUES (@p0, 1) SET @s = SCOPE_IDENTITY()
-                INSERT INTO tDamjlagaInfo (DamjlagaName, IsAfterCost) VALUES (N'Сүлжих', 1) SET @d1 = SCOPE_IDENTITY()
-                INSERT INTO tDamjlagaInfo (DamjlagaName, IsChanarDamjlaga) VALUES (N'Чанар', 1) SET @d2 = SCOPE_IDENTITY()
-                INSERT INTO tDamjlagaInfo (DamjlagaName) VALUES (N'Оёх') SET @d3 = SCOPE_IDENTITY()
-                INSERT INTO tZagvarDamjlaga (ZagvarID, DamjlagaInfoID, [Order], TsehID) VALUES (@z, @d1, 1, dbo.GetTsehByCode('fenlenix'))
-                INSERT INTO tZagvarDamjlaga (ZagvarID, DamjlagaInfoID, [Order], TsehID) VALUES (@z, @d2, 2, dbo.GetTsehByCode('fenlenix'))
-                INSERT INTO tZagvarDamjlaga (ZagvarID, DamjlagaInfoID, [Order], TsehID) VALUES (@z, @d3, 3, dbo.GetTsehByCode('oyox'))
-                INSERT INTO tCard (CardNo, Quantity, QuantityOld, CreatedDate) VALUES (@p0, 10, 10, GETDATE()) SET @c = SCOPE_IDENTITY()
-                UPDATE tCard SET CardNo = '26.01-' + CAST(@c AS varchar(10)) WHERE CardID = @c
-                INSERT INTO tCardProperty (CardID, ZagvarID, ZagvarVarID, ClothesSizeID) VALUES (@c, @z, @v, @s)
-                INSERT INTO tCardRouter (CardID) VALUES (@c) SET @r = SCOPE_IDENTITY()
-                INSERT INTO tCardDamjlaga (CardID, DamjlagaInfoID, Quantity) SELECT @c, DamjlagaInfoID, 10 FROM tZagvarDamjlaga WHERE ZagvarID = @z
-                INSERT INTO tCDWhoDo (CardDamjlagaID, Quantity, UnelgeeFirst, UnelgeeRegular) SELECT CardDamjlagaID, 10, 100, 100 FROM tCardDamjlaga WHERE CardID = @c
-                INSERT INTO tCardDamjlagaRouter (CardRouterID, CardDamjlagaID, Quantity, Cost, TimeToWork) SELECT @r, CardDamjlagaID, 10, 100, 30 FROM tCardDamjlaga WHERE CardID = @c
-                INSERT INTO tCard_Tseh_Order (CardID, [Order], TsehID, date_moved) VALUES (@c, 1, dbo.GetTsehByCode('fenlenix'), DATEADD(day, -1, GETDATE()))
-                INSERT INTO tCard_Tseh_Order (CardID, [Order], TsehID) VALUES (@c, 2, dbo.GetTsehByCode('oyox'))
-                INSERT INTO tCard_Move (from_tseh_id, to_tseh_id, date_moved) VALUES (dbo.GetTsehByCode('created'), dbo.GetTsehByCode('fenlenix'), DATEADD(day, -1, GETDATE())) SET @m = SCOPE_IDENTITY()
-                INSERT INTO tCard_Move_Line (move_id, CardID, to_order) VALUES (@m, @c, 1)
+                INSERT INTO tDamjlagaInfo (DamjlagaName, IsAfterCost) VALUES (N'Сүлжих', 1)
+                INSERT INTO tZagvarDamjlaga (ZagvarID, DamjlagaInfoID, [Order], TsehID) VALUES (@z, SCOPE_IDENTITY(), 1, dbo.GetTsehByCode('fenlenix'))
+                INSERT INTO tDamjlagaInfo (DamjlagaName, IsChanarDamjlaga) VALUES (N'Чанар', 1)
+                INSERT INTO tZagvarDamjlaga (ZagvarID, DamjlagaInfoID, [Order], TsehID) VALUES (@z, SCOPE_IDENTITY(), 2, dbo.GetTsehByCode('fenlenix'))
+                INSERT INTO tDamjlagaInfo (DamjlagaName) VALUES (N'Оёх')
+                INSERT INTO tZagvarDamjlaga (ZagvarID, DamjlagaInfoID, [Order], TsehID) VALUES (@z, SCOPE_IDENTITY(), 3, dbo.GetTsehByCode('oyox'))
+                INSERT INTO tDirectCost (ZagvarDamjlagaID, ClothesSizeID, color_group_id, Cost, work_minute) SELECT ZagvarDamjlagaID, @s, @cg, 10, 3 FROM tZagvarDamjlaga WHERE ZagvarID = @z
+                INSERT INTO tDotoodZahialga ([Date], [Desc]) VALUES (@date, @p0) SET @o = SCOPE_IDENTITY()
+                INSERT INTO tOMListDotood (DotoodZahialgaID, ZagvarVarID) VALUES (@o, @v) SET @ol = SCOPE_IDENTITY()
+                INSERT INTO tOMListCS (OMListDotoodID, ClothesSizeID, Quantity) VALUES (@ol, @s, 12) SET @cs = SCOPE_IDENTITY()
+                INSERT INTO tZahialgaPlanList (ZahialgaID, ZagvarID, OMListCSID, Quantity) VALUES (@o, @z, @cs, 10) SET @p = SCOPE_IDENTITY()
+                EXEC spCreateCardByFullAction @CreatedDate = @date, @Quantity = 10, @ListID = @cs, @UserID = 0, @Desc = N'', @ZPLID = @p
+                SELECT @c = CardID FROM tCard WHERE ZPLID = @p
+                SET @date = DATEADD(hour, 1, @date)
+                INSERT INTO tTemp_CardShiljuulegChoosed (ShiljuulegDate, CardID, UserID, from_order, to_order) VALUES (@date, @c, 0, 0, 1)
+                EXEC spCreateCardShiljuuleg @date, @date, 0
+                DELETE FROM tTemp_CardShiljuulegChoosed WHERE CardID = @c
                 SELECT @c", Db.Unique("Z"));
         }
 
@@ -92,12 +94,12 @@ namespace BeldeFen.Tests
         private static void CompleteKnitting(int card)
         {
             Db.Scalar(@"DECLARE @id int
-                SELECT @id = MIN(cw.CDWhoDoID) FROM tCDWhoDo cw INNER JOIN vCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID
+                SELECT @id = MIN(cw.CDWhoDoID) FROM tCDWhoDo cw INNER JOIN tCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID
                 WHERE cd.CardID = @p0 AND cd.TsehID = dbo.GetTsehByCode('fenlenix')
                 WHILE @id IS NOT NULL
                 BEGIN
                     EXEC spInsertCardDamjlagaCompleted @id, @p1, 10
-                    SELECT @id = MIN(cw.CDWhoDoID) FROM tCDWhoDo cw INNER JOIN vCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID
+                    SELECT @id = MIN(cw.CDWhoDoID) FROM tCDWhoDo cw INNER JOIN tCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID
                     WHERE cd.CardID = @p0 AND cd.TsehID = dbo.GetTsehByCode('fenlenix') AND cw.CDWhoDoID > @id
                 END", card, DateTime.Now.AddHours(-1));
         }
@@ -135,12 +137,12 @@ namespace BeldeFen.Tests
             Assert.Equal("Оёх", Ui.Run(() => steps.GetRowCellValue(2, "DamjlagaName")));
             // The card is not in sewing yet: its row is frozen.
             Assert.Equal(true, Ui.Run(() => steps.GetRowCellValue(2, "IsFreezeRow")));
-            Assert.Equal(2, Ui.Run(() => Ui.Field<GridView>(form, "gvCardWeight").RowCount));
+            Assert.Equal(3, Ui.Run(() => Ui.Field<GridView>(form, "gvCardWeight").RowCount));
 
             Ui.Click(Ui.Field<SimpleButton>(form, "btToTsehOrder"));
             FTsehOrder moves = Ui.WaitForm<FTsehOrder>();
-            Assert.Equal(2, Ui.Run(() => Ui.Field<GridView>(moves, "gvTsehOrder").RowCount));
-            Assert.Equal("Үүсгэсэн", Ui.Run(() => Ui.Field<GridView>(moves, "gvMove").GetRowCellValue(0, "FromTsehName")));
+            Assert.Equal(3, Ui.Run(() => Ui.Field<GridView>(moves, "gvTsehOrder").RowCount));
+            Assert.Equal("Үүсгэсэн", Ui.Run(() => Ui.Field<GridView>(moves, "gvMove").GetRowCellValue(1, "FromTsehName")));
             Ui.Run(() => moves.Close());
 
             Ui.Run(() => Ui.Field<TextEdit>(form, "tbCardNoIndex").Text = "");
@@ -148,7 +150,7 @@ namespace BeldeFen.Tests
             Assert.Equal("Картын дугаараа оруулна уу!", Ui.AnswerMessageBox(DialogResult.OK));
             Ui.Run(() => Ui.Field<TextEdit>(form, "tbCardNoIndex").Text = "x" + card);
             Ui.Click(Ui.Field<SimpleButton>(form, "btCallCard"));
-            Assert.Equal("'26.01-x" + card + "' дугаартай карт байхгүй байна!", Ui.AnswerMessageBox(DialogResult.OK));
+            Assert.Equal("'" + CardNo(card).Substring(0, 6) + "x" + card + "' дугаартай карт байхгүй байна!", Ui.AnswerMessageBox(DialogResult.OK));
             Ui.Run(() => form.Close());
         }
 
@@ -243,8 +245,8 @@ namespace BeldeFen.Tests
             Db.Scalar("UPDATE tCard SET StikerNo=@p0 WHERE CardID=@p1", taken, other);
             FenlenixCardDuudah.PMain form = Call(card);
             GridControl weights = Ui.Field<GridControl>(form, "gcCardWeight");
-            Modules.EditCell(weights, 0, "temp_weight_in", "1250");
-            Assert.Equal(1.25, Ui.Run(() => Ui.Field<GridView>(form, "gvCardWeight").GetRowCellValue(0, "temp_weight_in")));
+            Modules.EditCell(weights, 1, "temp_weight_in", "1250");
+            Assert.Equal(1.25, Ui.Run(() => Ui.Field<GridView>(form, "gvCardWeight").GetRowCellValue(1, "temp_weight_in")));
             TextEdit barcode = Ui.Field<TextEdit>(form, "tbBarcode");
             SimpleButton save = Ui.Field<SimpleButton>(form, "btDone");
 
@@ -381,7 +383,7 @@ namespace BeldeFen.Tests
                 Menu(form, "tsmDisSend");
                 Assert.Equal("Буцаах шилжүүлэг энэ картад хийгдээгүй байна!", Ui.AnswerMessageBox(DialogResult.OK));
                 Db.Scalar(@"INSERT INTO tCard_Move (from_tseh_id, to_tseh_id, date_moved) VALUES (dbo.GetTsehByCode('fenlenix'), dbo.GetTsehByCode('oyox'), GETDATE())
-                    INSERT INTO tCard_Move_Line (move_id, CardID, from_order, to_order) VALUES (SCOPE_IDENTITY(), @p0, 1, 2)", card);
+                    INSERT INTO tCard_Move_Line (move_id, CardID, from_order, to_order) VALUES (SCOPE_IDENTITY(), @p0, 1, 3)", card);
                 Menu(form, "tsmDisSend");
                 Assert.True(Ui.WaitFor(() => calls.Count == 2));
                 Assert.Equal(new object[] { "FenlenixCardShiljuuleg", card + "," + tseh + ",1" }, calls[1]);
@@ -401,9 +403,9 @@ namespace BeldeFen.Tests
         public void EtsesCards_ListsTheCardsInFinishingAndCallsThePickedOne()
         {
             int card = Card();
-            Db.Scalar(@"INSERT INTO tCard_Tseh_Order (CardID, [Order], TsehID, date_moved) VALUES (@p0, 3, dbo.GetTsehByCode('etses'), GETDATE())
+            Db.Scalar(@"INSERT INTO tCard_Tseh_Order (CardID, [Order], TsehID, date_moved) VALUES (@p0, 5, dbo.GetTsehByCode('etses'), GETDATE())
                 INSERT INTO tCard_Move (from_tseh_id, to_tseh_id, date_moved) VALUES (dbo.GetTsehByCode('oyox'), dbo.GetTsehByCode('etses'), GETDATE())
-                INSERT INTO tCard_Move_Line (move_id, CardID, from_order, to_order) VALUES (SCOPE_IDENTITY(), @p0, 2, 3)", card);
+                INSERT INTO tCard_Move_Line (move_id, CardID, from_order, to_order) VALUES (SCOPE_IDENTITY(), @p0, 3, 5)", card);
             FenlenixCardDuudah.PMain form = Modules.Open<FenlenixCardDuudah.PMain>("FenlenixCardDuudah");
             Menu(form, "tsmShowEtsesCards");
             FShowEtsesCards cards = Ui.WaitForm<FShowEtsesCards>();
@@ -478,6 +480,43 @@ namespace BeldeFen.Tests
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
             Assert.True(Ui.WaitFor(() => 3.Equals(records.GetRowCellValue(Modules.RowOf(records, "Desc", "Нүхтэй"), "Quantity"))));
             Assert.Equal(45.0, Db.Scalar("SELECT UnelgeeHand FROM tCDWhoDo cw INNER JOIN tCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID WHERE cd.CardID=@p0 AND cw.Quantity=3", card));
+            Ui.Run(() => form.Close());
+        }
+        [Fact]
+        public void UpdateQuantity_SavesTheCardsQuantityWeightAndWhatFollowsItWarnsAboveTheOrderAndRefusesTheOldWeightOrLessThanItsSubCards()
+        {
+            int card = Card();
+            Db.Scalar("UPDATE tCard_Move_Line SET weight_out = 2.5 WHERE CardID=@p0", card);
+            int sub = Modules.Insert("INSERT INTO tCard (CardNo, Quantity, HeadCardID) VALUES (@p0, 9, @p1)", Db.Unique("S"), card);
+            FenlenixCard.PMain form = OpenCards(card);
+            Ui.Click(Ui.Field<SimpleButton>(form, "btUpdateQuantity"));
+            FenlenixCard.FUpdateQuantity dialog = Ui.WaitForm<FenlenixCard.FUpdateQuantity>();
+            Assert.Equal("Картын бүртгэл засах", Ui.Run(() => dialog.Text));
+            Assert.Equal("2.5", Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbWeightOld").Text));
+            Ui.Run(() =>
+            {
+                Ui.Field<TextEdit>(dialog, "tbQuantity").Text = "9";
+                Ui.Field<TextEdit>(dialog, "tbWeightNew").Text = "2.5";
+            });
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.Equal("Картын шинэ жин нь хуучин жинтэй ижил байна. Картаа дахин жинлэнэ үү!\nТоо ширхэг нь энэ картын дэд картууд дахь тоо ширхэгээс багадаа 1 -р илүү байх ёстой!\n",
+                Ui.AnswerMessageBox(DialogResult.OK));
+            Ui.Run(() =>
+            {
+                Ui.Field<TextEdit>(dialog, "tbQuantity").Text = "13";
+                Ui.Field<TextEdit>(dialog, "tbWeightNew").Text = "3.3";
+            });
+            // The order line has 12, all of them on this card.
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.Equal("Таны оруулсан тоо ширхэг боломжит тоо ширхэгээс хэтэрсэн байна!\nТа үргэлжлүүлэх үү?", Ui.AnswerMessageBox(DialogResult.No));
+            Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbQuantity").Text = "11");
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.True(Ui.WaitFor(() => dialog.IsDisposed));
+            Assert.Equal(11, Db.Scalar("SELECT Quantity FROM tCard WHERE CardID=@p0", card));
+            Assert.Equal(3.3, Db.Scalar("SELECT weight_out FROM tCard_Move_Line WHERE CardID=@p0 AND move_id = dbo.GetCardLastMove(@p0)", card));
+            Assert.Equal(11, Db.Scalar("SELECT MIN(Quantity) FROM tCardDamjlaga WHERE CardID=@p0", card));
+            Assert.Equal(110.0, Convert.ToDouble(Record(card, "Оёх", "UnelgeeFirst")), 6);
+            Assert.Equal(11, Db.Scalar("SELECT p.Quantity FROM tZahialgaPlanList p INNER JOIN tCard c ON p.ZPLID = c.ZPLID WHERE c.CardID=@p0", card));
             Ui.Run(() => form.Close());
         }
     }
