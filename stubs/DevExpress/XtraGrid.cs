@@ -74,6 +74,8 @@ namespace DevExpress.XtraGrid
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.CellFormatting += (s, e) => GridView.FormatLookUpCell(Grid, e);
             Grid.Paint += (s, e) => footer.Invalidate();
+            Grid.CellBeginEdit += (s, e) => e.Cancel = (mainView as ColumnView)?.RaiseShowingEditor() ?? false;
+            Grid.CurrentCellChanged += (s, e) => (mainView as ColumnView)?.CurrentCellChanged();
             footer.Paint += (s, e) => (mainView as GridView)?.PaintFooter(footer, e.Graphics);
         }
 
@@ -386,6 +388,11 @@ namespace DevExpress.XtraGrid.Columns
             get { return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); }
         }
 
+        public GridColumn ColumnByFieldName(string fieldName)
+        {
+            return this[fieldName];
+        }
+
         public void AddRange(GridColumn[] columns)
         {
             foreach (GridColumn column in columns)
@@ -422,6 +429,20 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn)
+        {
+            PrevFocusedColumn = prevFocusedColumn;
+            FocusedColumn = focusedColumn;
+        }
+
+        public GridColumn PrevFocusedColumn { get; }
+        public GridColumn FocusedColumn { get; }
+    }
+
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
 
     public class RowObjectEventArgs : EventArgs
@@ -574,6 +595,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (item is RepositoryItemLookUpEdit lookUp && editor is ComboBox combo)
             {
                 LookUpEdit edit = new LookUpEdit();
+                // Like DevExpress's, the editor sits in the grid (hidden: the cell's list is what shows).
+                edit.Visible = false;
+                GridControl.Controls.Add(edit);
                 edit.Properties.DisplayMember = lookUp.DisplayMember;
                 edit.Properties.ValueMember = lookUp.ValueMember;
                 edit.Properties.DataSource = lookUp.DataSource;
@@ -704,6 +728,39 @@ namespace DevExpress.XtraGrid.Views.Base
         public event FocusedRowChangedEventHandler FocusedRowChanged;
 
         public GridColumnCollection Columns { get; }
+
+        // Raised before a cell's editor opens; Cancel keeps the cell closed.
+        public event CancelEventHandler ShowingEditor;
+
+        // Raised when the current cell moves to another column.
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+
+        private GridColumn focusedColumn;
+
+        internal bool RaiseShowingEditor()
+        {
+            CancelEventArgs e = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, e);
+            return e.Cancel;
+        }
+
+        internal void CurrentCellChanged()
+        {
+            // A grid left without a current cell (its rows reloaded) keeps its focused column.
+            GridColumn column = FocusedColumn;
+            if (column != null && column != focusedColumn)
+            {
+                GridColumn previous = focusedColumn;
+                focusedColumn = column;
+                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(previous, column));
+            }
+        }
+
+        // Ends the edit of the current cell, putting its value into the row.
+        public void CloseEditor()
+        {
+            Grid?.EndEdit();
+        }
 
         public int RowCount
         {
@@ -849,6 +906,11 @@ namespace DevExpress.XtraGrid.Views.Base
                     settingValue = false;
                 }
                 GridColumn column = Columns[fieldName];
+                // The cell being edited shows the new value in its editor, which its end then keeps.
+                if (Grid.IsCurrentCellInEditMode && Grid.CurrentCell.RowIndex == rowHandle && column != null && GridColumnOf(column)?.Index == Grid.CurrentCell.ColumnIndex)
+                {
+                    Grid.RefreshEdit();
+                }
                 if (column != null)
                 {
                     CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, row[name]));
@@ -1002,6 +1064,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Appearance { get; }
     }
 
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance)
+        {
+            RowHandle = rowHandle;
+            Appearance = appearance;
+        }
+
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
     // Option objects; the ones with an effect on the grid tell the view when they change.
     public class GridViewOptions
     {
@@ -1018,6 +1094,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool editable = true;
 
         public bool AutoExpandAllGroups { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
 
         public bool Editable
         {
@@ -1080,6 +1157,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
     }
 
+    // AllowSort false: a header click doesn't sort; the others are kept only.
+    public class GridOptionsCustomization : GridViewOptions
+    {
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+    }
+
     public class GridViewAppearances
     {
         public AppearanceObject Empty { get; } = new AppearanceObject();
@@ -1100,9 +1186,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event RowCellStyleEventHandler RowCellStyle;
 
+        // The colours of a whole row, which RowCellStyle may change for a cell.
+        public event RowStyleEventHandler RowStyle;
+
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
         // Summaries of row groups; the stand-in shows no groups, so they are kept only.
@@ -1210,7 +1300,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 gridColumn.DataPropertyName = dataColumn != null ? dataColumn.ColumnName : column.FieldName;
                 gridColumn.Width = Math.Max(column.Width, 5);
                 gridColumn.FillWeight = Math.Max(column.Width, 1);
-                gridColumn.SortMode = DataGridViewColumnSortMode.Automatic;
+                gridColumn.SortMode = OptionsCustomization.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 if (column.DisplayFormat.FormatType != FormatType.None)
                 {
                     gridColumn.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
@@ -1276,8 +1366,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
             {
                 string text = Convert.ToString(formattedValue, CultureInfo.CurrentCulture);
+                // Of rows showing the same text (two workers of one name), the cell's own value stays.
                 DataRowView row = ((DataView)DataSource).Cast<DataRowView>()
-                    .FirstOrDefault(r => Convert.ToString(r[DisplayMember], CultureInfo.CurrentCulture) == text);
+                    .Where(r => Convert.ToString(r[DisplayMember], CultureInfo.CurrentCulture) == text)
+                    .OrderBy(r => Equals(r[ValueMember], Value) ? 0 : 1).FirstOrDefault();
                 return row == null ? (object)DBNull.Value : row[ValueMember];
             }
 
@@ -1337,13 +1429,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void FormatCell(DataGridViewCellFormattingEventArgs e)
         {
-            if (RowCellStyle == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+            if ((RowCellStyle == null && RowStyle == null) || e.RowIndex < 0 || e.ColumnIndex < 0)
             {
                 return;
             }
             GridColumn column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
             AppearanceObject appearance = new AppearanceObject();
-            RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
+            RowStyle?.Invoke(this, new RowStyleEventArgs(e.RowIndex, appearance));
+            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
             if (appearance.BackColor.A == 255)
             {
                 e.CellStyle.BackColor = appearance.BackColor;
