@@ -696,6 +696,9 @@ namespace DevExpress.XtraEditors
         // The caption's colours and its text alignment (TextOptions.HAlignment).
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
 
+        // The body's colours: kept, the controls inside keep their own.
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
         public bool ShowCaption
         {
             get { return showCaption; }
@@ -776,7 +779,8 @@ namespace DevExpress.XtraEditors.Controls
         NoBorder,
         Simple,
         Flat,
-        Style3D
+        Style3D,
+        Office2003
     }
 
     public enum TextEditStyles
@@ -801,12 +805,22 @@ namespace DevExpress.XtraEditors.Controls
         Never
     }
 
+    public enum PopupBorderStyles
+    {
+        Default,
+        Simple,
+        Flat,
+        Style3D,
+        NoBorder
+    }
+
     public enum ButtonPredefines
     {
         Ellipsis,
         Combo,
         Glyph,
-        Delete
+        Delete,
+        Plus
     }
 
     public class EditorButton
@@ -891,6 +905,12 @@ namespace DevExpress.XtraEditors.Controls
             : this(fieldName, caption)
         {
             Width = width;
+        }
+
+        public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType,
+            string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment)
+            : this(fieldName, width, caption)
+        {
         }
 
         public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType,
@@ -1139,6 +1159,7 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get; set; } = "";
         public ShowDropDown ShowDropDown { get; set; }
         public int PopupWidth { get; set; }
+        public PopupBorderStyles PopupBorderStyle { get; set; }
         public bool ShowFooter { get; set; } = true;
         public bool ShowHeader { get; set; } = true;
 
