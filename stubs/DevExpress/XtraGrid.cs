@@ -1376,9 +1376,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
             {
                 base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
-                if (DataGridView.EditingControl is ComboBox editor && (Value == null || Value is DBNull))
+                if (DataGridView.EditingControl is ComboBox editor)
                 {
-                    editor.SelectedIndex = -1;
+                    // The editor chooses the cell's row by its value: rows may show the same text.
+                    if (Value == null || Value is DBNull)
+                    {
+                        editor.SelectedIndex = -1;
+                    }
+                    else
+                    {
+                        editor.SelectedValue = Value;
+                    }
                 }
             }
         }
