@@ -14,5 +14,7 @@ if [ -n "$need" ]; then
 fi
 export MONO_IOMAP=all
 dotnet build BeldeFen.slnx -nologo -v q
+# Servers left running by an earlier run are started again, so the tests find database/ freshly loaded.
+scripts/servers.sh stop
 scripts/servers.sh start
 xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/Tests.csproj --no-build -nologo
