@@ -1,12 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
-using System.IO;
 using System.Windows.Forms;
 using PluginInterface;
-using ExcelDataReader;
+using PluginForms;
 
 namespace UtasColor
 {
@@ -32,109 +30,13 @@ namespace UtasColor
             }
         }
 
-        /// <summary>The first sheet's rows, each as its cells' values; the first row is the header.</summary>
-        private List<object[]> ReadSheet(string fileName)
-        {
-            List<object[]> rows = new List<object[]>();
-            using (FileStream stream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(stream))
-            {
-                while (reader.Read())
-                {
-                    object[] values = new object[reader.FieldCount];
-                    for (int i = 0; i < values.Length; i++)
-                    {
-                        values[i] = reader.GetValue(i);
-                    }
-                    rows.Add(values);
-                }
-            }
-            return rows;
-        }
-
-        private static string CellText(object[] row, int index)
-        {
-            if (index >= row.Length || row[index] == null || row[index] is DBNull)
-            {
-                return "";
-            }
-            if (row[index] is double)
-            {
-                return ((double)row[index]).ToString(CultureInfo.CurrentCulture);
-            }
-            return Convert.ToString(row[index], CultureInfo.CurrentCulture).Trim();
-        }
-
         private void btDone_Click(object sender, EventArgs e)
         {
-            if (tbFileName.Text.Trim().Length == 0 || !File.Exists(tbFileName.Text.Trim()))
-            {
-                MessageBox.Show("Excel файлаа сонгоно уу!");
-                return;
-            }
-
-            List<object[]> rows;
-            try
-            {
-                rows = ReadSheet(tbFileName.Text.Trim());
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Excel файлыг уншиж чадсангүй: " + ex.Message);
-                return;
-            }
-            if (rows.Count == 0)
-            {
-                MessageBox.Show("Excel файлын эхний хуудас хоосон байна!");
-                return;
-            }
-
-            // The header row gives each field's column.
-            Dictionary<string, int> column = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
-            for (int i = 0; i < rows[0].Length; i++)
-            {
-                string name = CellText(rows[0], i);
-                if (name.Length > 0 && !column.ContainsKey(name))
-                {
-                    column[name] = i;
-                }
-            }
-            foreach (string field in Fields)
-            {
-                if (!column.ContainsKey(field))
-                {
-                    MessageBox.Show("Excel файлын эхний мөрөнд " + field + " багана алга байна!");
-                    return;
-                }
-            }
-
             DateTime today = GetServerDate().Date;
-            SqlTransaction tran = Conn.BeginTransaction();
-            for (int r = 1; r < rows.Count; r++)
+            if (ExcelImport.Run(Conn, tbFileName.Text.Trim(), Fields, (tran, row) => SaveRow(tran, row["ColorCode"], row["ColorName"], row["ColorNameEng"], row["UtasGroupName"], row["Desc"], row["Price"], today)))
             {
-                string sCode = CellText(rows[r], column["ColorCode"]);
-                string sName = CellText(rows[r], column["ColorName"]);
-                string sNameEng = CellText(rows[r], column["ColorNameEng"]);
-                string sGroup = CellText(rows[r], column["UtasGroupName"]);
-                string sDesc = CellText(rows[r], column["Desc"]);
-                string sPrice = CellText(rows[r], column["Price"]);
-                if (sCode.Length == 0 && sName.Length == 0 && sNameEng.Length == 0 && sGroup.Length == 0 && sDesc.Length == 0 && sPrice.Length == 0)
-                {
-                    continue;
-                }
-
-                // Excel numbers the rows from 1, the header included.
-                string error = SaveRow(tran, sCode, sName, sNameEng, sGroup, sDesc, sPrice, today);
-                if (error != null)
-                {
-                    tran.Rollback();
-                    MessageBox.Show((r + 1).ToString() + "-р мөр: " + error + "\nЮу ч хадгалагдсангүй!");
-                    return;
-                }
+                this.DialogResult = DialogResult.OK;
             }
-            tran.Commit();
-
-            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>Saves one colour and its price; returns why it can't, or null.</summary>
