@@ -115,7 +115,7 @@ CREATE TABLE tCDWhoDo (
     LaborID int NULL,
     CommID int NULL,
     Quantity int NULL,
-    FenlenixMachineID int NULL,
+    FenlenixMachineID int NULL REFERENCES tFenlenixMachine (FenlenixMachineID),
     DateStart datetime NULL,
     UnelgeeFirst float NULL,
     UnelgeeRegular float NULL,

@@ -98,9 +98,12 @@ namespace BeldeFen.Tests
             string used = Db.Unique("used");
             Machine(name, null);
             int usedId = Machine(used, null);
-            // A row of another part of the program that uses the machine.
-            Db.Scalar("IF OBJECT_ID('tMachineInUse') IS NULL CREATE TABLE tMachineInUse (FenlenixMachineID int REFERENCES tFenlenixMachine (FenlenixMachineID))");
-            Db.Scalar("INSERT INTO tMachineInUse (FenlenixMachineID) VALUES (@p0)", usedId);
+            // A card's work record that names the machine.
+            Db.Scalar(@"DECLARE @c int
+                INSERT INTO tCard (CardNo, Quantity) VALUES (@p0, 1) SET @c = SCOPE_IDENTITY()
+                INSERT INTO tDamjlagaInfo (DamjlagaName) VALUES (@p0)
+                INSERT INTO tCardDamjlaga (CardID, DamjlagaInfoID, Quantity) VALUES (@c, SCOPE_IDENTITY(), 1)
+                INSERT INTO tCDWhoDo (CardDamjlagaID, Quantity, FenlenixMachineID) VALUES (SCOPE_IDENTITY(), 1, @p1)", Db.Unique("K"), usedId);
             PMain form = Modules.Open<PMain>("FenlenixMachine");
             GridView view = Ui.Field<GridView>(form, "gvFenlenixMachine");
 
