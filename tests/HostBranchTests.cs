@@ -120,18 +120,20 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
-        public void ChangeParent_SavesTheNewParentFromAListWithoutTheBranchItself()
+        public void ChangeParent_SavesTheNewParentFromAListWithoutTheBranchAndItsDescendants()
         {
             int oldParent = Branch(null, Db.Unique("old"));
             int newParent = Branch(null, Db.Unique("newp"));
             int id = Branch(oldParent, Db.Unique("moved"));
+            int child = Branch(id, Db.Unique("child"));
+            int grandchild = Branch(child, Db.Unique("grand"));
             PMain form = Modules.Open<PMain>("HostBranch");
             TreeList tree = Ui.Field<TreeList>(form, "trvBranch");
 
             Focus(tree, id);
             Ui.Click(Ui.Field<SimpleButton>(form, "btChangeParent"));
             FChangeParent dialog = Ui.WaitForm<FChangeParent>();
-            Assert.DoesNotContain(id, Ui.Run(() => dialog.BranchIDList.ToList()));
+            Assert.Empty(Ui.Run(() => dialog.BranchIDList.Intersect(new[] { id, child, grandchild }).ToList()));
             Assert.Equal(oldParent, Ui.Run(() => dialog.BranchIDList[dialog.lbBranch.SelectedIndex - 1]));
             Assert.Equal(Ui.Run(() => dialog.BranchIDList.Count + 1), Ui.Run(() => dialog.lbBranch.Items.Count));
             Ui.Run(() => dialog.lbBranch.SelectedIndex = dialog.BranchIDList.IndexOf(newParent) + 1);

@@ -23,16 +23,26 @@ namespace HostBranch
 
 		private void FChangeParent_Load(object sender, EventArgs e)
 		{
-			// A branch can't be its own parent: it is taken out of the list PMain filled, and the
-			// parent PMain selected is selected again.
-			int i = BranchIDList.IndexOf(ThisBranchID);
-			if (i >= 0)
+			// A branch can't be its own parent, nor its descendants' child: it and the branches under
+			// it are taken out of the list PMain filled, and the parent PMain selected is selected again.
+			int selectedID = lbBranch.SelectedIndex > 0 ? BranchIDList[lbBranch.SelectedIndex - 1] : -1;
+			DataTable branches = new DataTable();
+			new SqlDataAdapter("SELECT BranchID, ParentID FROM tHostBranch", base.Conn).Fill(branches);
+			List<int> under = new List<int>();
+			under.Add(ThisBranchID);
+			for (int k = 0; k < under.Count; k++)
+				foreach (DataRow row in branches.Select("ParentID = " + under[k]))
+					if (!under.Contains((int)row["BranchID"]))
+						under.Add((int)row["BranchID"]);
+			for (int i = BranchIDList.Count - 1; i >= 0; i--)
 			{
-				int selectedID = lbBranch.SelectedIndex > 0 ? BranchIDList[lbBranch.SelectedIndex - 1] : -1;
-				lbBranch.Items.RemoveAt(i + 1);
-				BranchIDList.RemoveAt(i);
-				lbBranch.SelectedIndex = BranchIDList.IndexOf(selectedID) + 1;
+				if (under.Contains(BranchIDList[i]))
+				{
+					lbBranch.Items.RemoveAt(i + 1);
+					BranchIDList.RemoveAt(i);
+				}
 			}
+			lbBranch.SelectedIndex = BranchIDList.IndexOf(selectedID) + 1;
 		}
 
 		private void btDone_Click(object sender, EventArgs e)
