@@ -238,9 +238,10 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
-        public void ImportFromExcel_SavesEachRowWithItsPrice()
+        public void ImportFromExcel_SavesEachRowWithItsPriceAndTellsAPickersCaller()
         {
-            PMain form = Modules.Open<PMain>("OtherThing");
+            PMain form = Modules.Create<PMain>("OtherThing");
+            ModuleResult[] result = Modules.Pick(form, -1);
             GridView view = Ui.Field<GridView>(form, "gvOtherThing");
             FImportExcel dialog = Import(form, "otherthing.xlsx");
             Assert.True(Ui.WaitFor(() => dialog.IsDisposed && Modules.RowOf(view, "OtherThingCode", "XLS-OT-2") >= 0));
@@ -248,7 +249,10 @@ namespace BeldeFen.Tests
             Assert.Equal(150m, Db.Scalar("SELECT Price FROM vOtherThing WHERE OtherThingCode='XLS-OT-1'"));
             Assert.Equal(2500.5m, Db.Scalar("SELECT Price FROM vOtherThing WHERE OtherThingCode='XLS-OT-2'"));
             Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tOTPrice p JOIN tOtherThing o ON p.OtherThingID = o.OtherThingID WHERE o.OtherThingCode='XLS-OT-2' AND p.[Date] = CAST(GETDATE() AS date)"));
-            Ui.Run(() => form.Close());
+            Ui.Run(() => view.FocusedRowHandle = Modules.RowOf(view, "OtherThingCode", "XLS-OT-2"));
+            Ui.Click(Ui.Field<SimpleButton>(form, "btChoose"));
+            Assert.True(Ui.WaitFor(() => result[0] != null));
+            Assert.Equal(new object[] { 1, Db.Scalar("SELECT OtherThingID FROM tOtherThing WHERE OtherThingCode='XLS-OT-2'"), 1 }, result[0].resultList);
         }
 
         [Fact]

@@ -269,9 +269,10 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
-        public void ImportFromExcel_SavesEachRowWithItsPrice()
+        public void ImportFromExcel_SavesEachRowWithItsPriceAndTellsAPickersCaller()
         {
-            PMain form = Modules.Open<PMain>("UtasColor");
+            PMain form = Modules.Create<PMain>("UtasColor");
+            ModuleResult[] result = Modules.Pick(form, -1);
             GridView view = Ui.Field<GridView>(form, "gvColor");
             FImportExcel dialog = Import(form, "utascolor.xlsx");
             Assert.True(Ui.WaitFor(() => dialog.IsDisposed && Modules.RowOf(view, "ColorCode", "XLS-UC-2") >= 0));
@@ -279,7 +280,10 @@ namespace BeldeFen.Tests
             Assert.Equal(42000m, Db.Scalar("SELECT Price FROM vUtasColor WHERE ColorCode='XLS-UC-1'"));
             Assert.Equal(43500.5m, Db.Scalar("SELECT Price FROM vUtasColor WHERE ColorCode='XLS-UC-2'"));
             Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tUtasPrice p JOIN tUtasColor c ON p.UtasColorID = c.UtasColorID WHERE c.ColorCode='XLS-UC-2' AND p.[Date] = CAST(GETDATE() AS date)"));
-            Ui.Run(() => form.Close());
+            Ui.Run(() => view.FocusedRowHandle = Modules.RowOf(view, "ColorCode", "XLS-UC-2"));
+            Ui.Click(Ui.Field<SimpleButton>(form, "btChoose"));
+            Assert.True(Ui.WaitFor(() => result[0] != null));
+            Assert.Equal(new object[] { 1, Db.Scalar("SELECT UtasColorID FROM tUtasColor WHERE ColorCode='XLS-UC-2'"), 1 }, result[0].resultList);
         }
 
         [Fact]

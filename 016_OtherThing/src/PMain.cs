@@ -332,6 +332,7 @@ namespace OtherThing
             if (fImportExcel.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 RefreshGrid();
+                IsChangedDB = true;
             }
 
             fImportExcel.Dispose();

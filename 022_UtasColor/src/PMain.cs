@@ -480,7 +480,10 @@ namespace UtasColor
             FImportExcel.Conn = Conn;
 
             if (FImportExcel.ShowDialog() == DialogResult.OK)
+            {
                 RefreshGrid();
+                IsChangedDB = true;
+            }
 
             FImportExcel.Dispose();
         }
