@@ -165,12 +165,16 @@ namespace BeldeFen.Tests
                 // The tile's back colour is painted into the diagram's picture (below the icon, left of the caption).
                 Assert.Equal(color, Ui.Run(() => ((Bitmap)viewer.BackgroundImage).GetPixel(50, 255).ToArgb()));
 
-                // Scheme 1 holds a tile for each module of database/04_diagram.sql, and none of the own scheme.
+                // Scheme 1 holds a tile for each module of database/99_diagramtiles.sql, and none of the own scheme.
                 tiles = Show(viewer, 1);
                 List<ModuleLauncher> onOne = host.Launchers.Where(l => l.GetSelectedIndex() == 1).ToList();
                 Assert.NotEmpty(onOne);
                 Assert.Equal(onOne.Select(l => l.GetModuleGuid().Value + "@" + l.ItemIndex1 + "," + l.ItemIndex2),
                     Ui.Run(() => tiles.Select(t => t.subtitle + "@" + t.originX + "," + t.originY).ToList()));
+                // ... for each module but the own scheme's, all inside the main window.
+                Assert.Equal(Db.Scalar("SELECT COUNT(*) FROM Rm_Module WHERE ModuleGuid <> @p0", scheme.Guid), onOne.Count);
+                Size window = Ui.Run(() => viewer.ClientSize);
+                Assert.All(Ui.Run(() => tiles.ToList()), t => Assert.True(t.originX + t.cellWidth <= window.Width && t.originY + t.cellHeight <= window.Height));
             }
         }
 
