@@ -136,7 +136,8 @@ namespace BeldeFen.Tests
             string used = Db.Unique("used");
             Material(free, Db.Unique("c"), unit, true);
             int usedId = Material(used, Db.Unique("c"), unit, true);
-            Db.Scalar("INSERT INTO tZagvarOtherThing (ZagvarID, OtherThingID, Quantity) VALUES (1, @p0, 2)", usedId);
+            int model = Modules.Insert("INSERT INTO tZagvar (ZagvarCode, ZagvarName) VALUES (@p0, N'model')", Db.Unique("Z"));
+            Db.Scalar("INSERT INTO tZagvarOtherThing (ZagvarID, OtherThingID, Quantity) VALUES (@p0, @p1, 2)", model, usedId);
             PMain form = Modules.Open<PMain>("OtherThing");
             GridView view = Ui.Field<GridView>(form, "gvOtherThing");
             SimpleButton delete = Ui.Field<SimpleButton>(form, "btDeleteRow");
