@@ -106,7 +106,8 @@ namespace BeldeFen.Tests
             int used = Factor(group, Db.Unique("U"));
             Rate(free, Size(), ColourGroup(), 1, "2020-01-01");
             int step = Modules.Insert("INSERT INTO tDamjlagaInfo (DamjlagaName) VALUES (@p0)", Db.Unique("step"));
-            int stage = Modules.Insert("INSERT INTO tZagvarDamjlaga (ZagvarID, DamjlagaInfoID) VALUES (1, @p0)", step);
+            int model = Modules.Insert("INSERT INTO tZagvar (ZagvarCode, ZagvarName) VALUES (@p0, N'model')", Db.Unique("Z"));
+            int stage = Modules.Insert("INSERT INTO tZagvarDamjlaga (ZagvarID, DamjlagaInfoID) VALUES (@p0, @p1)", model, step);
             Modules.Insert("INSERT INTO tZDCF (ZagvarDamjlagaID, ZDCostFactorID, ZDCostFactorCount) VALUES (@p0, @p1, 1)", stage, used);
 
             PMain form = Open(used);
