@@ -156,10 +156,15 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
-        public void PriceOfANewMaterial_IsSavedWithItAndANonNumberIsRefused()
+        public void PriceOfANewMaterial_IsSavedWithItAndANonNumberOrATakenCodeIsRefused()
         {
             int unit = Unit();
-            string code = Db.Unique("code");
+            string code = Db.Unique("code"), taken = Db.Unique("taken");
+            Material(Db.Unique("other"), taken, unit, true);
+            // Prices are numbered past every material, so that a price's id taken for a material's breaks the reference.
+            Db.Scalar(@"SET IDENTITY_INSERT tOTPrice ON
+                INSERT INTO tOTPrice (OTPriceID, Price, [Date]) SELECT MAX(OTPriceID) + (SELECT MAX(OtherThingID) FROM tOtherThing) + 1000, 0, GETDATE() FROM tOTPrice
+                SET IDENTITY_INSERT tOTPrice OFF");
             FManage dialog = Modules.Create<FManage>("OtherThing");
             DialogResult[] result = new DialogResult[1];
             Ui.Post(() => result[0] = dialog.ShowDialog());
@@ -176,12 +181,18 @@ namespace BeldeFen.Tests
             Ui.Click(Ui.Field<SimpleButton>(price, "btDone"));
             Assert.True(Ui.WaitFor(() => prices.RowCount == 1));
 
+            // A taken code is refused with the duplicate's message alone: its insert made no id to move the price to.
             Ui.Run(() =>
             {
                 Ui.Field<TextEdit>(dialog, "tbOtherThingName").Text = Db.Unique("priced");
-                Ui.Field<TextEdit>(dialog, "tbOtherThingCode").Text = code;
+                Ui.Field<TextEdit>(dialog, "tbOtherThingCode").Text = taken;
                 Ui.Field<LookUpEdit>(dialog, "lueUnitName").EditValue = unit;
             });
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            string refusal = Ui.AnswerMessageBox(DialogResult.OK);
+            Assert.StartsWith("tOtherThing insert error: Violation of PRIMARY KEY or UNIQUE KEY constraint", refusal);
+            Assert.DoesNotContain("FOREIGN KEY", refusal);
+            Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbOtherThingCode").Text = code);
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
             Assert.True(Ui.WaitFor(() => result[0] == DialogResult.OK));
             Assert.Equal(1500m, Db.Scalar("SELECT p.Price FROM tOTPrice p JOIN tOtherThing o ON p.OtherThingID = o.OtherThingID WHERE o.OtherThingCode=@p0", code));

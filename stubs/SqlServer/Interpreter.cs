@@ -40,6 +40,8 @@ namespace SqlServerStandIn
         public string ProcName;
         public int ReturnValue;
         public readonly List<string> LocalTables = new List<string>();
+        // SCOPE_IDENTITY(): the identity the scope's own last insert made, NULL until it makes one.
+        public object ScopeIdentity = DBNull.Value;
     }
 
     enum Flow { Next, Break, Continue, Return }
@@ -383,6 +385,7 @@ namespace SqlServerStandIn
                 case "@@rowcount": return (SqlType.Of("int"), rowCount);
                 case "@@error": return (SqlType.Of("int"), lastError);
                 case "@@identity": return (new SqlType("decimal", 0, 38, 0), lastIdentity);
+                case "scope_identity()": return (new SqlType("decimal", 0, 38, 0), f.ScopeIdentity);
                 case "@@trancount": return (SqlType.Of("int"), TranCount);
                 case "@@spid": return (SqlType.Of("smallint"), (short)Pg.ProcessID);
                 case "@@fetch_status": return (SqlType.Of("int"), fetchStatus);
@@ -560,6 +563,7 @@ namespace SqlServerStandIn
 
         void ExecInsert(InsertStatement ins, Frame f)
         {
+            var scope = f;
             var spec = ins.InsertSpecification;
             if (spec.InsertSource is ExecuteInsertSource)
                 throw new SqlError(50000, 16, "INSERT ... EXEC is not supported by the stand-in.");
@@ -582,7 +586,7 @@ namespace SqlServerStandIn
                 var r = PgExec(sql + " RETURNING " + Translator.Quote(identity.Name), ps);
                 rowCount = r.Rows.Count;
                 if (r.Rows.Count > 0)
-                    lastIdentity = Convert.ToDecimal(r.Rows[r.Rows.Count - 1][0]);
+                    scope.ScopeIdentity = lastIdentity = Convert.ToDecimal(r.Rows[r.Rows.Count - 1][0]);
                 Done(TdsConst.CmdInsert, rowCount, f);
                 return;
             }
@@ -601,7 +605,7 @@ namespace SqlServerStandIn
                 {
                     if (copy == null)
                     {
-                        copy = new Frame { InProc = f.InProc, ProcName = f.ProcName };
+                        copy = new Frame { InProc = f.InProc, ProcName = f.ProcName, ScopeIdentity = f.ScopeIdentity };
                         foreach (var kv in f.Vars)
                             copy.Vars[kv.Key] = kv.Value;
                     }

@@ -332,6 +332,8 @@ namespace SqlServerStandIn
                     Replace(node.FunctionName, () => "ascii");
                     break;
                 case "scope_identity":
+                    Replace(node, () => variable("scope_identity()"));
+                    break;
                 case "ident_current":
                     Replace(node, () => variable("@@identity"));
                     break;
