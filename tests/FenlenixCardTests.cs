@@ -274,14 +274,15 @@ namespace BeldeFen.Tests
         [Fact]
         public void LineCost_PricesTheStepsFactorsOfItsGroupsAtTheLatestRateSavesTheLinesAndTotalsAndRefusesAnEmptyOrRepeatedLine()
         {
-            int card = Card();
+            int card = Card(), user = User();
+            int worker = Worker(user, card, "Сүлжих");
             int group = Modules.Insert("INSERT INTO tZDCFactorGroup (HeadID, GroupDesc) VALUES (NULL, @p0)", Db.Unique("fg"));
             int child = Modules.Insert("INSERT INTO tZDCFactorGroup (HeadID, GroupDesc) VALUES (@p0, @p1)", group, Db.Unique("fg"));
             int factor = Modules.Insert("INSERT INTO tZDCostFactor (code, FactorDesc, UnitName, ParamForEhZagvar, FactorGroupID) VALUES (@p0, N'Хатгалт', N'ш', 1.5, @p1)", Db.Unique("F"), child);
             Db.Scalar(@"INSERT INTO tDamjlaga_FG (FactorGroupID, DamjlagaInfoID) SELECT @p0, DamjlagaInfoID FROM tCardDamjlaga WHERE CardDamjlagaID = (SELECT MIN(CardDamjlagaID) FROM tCardDamjlaga WHERE CardID = @p1)
                 INSERT INTO tZDCost (ZDCostFactorID, ClothesSizeID, Cost, work_minute, [Date], color_group_id)
                 SELECT @p2, cp.ClothesSizeID, c.Cost, 3, c.d, zv.group_id FROM tCardProperty cp INNER JOIN tZagvarVar zv ON cp.ZagvarVarID = zv.ZagvarVarID
-                    CROSS JOIN (SELECT 5.0 Cost, CAST('2020-01-01' AS datetime) d UNION ALL SELECT 7.0, CAST('2021-01-01' AS datetime)) c WHERE cp.CardID = @p1
+                    CROSS JOIN (SELECT 500.0 Cost, CAST('2020-01-01' AS datetime) d UNION ALL SELECT 1050.0, CAST('2021-01-01' AS datetime)) c WHERE cp.CardID = @p1
                 INSERT INTO tZDCF (ZagvarDamjlagaID, ZDCostFactorID, ZDCostFactorCount)
                 SELECT MIN(zd.ZagvarDamjlagaID), @p2, 2 FROM tZagvarDamjlaga zd INNER JOIN tCardProperty cp ON zd.ZagvarID = cp.ZagvarID WHERE cp.CardID = @p1", group, card, factor);
             FenlenixCardDuudah.PMain form = Call(card);
@@ -298,7 +299,7 @@ namespace BeldeFen.Tests
             GridView view = Ui.Field<GridView>(lines, "gvZDCF");
             // The factor of the step's group's child group is offered, and the stage's count comes priced at the latest rate.
             Assert.Equal(1, Ui.Run(() => ((System.Data.DataTable)Ui.Field<DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit>(lines, "repCF").DataSource).Select("ZDCostFactorID=" + factor).Length));
-            Assert.Equal(14.0, Ui.Run(() => Convert.ToDouble(view.GetRowCellValue(0, "TotalCost"))));
+            Assert.Equal(2100.0, Ui.Run(() => Convert.ToDouble(view.GetRowCellValue(0, "TotalCost"))));
 
             Ui.Click(Ui.Field<SimpleButton>(lines, "btAddCF"));
             Assert.True(Ui.WaitFor(() => view.RowCount == 2));
@@ -315,11 +316,29 @@ namespace BeldeFen.Tests
             Ui.Click(Ui.Field<SimpleButton>(lines, "btRemoveCF"));
             Ui.Click(Ui.Field<SimpleButton>(lines, "btDone"));
             Assert.True(Ui.WaitFor(() => lines.IsDisposed));
-            Assert.Equal(14.0, Ui.Run(() => steps.GetRowCellValue(0, "Cost")));
+            Assert.Equal(2100.0, Ui.Run(() => steps.GetRowCellValue(0, "Cost")));
             Assert.Equal(6.0, Ui.Run(() => steps.GetRowCellValue(0, "TimeWorked")));
-            Assert.Equal(14.0, Record(card, "Сүлжих", "UnelgeeFirst"));
-            Assert.Equal(2.0, Db.Scalar("SELECT FCount FROM tCDWhoDo_CF WHERE CDWhoDoID=@p0 AND Cost=7", Record(card, "Сүлжих", "CDWhoDoID")));
+            Assert.Equal(2100.0, Record(card, "Сүлжих", "UnelgeeFirst"));
+            Assert.Equal(2.0, Db.Scalar("SELECT FCount FROM tCDWhoDo_CF WHERE CDWhoDoID=@p0 AND Cost=1050", Record(card, "Сүлжих", "CDWhoDoID")));
             Assert.Equal(6.0, Db.Scalar("SELECT MIN(r.TimeToWork) FROM tCardDamjlagaRouter r INNER JOIN tCDWhoDo cw ON r.CardDamjlagaID = cw.CardDamjlagaID WHERE cw.CDWhoDoID=@p0", Record(card, "Сүлжих", "CDWhoDoID")));
+
+            // The rate's editor opens on 2,100.00 and its "..." ends it; saved with the editor open
+            // again, the steps are reloaded.
+            Ui.Run(() => steps.ShowEditor());
+            Ui.Post(() => ellipsis.PerformClick());
+            lines = Ui.WaitForm<FLineCost>();
+            Assert.False(Ui.Run(() => steps.IsEditing));
+            Ui.Click(Ui.Field<SimpleButton>(lines, "btDone"));
+            Assert.True(Ui.WaitFor(() => lines.IsDisposed));
+            Ui.Run(() =>
+            {
+                steps.SetRowCellValue(0, "WhoDoneID", worker);
+                steps.ShowEditor();
+            });
+            Ui.Click(Ui.Field<SimpleButton>(form, "btDone"));
+            Assert.Equal("Амжилттай хадгалагдлаа!", Ui.AnswerMessageBox(DialogResult.OK));
+            Assert.Equal(worker, Record(card, "Сүлжих", "LaborID"));
+            Assert.Equal(3, Ui.Run(() => steps.RowCount));
             Ui.Run(() => form.Close());
         }
 

@@ -73,6 +73,17 @@ namespace DevExpress.XtraGrid
             // A lookup cell whose value is not in its list shows empty.
             Grid.DataError += (s, e) => e.ThrowException = false;
             Grid.CellFormatting += (s, e) => GridView.FormatLookUpCell(Grid, e);
+            // The editor of a cell edits its value, not its display text (2,100.00 would not parse back).
+            Grid.CellFormatting += (s, e) =>
+            {
+                DataGridViewCell cell = Grid.CurrentCell;
+                if (Grid.IsCurrentCellInEditMode && cell.RowIndex == e.RowIndex && cell.ColumnIndex == e.ColumnIndex
+                    && e.Value is IFormattable && !(e.Value is DateTime) && !(Grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn))
+                {
+                    e.Value = Convert.ToString(e.Value, CultureInfo.CurrentCulture);
+                    e.FormattingApplied = true;
+                }
+            };
             Grid.Paint += (s, e) => footer.Invalidate();
             Grid.CellBeginEdit += (s, e) => e.Cancel = (mainView as ColumnView)?.RaiseShowingEditor() ?? false;
             Grid.CurrentCellChanged += (s, e) => (mainView as ColumnView)?.CurrentCellChanged();
@@ -166,6 +177,18 @@ namespace DevExpress.XtraGrid
             footer.Invalidate();
         }
 
+        private DataTable watchedTable;
+
+        // An open editor ends, or is cancelled when its text can't be ended, before its rows go.
+        private void EndOrCancelEdit(object sender, EventArgs e)
+        {
+            if (Grid.IsCurrentCellInEditMode && !Grid.EndEdit())
+            {
+                Grid.CancelEdit();
+                (mainView as ColumnView)?.EditorHidden();
+            }
+        }
+
         // Rebuilds the grid's columns from the main view and binds the data to it.
         internal void Rebind()
         {
@@ -173,10 +196,24 @@ namespace DevExpress.XtraGrid
             {
                 return;
             }
+            EndOrCancelEdit(null, EventArgs.Empty);
             Grid.DataSource = null;
             Grid.Columns.Clear();
             GridView view = mainView as GridView;
             DataTable table = BoundTable();
+            // A refill of the bound table clears its rows under the editor first.
+            if (table != watchedTable)
+            {
+                if (watchedTable != null)
+                {
+                    watchedTable.TableClearing -= EndOrCancelEdit;
+                }
+                watchedTable = table;
+                if (table != null)
+                {
+                    table.TableClearing += EndOrCancelEdit;
+                }
+            }
             if (view == null || dataSource == null)
             {
                 return;
