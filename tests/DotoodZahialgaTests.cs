@@ -56,6 +56,31 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
+        public void DeadlinesLeftEmpty_AreSavedEmptyOnNewAndEdit()
+        {
+            string desc = Db.Unique("order ");
+            string empty = "SELECT COUNT(*) FROM tDotoodZahialga WHERE [Desc]=@p0 AND DateToEndFenlenix IS NULL AND DateToEndOyox IS NULL AND DateToEnd IS NULL";
+            PMain form = Modules.Open<PMain>("DotoodZahialga");
+            GridView view = Ui.Field<GridView>(form, "gvZahialga");
+            Ui.Click(Ui.Field<SimpleButton>(form, "btNewRow"));
+            FManageZahialga dialog = Ui.WaitForm<FManageZahialga>();
+            Ui.Run(() => Ui.Field<MemoEdit>(dialog, "memoDesc").Text = desc);
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.True(Ui.WaitFor(() => Modules.RowOf(view, "Desc", desc) >= 0));
+            Assert.Equal(1, Db.Scalar(empty, desc));
+
+            Ui.Run(() => view.FocusedRowHandle = Modules.RowOf(view, "Desc", desc));
+            Ui.Click(Ui.Field<SimpleButton>(form, "btEditRow"));
+            dialog = Ui.WaitForm<FManageZahialga>(f => !f.IsDisposed);
+            Assert.Null(Ui.Run(() => Ui.Field<DateEdit>(dialog, "dtDateToEnd").EditValue));
+            Ui.Run(() => Ui.Field<MemoEdit>(dialog, "memoDesc").Text = desc + " b");
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.True(Ui.WaitFor(() => Modules.RowOf(view, "Desc", desc + " b") >= 0));
+            Assert.Equal(1, Db.Scalar(empty, desc + " b"));
+            Ui.Run(() => form.Close());
+        }
+
+        [Fact]
         public void Save_RefusesAnEmptyOrDuplicateDescription()
         {
             string taken = Db.Unique("order ");

@@ -246,13 +246,17 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
-        public void CreateCards_MakesACardForEveryTCardWithItsStepsRouteAndManualDeadlines()
+        public void CreateCards_MakesACardForEveryTCardWithItsStepsRouteAndManualDeadlinesAndRefusesAClearedOne()
         {
             int order = Order(out string[] codes, out string[] sizes, out int[,] cells);
             int[] zpls = { TCard(order, cells[0, 0], 4), TCard(order, cells[1, 1], 5), TCard(order, cells[2, 2], 6) };
             PMain form = OpenOn(order);
             FCreateCards dialog = OpenDialog<FCreateCards>(form, "btCreateCards");
-            Ui.Run(() => Ui.Field<DateEdit>(dialog, "dtpDateToEndOyox").EditValue = new DateTime(2031, 5, 6, 7, 8, 0));
+            DateEdit sewing = Ui.Field<DateEdit>(dialog, "dtpDateToEndOyox");
+            Ui.Run(() => sewing.EditValue = null);
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.Equal("Дуусгах огноонуудыг заавал оруулах ёстой!", Ui.AnswerMessageBox(DialogResult.OK));
+            Ui.Run(() => sewing.EditValue = new DateTime(2031, 5, 6, 7, 8, 0));
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
             Assert.True(Ui.WaitFor(() => dialog.IsDisposed));
             Assert.Equal(3, Db.Scalar("SELECT COUNT(*) FROM tCard WHERE ZPLID IN (@p0, @p1, @p2)", zpls[0], zpls[1], zpls[2]));

@@ -483,13 +483,16 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    // A date picker; EditValue and DateTime are the chosen date.
+    // A date picker; EditValue is the chosen date, or null (shown blank, DateTime MinValue) until
+    // one is chosen. Delete clears it.
     public class DateEdit : DateTimePicker
     {
+        private object editValue;
+
         public DateEdit()
         {
             Format = DateTimePickerFormat.Custom;
-            CustomFormat = "yyyy.MM.dd";
+            CustomFormat = " ";
             Properties = new RepositoryItemDateEdit();
             Properties.Attach(this);
         }
@@ -501,24 +504,57 @@ namespace DevExpress.XtraEditors
         protected override void OnValueChanged(EventArgs e)
         {
             base.OnValueChanged(e);
+            Choose(Value);
+        }
+
+        // The calendar closes on the date chosen, which may be the one an empty editor keeps unseen.
+        protected override void OnCloseUp(EventArgs e)
+        {
+            base.OnCloseUp(e);
+            Choose(Value);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Delete)
+            {
+                Choose(null);
+                e.Handled = true;
+            }
+        }
+
+        private void Choose(object date)
+        {
+            if (Equals(editValue, date))
+            {
+                return;
+            }
+            editValue = date;
+            CustomFormat = date == null ? " " : "yyyy.MM.dd";
+            Invalidate();
             EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public DateTime DateTime
         {
-            get { return Value; }
-            set { Value = value; }
+            get { return editValue == null ? DateTime.MinValue : Value; }
+            set { EditValue = value; }
         }
 
         public object EditValue
         {
-            get { return Value; }
+            get { return editValue; }
             set
             {
-                if (value != null && !(value is DBNull))
+                if (value == null || value is DBNull)
                 {
-                    Value = Convert.ToDateTime(value, CultureInfo.CurrentCulture);
+                    Choose(null);
+                    return;
                 }
+                DateTime date = Convert.ToDateTime(value, CultureInfo.CurrentCulture);
+                Value = date;
+                Choose(date);
             }
         }
     }
