@@ -563,6 +563,7 @@ namespace SqlServerStandIn
 
         void ExecInsert(InsertStatement ins, Frame f)
         {
+            // The scope whose SCOPE_IDENTITY() the insert sets: f may become a converted copy below.
             var scope = f;
             var spec = ins.InsertSpecification;
             if (spec.InsertSource is ExecuteInsertSource)
