@@ -411,7 +411,7 @@ namespace com_actions
         if (createdDate.Length >= 3)
         {
           DateTime remoteLastUpdatedDate = new DateTime(Convert.ToInt32(createdDate[0]), Convert.ToInt32(createdDate[1]), Convert.ToInt32(createdDate[2]));
-          int updatesCount = (localLastUpdated - remoteLastUpdatedDate).Days;
+          int updatesCount = (remoteLastUpdatedDate - localLastUpdated).Days;
 
           if (updatesCount >= 1)
           {
