@@ -179,7 +179,10 @@ namespace tSettings {
                     System.Drawing.Image _img;
                     using (MemoryStream _memorystream = new MemoryStream(_b, 0, _b.Length)) {
                         _memorystream.Write(_b, 0, _b.Length);
-                        _img = System.Drawing.Image.FromStream(_memorystream, true);
+                        _memorystream.Position = 0;
+                        using (System.Drawing.Image _tmp = System.Drawing.Image.FromStream(_memorystream, true)) {
+                            _img = new System.Drawing.Bitmap(_tmp);
+                        }
                     }
                     pictureEdit1.Image = _img;
                 }
@@ -289,10 +292,11 @@ namespace tSettings {
                 SetOrShowErrMsg(msg);
                 return;
             }
-            ShowLoading(new PluginInterface.FLoadingForm.TheProcess(AcceptData), new PluginInterface.FLoadingForm.TheActionIfSucceed(() => { }));
-            MessageBox.Show("保存成功");
-            this.DialogResult = DialogResult.OK;
-            this.Close();
+            ShowLoading(new PluginInterface.FLoadingForm.TheProcess(AcceptData), new PluginInterface.FLoadingForm.TheActionIfSucceed(() => {
+                MessageBox.Show("保存成功");
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }));
         }
 
         private void dataBind() {
@@ -443,6 +447,12 @@ namespace tSettings {
                 }
                 if (_ext == ".png") {
                     _img.Save(_memorystream, System.Drawing.Imaging.ImageFormat.Png);
+                }
+                if (_ext == ".gif") {
+                    _img.Save(_memorystream, System.Drawing.Imaging.ImageFormat.Gif);
+                }
+                if (_ext == ".bmp") {
+                    _img.Save(_memorystream, System.Drawing.Imaging.ImageFormat.Bmp);
                 }
                 //
                 byte[] _b = _memorystream.ToArray();
