@@ -330,6 +330,7 @@ namespace ZagvarOtherThing
 				catch (SqlException er)
 				{
 					SetOrShowErrMsg(er.Message);
+					LoadOtherThing();
 					return;
 				}
 
