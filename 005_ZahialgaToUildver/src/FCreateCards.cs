@@ -21,6 +21,12 @@ namespace ZahialgaToUildver
         private int iURCommID = -1;
         public int iZahialgaID = -1;
 
+        private object oDateStart = null;
+        private bool bIsManualDateToEnd = false;
+        private object oDateToEnd = null;
+        private object oDateToEndOyox = null;
+        private object oDateToEndFenlenix = null;
+
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.DateEdit dtpDateToEnd;
         private DevExpress.XtraEditors.LabelControl labelControl1;
@@ -60,6 +66,11 @@ namespace ZahialgaToUildver
 
         private void btDone_Click(object sender, EventArgs e)
         {
+            if (dtpDateStart.EditValue == null)
+            {
+                MessageBox.Show("Карт үүсгэж буй огноог заавал оруулах ёстой!");
+                return;
+            }
             if (chbIsManualDateToEnd.Checked)
                 if (dtpDateToEnd.EditValue == null || dtpDateToEndOyox.EditValue == null || dtpDateToEndFenlenix.EditValue == null)
                 {
@@ -69,6 +80,11 @@ namespace ZahialgaToUildver
             // The button stays disabled while the worker runs, since RunWorkerAsync throws when
             // the worker is already busy.
             btDone.Enabled = false;
+            oDateStart = dtpDateStart.EditValue;
+            bIsManualDateToEnd = chbIsManualDateToEnd.Checked;
+            oDateToEnd = dtpDateToEnd.EditValue;
+            oDateToEndOyox = dtpDateToEndOyox.EditValue;
+            oDateToEndFenlenix = dtpDateToEndFenlenix.EditValue;
             bwCreateCards.RunWorkerAsync();
         }
 
@@ -93,17 +109,20 @@ namespace ZahialgaToUildver
                 "AND z.OMListCSID IS NOT NULL AND z.ZahialgaID=" + this.iZahialgaID.ToString() +
                 " ORDER BY z.ZagvarID, z.ZPLID", "zzz");
             
-            pbLoading.Maximum = ds.Tables["zzz"].Rows.Count;
-            pbLoading.Value = 0;
+            this.Invoke((MethodInvoker)delegate
+            {
+                pbLoading.Maximum = ds.Tables["zzz"].Rows.Count;
+                pbLoading.Value = 0;
+            });
 
             foreach (System.Data.DataRow r in ds.Tables["zzz"].Rows)
             {
                 // The bar steps before each row, so with 5 rows it is full when the fifth call
                 // starts.
-                pbLoading.PerformStep();
+                this.Invoke((MethodInvoker)delegate { pbLoading.PerformStep(); });
                 if (is_closing) return;
                 ZPLID = (int)r["ZPLID"];
-                dtCreatedDate = (DateTime)dtpDateStart.EditValue;
+                dtCreatedDate = (DateTime)oDateStart;
                 Quantity = (int)r["Quantity"];
                 ZahListID = (int)r["ZahListID"];
 
@@ -115,11 +134,11 @@ namespace ZahialgaToUildver
                 cmd.Parameters.Add("@ListID", System.Data.SqlDbType.Int).Value = ZahListID;
                 cmd.Parameters.Add("@UserID", System.Data.SqlDbType.Int).Value = FormPlugin.UserID;
                 // When the box is unchecked, the three manual finish dates are not sent at all.
-                if (chbIsManualDateToEnd.Checked)
+                if (bIsManualDateToEnd)
                 {
-                    cmd.Parameters.Add("@ManualDateToEnd", System.Data.SqlDbType.DateTime).Value = dtpDateToEnd.EditValue;
-                    cmd.Parameters.Add("@ManualDateToEndOyox", System.Data.SqlDbType.DateTime).Value = dtpDateToEndOyox.EditValue;
-                    cmd.Parameters.Add("@ManualDateToEndFenlenix", System.Data.SqlDbType.DateTime).Value = dtpDateToEndFenlenix.EditValue;
+                    cmd.Parameters.Add("@ManualDateToEnd", System.Data.SqlDbType.DateTime).Value = oDateToEnd;
+                    cmd.Parameters.Add("@ManualDateToEndOyox", System.Data.SqlDbType.DateTime).Value = oDateToEndOyox;
+                    cmd.Parameters.Add("@ManualDateToEndFenlenix", System.Data.SqlDbType.DateTime).Value = oDateToEndFenlenix;
                 }
                 cmd.Parameters.Add("@Desc", System.Data.SqlDbType.NVarChar, 200).Value = "";
                 cmd.Parameters.Add("@ZPLID", System.Data.SqlDbType.Int).Value = ZPLID;
@@ -167,12 +186,17 @@ namespace ZahialgaToUildver
         private void bwCreateCards_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btDone.Enabled = true;
-            // The result is OK whenever the user did not close the form, even if errors were
-            // collected.
+            // The result is OK whenever the user did not close the form and the worker did not
+            // throw, even if errors were collected.
             if (this.ErrorMsgs != "") MessageBox.Show(this, this.ErrorMsgs);
             if (is_closing)
             {
                 this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                return;
+            }
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message);
                 return;
             }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
