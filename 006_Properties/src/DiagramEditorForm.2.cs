@@ -752,8 +752,8 @@ public sealed partial class DiagramEditorForm : FormPlugin
             dbCommand.Parameters.Add("@dgcheight", System.Data.SqlDbType.Int).Value = 55;
             // Must equal the ItemIndex7 value set below, which becomes NormalBackColor.
             dbCommand.Parameters.Add("@dgccolor", System.Data.SqlDbType.Int).Value = -14634326;
-            dbCommand.Parameters.Add("@dgcnonconformtypeid", System.Data.SqlDbType.Int).Value = entType.ResultsView.GetFocusedDataRow()["ID"];
-            dbCommand.Parameters.Add("@dgcactionplanid", System.Data.SqlDbType.Int).Value = this.DiagramTypeLookUp.EditValue;
+            dbCommand.Parameters.Add("@dgcnonconformtypeid", System.Data.SqlDbType.Int).Value = this.DiagramTypeLookUp.EditValue;
+            dbCommand.Parameters.Add("@dgcactionplanid", System.Data.SqlDbType.Int).Value = entType.ResultsView.GetFocusedDataRow()["ID"];
             try
             {
                 dbCommand.ExecuteNonQuery();
