@@ -139,13 +139,13 @@ public sealed partial class DiagramViewerPlugin : FormPlugin
                 // указанная в администраторе подходит- выбираем её
                 searchLookUpEdit1.EditValue = DefaultSettings.ActiveDiagramTypeID;
             }
-            else
+            else if (ds.Tables["DIA_SHEMES"].Rows.Count > 0)
             {
                 // указанной в администраторе нет - выбираем первую
                 searchLookUpEdit1.EditValue = ds.Tables["DIA_SHEMES"].Rows[0]["IDENT"];                                        
             }
         }
-        else
+        else if (ds.Tables["DIA_SHEMES"].Rows.Count > 0)
         {
             // указанной в администраторе нет - выбираем первую
             searchLookUpEdit1.EditValue = ds.Tables["DIA_SHEMES"].Rows[0]["IDENT"];
@@ -160,7 +160,7 @@ public sealed partial class DiagramViewerPlugin : FormPlugin
         Refresh();
 
         // Записываю резерв фоновой картинки
-        PageImage = (Image)this.BackgroundImage.Clone();
+        PageImage = PageImage ?? (Image)this.BackgroundImage.Clone();
 
         // Создаю объект графики для роисоания механизмов
         dialogGraph = Graphics.FromImage(this.BackgroundImage);
