@@ -654,7 +654,12 @@ public sealed class LoginForm : Form
 		{
 			DataSet dataSet = new DataSet();
 			string text = CallerStackProbe.oz(-1145362408);
-			FormPlugin.DBRes.Fill(dataSet, CallerStackProbe.oz(-1145361432), text);
+			if (!FormPlugin.DBRes.Fill(dataSet, CallerStackProbe.oz(-1145361432), text))
+			{
+				databaseLookUpEdit.Visible = false;
+				statusLabel.Text = string.Empty;
+				return;
+			}
 			databaseLookUpEdit.Properties.DataSource = dataSet.Tables[text];
 			if (dataSet.Tables[text].Select(CallerStackProbe.oz(-1145361418) + FormPlugin.DBRes.conn.Database.Replace("'", "''") + CallerStackProbe.oz(-1145361448)).Length != 0)
 			{
