@@ -109,7 +109,7 @@ namespace FenlenixCardDuudah
                 // step already carries a positive UnelgeeFirst.
                 DBRes.Fill(ds, "select UnelgeeFirst from tCDWhoDo with (nolock) where CDWhoDoID=" + iCDWhoDoID.ToString(), "entry");
 
-                if (!NULL.Contains(ds.Tables["entry"].Rows[0][0]) && Convert.ToDecimal(ds.Tables["entry"].Rows[0][0]) > 0)
+                if (!NULL.Contains(ds.Tables["entry"].Rows[0]["UnelgeeFirst"]) && Convert.ToDecimal(ds.Tables["entry"].Rows[0]["UnelgeeFirst"]) > 0)
                 {
                     DBRes.AddParam(new SqlParameter("@IsSample", SqlDbType.Bit)).Value = IsSample;
 
@@ -160,8 +160,8 @@ namespace FenlenixCardDuudah
                         ds,
                         @"select distinct 
 	                    null id, null CDWhoDoID, null ZDCostID, null FactorDesc, 
-	                    null UnitName, null FCount, null Cost, null TotalCost, null ZDCostFactorID, 
-	                    null work_minute, null TotalMinute, null CostRegular", tMainTable);
+	                    null UnitName, null FCount, cast(null as float) Cost, cast(null as float) TotalCost, null ZDCostFactorID, 
+	                    cast(null as float) work_minute, cast(null as float) TotalMinute, cast(null as float) CostRegular", tMainTable);
 
                     gcZDCF.DataSource = ds.Tables[tMainTable];
                 }
