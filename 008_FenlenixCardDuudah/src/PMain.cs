@@ -270,6 +270,8 @@ namespace FenlenixCardDuudah
             gcCardWeight.DataSource = null;
 
             ClearCardHeader();
+            iCardID = -1;
+            btDone.Enabled = false;
 
             if (tbCardNoIndex.Text.Length == 0)
             {
@@ -1648,7 +1650,7 @@ where m.from_tseh_id <> dbo.GetTsehByCode('created')", "entry");
 
                 // With exactly one assigned worker, that worker is filled in and the editor is
                 // closed.
-                if (LaborCount == 1)
+                if (LaborCount == 1 && clone.Count > 0)
                 {
                     grid.SetRowCellValue(grid.FocusedRowHandle, "WhoDoneID", clone[0]["WhoDoneID"]);
                     grid.CloseEditor();
