@@ -179,9 +179,9 @@ namespace DotoodZahialga
                 command.Parameters.Add("@Desc", SqlDbType.NVarChar, 100).Value = memoDesc.Text.Trim();
                 command.Parameters.Add("@IsProductsBelenClothes", SqlDbType.Bit).Value = chbIsProductsBelenClothes.Checked;
                 command.Parameters.Add("@IsHereglegch", SqlDbType.Bit).Value = chbIsHereglegch.Checked;
-                command.Parameters.Add("@DateToEndFenlenix", SqlDbType.DateTime).Value = dtDateToEndFenlenix.EditValue;
-                command.Parameters.Add("@DateToEndOyox", SqlDbType.DateTime).Value = dtDateToEndOyox.EditValue;
-                command.Parameters.Add("@DateToEnd", SqlDbType.DateTime).Value = dtDateToEnd.EditValue;
+                command.Parameters.Add("@DateToEndFenlenix", SqlDbType.DateTime).Value = dtDateToEndFenlenix.EditValue ?? DBNull.Value;
+                command.Parameters.Add("@DateToEndOyox", SqlDbType.DateTime).Value = dtDateToEndOyox.EditValue ?? DBNull.Value;
+                command.Parameters.Add("@DateToEnd", SqlDbType.DateTime).Value = dtDateToEnd.EditValue ?? DBNull.Value;
                 try { command.ExecuteNonQuery(); }
                 catch (SqlException exc)
                 {
@@ -209,9 +209,9 @@ namespace DotoodZahialga
                 command1.Parameters.Add("@Desc", SqlDbType.NVarChar, 100).Value = memoDesc.Text.Trim();
                 command1.Parameters.Add("@IsProductsBelenClothes", SqlDbType.Bit).Value = chbIsProductsBelenClothes.Checked;
                 command1.Parameters.Add("@IsHereglegch", SqlDbType.Bit).Value = chbIsHereglegch.Checked;
-                command1.Parameters.Add("@DateToEndFenlenix", SqlDbType.DateTime).Value = dtDateToEndFenlenix.EditValue;
-                command1.Parameters.Add("@DateToEndOyox", SqlDbType.DateTime).Value = dtDateToEndOyox.EditValue;
-                command1.Parameters.Add("@DateToEnd", SqlDbType.DateTime).Value = dtDateToEnd.EditValue;
+                command1.Parameters.Add("@DateToEndFenlenix", SqlDbType.DateTime).Value = dtDateToEndFenlenix.EditValue ?? DBNull.Value;
+                command1.Parameters.Add("@DateToEndOyox", SqlDbType.DateTime).Value = dtDateToEndOyox.EditValue ?? DBNull.Value;
+                command1.Parameters.Add("@DateToEnd", SqlDbType.DateTime).Value = dtDateToEnd.EditValue ?? DBNull.Value;
                 try { command1.ExecuteNonQuery(); }
                 catch (SqlException exc1)
                 {
