@@ -389,7 +389,7 @@ namespace FOnlineFileStaffs
 			string[] push_ex = FtpURL.Split(':');
 			if (push_ex[0] == "ftps")
 			{
-				FtpURL = "ftp";
+				FtpURL = "ftps";
 				for (int i = 1; i < push_ex.Length; i++)
 				{
 					FtpURL += ":" + push_ex[i];
@@ -526,7 +526,7 @@ namespace FOnlineFileStaffs
 			string[] push_ex = FtpURL.Split(':');
 			if (push_ex[0] == "ftps")
 			{
-				FtpURL = "ftp";
+				FtpURL = "ftps";
 				for (int i = 1; i < push_ex.Length; i++)
 				{
 					FtpURL += ":" + push_ex[i];
@@ -685,7 +685,7 @@ namespace FOnlineFileStaffs
 			string[] push_ex = FtpURL.Split(':');
 			if (push_ex[0] == "ftps")
 			{
-				FtpURL = "ftp";
+				FtpURL = "ftps";
 				for (int i = 1; i < push_ex.Length; i++)
 				{
 					FtpURL += ":" + push_ex[i];
@@ -708,7 +708,7 @@ namespace FOnlineFileStaffs
 			catch (WebException ex)
 			{
 				//file does not exist exeption
-				if (((FtpWebResponse)ex.Response).StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
+				if (ex.Response is FtpWebResponse && ((FtpWebResponse)ex.Response).StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
 					return "no_file_not_exist";
 
 				//directory in file path is not valid
@@ -822,7 +822,7 @@ namespace FOnlineFileStaffs
 			string[] push_ex = FtpURL.Split(':');
 			if (push_ex[0] == "ftps")
 			{
-				FtpURL = "ftp";
+				FtpURL = "ftps";
 				for ( int i = 1; i < push_ex.Length; i++ )
 				{
 					FtpURL += ":" + push_ex[i];
@@ -851,10 +851,10 @@ namespace FOnlineFileStaffs
 			{
 				// 550 is the expected answer for a missing folder and is not logged. Other
 				// failures are logged, and the method still returns "False".
-				if (((FtpWebResponse)ex.Response).StatusCode != FtpStatusCode.ActionNotTakenFileUnavailable)
+				if (!(ex.Response is FtpWebResponse) || ((FtpWebResponse)ex.Response).StatusCode != FtpStatusCode.ActionNotTakenFileUnavailable)
 				{
 					if (onWriteLog != null)
-						onWriteLog("Error while checking Folder(s) :" + directory + " exist: " + ex.Message + "|" + ((FtpWebResponse)ex.Response).StatusDescription, true, true);
+						onWriteLog("Error while checking Folder(s) :" + directory + " exist: " + ex.Message + (ex.Response is FtpWebResponse ? "|" + ((FtpWebResponse)ex.Response).StatusDescription : string.Empty), true, true);
 				}
 			}
 
@@ -959,7 +959,7 @@ namespace FOnlineFileStaffs
 			string[] push_ex = FtpURL.Split(':');
 			if (push_ex[0] == "ftps")
 			{
-				FtpURL = "ftp";
+				FtpURL = "ftps";
 				for (int i = 1; i < push_ex.Length; i++)
 				{
 					FtpURL += ":" + push_ex[i];
@@ -1230,7 +1230,7 @@ namespace FOnlineFileStaffs
 			catch (WebException ex)
 			{
 				//file does not exist exeption
-				if (((FtpWebResponse)ex.Response).StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
+				if (ex.Response is FtpWebResponse && ((FtpWebResponse)ex.Response).StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
 					return "no_file_not_exist";
 
 				//directory in file path is not valid
