@@ -162,9 +162,8 @@ namespace tModulePermission
             if (op.ShowDialog() == DialogResult.OK)
             {
                 txtPath.EditValue = op.FileName;
-                // The path is recorded before any check, so a rejected file still leaves
-                // thisMod.path non-empty. Fields read earlier keep the values of the last module
-                // that passed.
+                // The path is recorded before any check and cleared again when the file is
+                // rejected. Fields read earlier keep the values of the last module that passed.
                 thisMod.path = op.FileName;
                 op.Dispose();
 
@@ -173,6 +172,7 @@ namespace tModulePermission
                 if (!HasManagedHeader(thisMod.path))
                 {
                     MessageBox.Show(this, Path.GetFileName(thisMod.path) + MESSAGE.ISNOT_MODULE);
+                    thisMod.path = string.Empty;
                     return;
                 }
                 // Reset so that a failed load below is seen as null rather than as the assembly
@@ -192,13 +192,24 @@ namespace tModulePermission
                 if (thisMod.LoadedAssembly == null)
                 {
                     MessageBox.Show(this, Path.GetFileName(thisMod.path) + MESSAGE.ISNOT_MODULE);
+                    thisMod.path = string.Empty;
                     return;
                 }
 
                 thisMod.asmName = thisMod.LoadedAssembly.GetName();
 
                 //二次接口
-                System.Type[] TAry = thisMod.LoadedAssembly.GetTypes();
+                System.Type[] TAry;
+                try
+                {
+                    TAry = thisMod.LoadedAssembly.GetTypes();
+                }
+                catch (ReflectionTypeLoadException Exp)
+                {
+                    MessageBox.Show(this, Path.GetFileName(thisMod.path) + MESSAGE.LOAD_CLASS_ERROR + Exp.Message);
+                    thisMod.path = string.Empty;
+                    return;
+                }
                 bool IsSecond = false;
                 foreach (System.Type TK in TAry)
                 {
@@ -213,6 +224,7 @@ namespace tModulePermission
                 if (!IsSecond)
                 {
                     MessageBox.Show(this, Path.GetFileName(thisMod.path) + MESSAGE.LOAD_CLASS_ERROR);
+                    thisMod.path = string.Empty;
                     return;
                 }
 
@@ -231,6 +243,7 @@ namespace tModulePermission
                 catch (Exception Exp)
                 {
                     MessageBox.Show(MESSAGE.LOAD_INFO_ERROR + Exp.Message);
+                    thisMod.path = string.Empty;
                     return;
                 }
 
@@ -300,9 +313,11 @@ namespace tModulePermission
             PEReader.ReadUInt16();
             PEReader.ReadUInt16();
 
-            // In a PE32 optional header the data directory table begins 96 bytes in. For example,
-            // if the signature is at 128, the position here is 152 and the table starts at 248.
-            UInt16 PEHeaderOffset = Convert.ToUInt16(Convert.ToUInt16(PEStream.Position) + 96);
+            // In a PE32 optional header the data directory table begins 96 bytes in, and in a
+            // PE32+ header 112 bytes in. For example, for PE32 with the signature at 128, the
+            // position here is 152 and the table starts at 248.
+            UInt16 PEMagic = PEReader.ReadUInt16();
+            UInt16 PEHeaderOffset = Convert.ToUInt16(Convert.ToUInt16(PEStream.Position - 2) + (PEMagic == 0x20b ? 112 : 96));
             PEStream.Position = PEHeaderOffset;
 
             uint[] VirtualAddress = new uint[16];
