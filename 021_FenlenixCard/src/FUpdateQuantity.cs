@@ -125,7 +125,8 @@ namespace FenlenixCard
             // new quantity over QuantityOld; for example, 50 / 100 * 200 = 100. nullif turns a
             // zero QuantityOld into 0 instead of a divide error. UnelgeeHand is overwritten only
             // where it was already above zero.
-            SqlCommand cmd = new SqlCommand(@"BEGIN TRANSACTION;
+            SqlCommand cmd = new SqlCommand(@"BEGIN TRY
+                BEGIN TRANSACTION;
                 UPDATE    tCard SET    Quantity = @Quantity WHERE CardID=@CardID;
                 UPDATE tCard_Move_Line SET weight_out = @weight WHERE move_id = dbo.GetCardLastMove(@CardID) AND CardID=@CardID;
                 UPDATE    tCardDamjlagaRouter SET    Quantity = c.Quantity FROM    tCardDamjlagaRouter cdr INNER JOIN    tCardRouter cr ON cdr.CardRouterID = cr.CardRouterID INNER JOIN    tCard c ON cr.CardID = c.CardID WHERE cr.CardID=@CardID;
@@ -134,7 +135,14 @@ namespace FenlenixCard
                 UPDATE tCDWhoDo SET UnelgeeHand = cw.UnelgeeFirst FROM    tCDWhoDo cw INNER JOIN    tCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID WHERE cw.UnelgeeHand > 0 AND cd.CardID=@CardID;
                 UPDATE tCDCompleted SET QuantityCompleted = cw.Quantity FROM    tCDCompleted cc INNER JOIN    tCDWhoDo cw ON cc.CDWhoDoID = cw.CDWhoDoID INNER JOIN tCardDamjlaga cd ON cw.CardDamjlagaID = cd.CardDamjlagaID WHERE cd.CardID=@CardID;
                 UPDATE dbo.tZahialgaPlanList SET    Quantity = c.Quantity FROM    tZahialgaPlanList zp INNER JOIN    tCard c ON zp.ZPLID = c.ZPLID WHERE c.CardID=@CardID;
-                COMMIT TRANSACTION;", Conn);
+                COMMIT TRANSACTION;
+                END TRY
+                BEGIN CATCH
+                IF @@TRANCOUNT > 0 ROLLBACK TRANSACTION;
+                DECLARE @msg nvarchar(2048);
+                SET @msg = ERROR_MESSAGE();
+                RAISERROR('%s', 16, 1, @msg);
+                END CATCH;", Conn);
             cmd.Parameters.Add("@CardID", SqlDbType.Int).Value = iCardID;
             cmd.Parameters.Add("@weight", SqlDbType.Float).Value = tbWeightNew.Text.Trim();
             cmd.Parameters.Add("@Quantity", SqlDbType.Int).Value = tbQuantity.Text.Trim();
