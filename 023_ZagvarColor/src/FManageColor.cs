@@ -71,7 +71,7 @@ namespace ZagvarColor
 			}
 
 			// өнгөний дэс давхардсан эсэхийг шалгах
-			if(iZagvarColorID>-1 && MiniFunc.IsNumeric(tbColorNumber.Text.Trim()))
+			if(iZagvarVarID>-1 && MiniFunc.IsNumeric(tbColorNumber.Text.Trim()))
 			{
 				DBRes.AddParam(new SqlParameter("@ColorNumber",SqlDbType.NVarChar)).Value=tbColorNumber.Text.Trim();
 				DBRes.Fill(ds, "SELECT * FROM tZagvarColor WHERE ZagvarVarID="+iZagvarVarID.ToString()+" and ZagvarColorID <> "+iZagvarColorID.ToString()+" AND ColorNumber=@ColorNumber", "entry");
