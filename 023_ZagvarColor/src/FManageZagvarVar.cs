@@ -15,6 +15,7 @@ namespace ZagvarColor
         string tGrid = "tGrid", tRepUtas = "tRepUtas";
         bool is_used_in_zahialga = false;
         List<int> delete_ids = new List<int>();
+        List<DataRow> inserted_rows = new List<DataRow>();
         DataView dvUtasColor;
         bool IsChangePercentOrWeight = true;
 
@@ -283,6 +284,7 @@ namespace ZagvarColor
             SqlCommand sql = new SqlCommand("", Conn);
             sql.Transaction = tran;
 
+            inserted_rows.Clear();
             string all_id = "";
             foreach (int id in delete_ids)
             {
@@ -315,6 +317,7 @@ namespace ZagvarColor
                     {
                         if (IsInsertAction) iZagvarVarID = -1;
                         tran.Rollback();
+                        ResetInsertedIDs();
                         MessageBox.Show(r["ColorNumber"] + " дэсд харгалзах жинг заавал оруулна уу!");
                         return false;
                     }
@@ -354,6 +357,7 @@ namespace ZagvarColor
                         // The new ZagvarColorID is written back into the row so later saves update
                         // it instead of inserting it again.
                         r["ZagvarColorID"] = sql.ExecuteScalar();
+                        inserted_rows.Add(r);
                     }
                     else
                     {
@@ -364,11 +368,18 @@ namespace ZagvarColor
                 {
                     if (IsInsertAction) iZagvarVarID = -1;
                     tran.Rollback();
+                    ResetInsertedIDs();
                     SetOrShowErrMsg(caught.Message);
                     return false;
                 }
             }
             return true;
+        }
+
+        void ResetInsertedIDs()
+        {
+            foreach (DataRow r in inserted_rows) r["ZagvarColorID"] = DBNull.Value;
+            inserted_rows.Clear();
         }
 
         /// <summary>
@@ -392,6 +403,7 @@ namespace ZagvarColor
             {
                 if (IsInsertAction) iZagvarVarID = -1;
                 tran.Rollback();
+                ResetInsertedIDs();
                 SetOrShowErrMsg(caught.Message);
                 return false;
             }
