@@ -394,8 +394,11 @@ namespace ZagvarColor
                 }
 
                 updatecolorpercent.Parameters.Clear(); updatecolorpercent.Dispose();
+                IsDBChanged = true;
             }, () =>
             {
+                LoadZagvarVar();
+                LoadUtasColor();
                 SetOrShowErrMsg("Амжилттай хууллаа!");
             });
         }
