@@ -561,7 +561,7 @@ namespace LanroRen
             row[SessionStop] = false;
             row[IsDischarge] = true;
             var at = -1;
-            // The new row goes right after the focused row when rows follow it. Otherwise it is
+            // In the table the new row goes right after the focused row when rows follow it. Otherwise it is
             // appended. With 5 rows and focus on 2 it is inserted at 3. With focus on 4, 5 > 5 is
             // false, so it is appended and focus moves to RowCount - 1.
             if (sds.Tables[SsF].Rows.Count > this.viewSessions.FocusedRowHandle + 1 && this.viewSessions.FocusedRowHandle >= 0)
@@ -573,6 +573,16 @@ namespace LanroRen
             {
                 sds.Tables[SsF].Rows.Add(row);//Иначе добавляем в конец
                 at = this.viewSessions.RowCount - 1;
+            }
+            // The grid may show the new row elsewhere than its table position, so its handle is
+            // looked up before focusing it.
+            for (var h = 0; h < this.viewSessions.DataRowCount; h++)
+            {
+                if (this.viewSessions.GetDataRow(h) == row)
+                {
+                    at = h;
+                    break;
+                }
             }
             // The row is not saved here. It reaches the database through SessionChanged when the
             // grid raises RowUpdated for it.

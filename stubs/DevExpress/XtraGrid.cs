@@ -804,6 +804,12 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return Grid == null ? 0 : Grid.Rows.Count; }
         }
 
+        // The rows that show data; this grid shows no group rows, so these are all its rows.
+        public int DataRowCount
+        {
+            get { return RowCount; }
+        }
+
         public int FocusedRowHandle
         {
             get
