@@ -110,13 +110,17 @@ namespace BeldeFen.Tests
             Ui.Click(add);
             Assert.True(Ui.WaitFor(() => Ui.Field<GridView>(dialog, "gvGrid").RowCount == 2));
             Modules.EditCell(grid, 0, "UtasColorID", red);
-            Modules.EditCell(grid, 1, "UtasColorID", blue);
             Ui.Click(done);
             Assert.Equal("Өнгө тус бүрийн эзлэх хувь эсвэл жинг оруулна уу!\n", Ui.AnswerMessageBox(DialogResult.OK));
 
             Modules.EditCell(grid, 0, "weight", 1m);
             Modules.EditCell(grid, 0, "percent_prog", 30m);
             Modules.EditCell(grid, 1, "percent_prog", 70m);
+            // The second line has no colour: its insert fails after the first line's, and the save is rolled back.
+            Ui.Click(done);
+            Assert.Contains("UtasColorID", Ui.AnswerMessageBox(DialogResult.OK), System.StringComparison.OrdinalIgnoreCase);
+            Assert.Equal(1, Db.Scalar("SELECT COUNT(*) FROM tZagvarVar WHERE ZagvarID=@p0", model));
+            Modules.EditCell(grid, 1, "UtasColorID", blue);
             Assert.Equal(redName + "/" + blueName, Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbVarName").Text));
             Assert.Equal(new[] { 30m, 70m }, Column(Ui.Field<GridView>(dialog, "gvGrid"), "percent_done"));
             Ui.Click(done);
@@ -236,7 +240,11 @@ namespace BeldeFen.Tests
             {
                 Ui.Field<LookUpEdit>(dialog, "lueColorCode").EditValue = blue;
                 Ui.Field<CalcEdit>(dialog, "tbPercentProg").Value = 100m;
+                Ui.Field<ComboBoxEdit>(dialog, "tbColorNumber").Text = "1";
             });
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.Equal("Энэ хувилбарт '1' дэстэй өөр өнгө байна!\nӨнгөний дэс нэг хувилбарт давхардаж болохгүй!", Ui.AnswerMessageBox(DialogResult.OK));
+            Ui.Run(() => Ui.Field<ComboBoxEdit>(dialog, "tbColorNumber").Text = "2");
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
             Assert.True(Ui.WaitFor(() => !dialog.Visible));
             Assert.Equal(50m, Db.Scalar("SELECT percent_done FROM tZagvarColor WHERE ZagvarVarID=@p0 AND UtasColorID=@p1", variant, red));
