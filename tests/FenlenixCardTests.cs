@@ -151,6 +151,10 @@ namespace BeldeFen.Tests
             Ui.Run(() => Ui.Field<TextEdit>(form, "tbCardNoIndex").Text = "x" + card);
             Ui.Click(Ui.Field<SimpleButton>(form, "btCallCard"));
             Assert.Equal("'" + CardNo(card).Substring(0, 6) + "x" + card + "' дугаартай карт байхгүй байна!", Ui.AnswerMessageBox(DialogResult.OK));
+            // The card shown before is let go: nothing is saved or moved for it.
+            Assert.False(Ui.Run(() => Ui.Field<SimpleButton>(form, "btDone").Enabled));
+            Menu(form, "tsmShinjuulehDirect");
+            Assert.Equal("Та ямар нэг картыг дуудсан байх ёстой!", Ui.AnswerMessageBox(DialogResult.OK));
             Ui.Run(() => form.Close());
         }
 
