@@ -49,16 +49,19 @@ namespace BeldeFen.Tests
             FAddModule dialog = Ui.WaitForm<FAddModule>();
             Ui.Click(Ui.Field<SimpleButton>(dialog, "sbtOk"));
             Assert.Equal(MESSAGE.NO_MODULE_FILE + Environment.NewLine + MESSAGE.NO_MODULE_IMAGE + Environment.NewLine, Ui.AnswerMessageBox(DialogResult.OK));
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "simpleButton1"));
+            ChooseFile(image);
+            Assert.True(Ui.WaitFor(() => Ui.Field<PictureEdit>(dialog, "picImage").Image != null));
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btnSelect"));
             ChooseFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PluginInterface.dll"));
             Assert.Equal("PluginInterface.dll" + MESSAGE.LOAD_CLASS_ERROR, Ui.AnswerMessageBox(DialogResult.OK));
+            // The refused file is not kept as the module file.
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "sbtOk"));
+            Assert.Equal(MESSAGE.NO_MODULE_FILE + Environment.NewLine, Ui.AnswerMessageBox(DialogResult.OK));
 
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btnSelect"));
             ChooseFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OtherThing.dll"));
             Assert.True(Ui.WaitFor(() => Ui.Field<FAddModule.OneModuleM>(dialog, "thisMod").ModuleGUID == "c3e58f61-2a7d-4b90-9e14-5d6f0a7b0016"));
-            Ui.Click(Ui.Field<SimpleButton>(dialog, "simpleButton1"));
-            ChooseFile(image);
-            Assert.True(Ui.WaitFor(() => Ui.Field<PictureEdit>(dialog, "picImage").Image != null));
             Ui.Run(() => Ui.Field<CheckBox>(dialog, "checkBox2").Checked = true);
             Ui.Click(Ui.Field<SimpleButton>(dialog, "sbtOk"));
             Assert.True(Ui.WaitFor(() => view.RowCount == rows + 1));
