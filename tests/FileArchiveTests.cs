@@ -102,7 +102,8 @@ namespace BeldeFen.Tests
             // The server's certificate is made at its start; the client accepts that one alone.
             string pem = File.ReadAllText(FtpDir + "/cert.pem");
             byte[] certificate = Convert.FromBase64String(string.Concat(pem.Split('\n').Where(l => !l.StartsWith("-----"))));
-            ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) => cert.GetRawCertData().SequenceEqual(certificate);
+            int handshakes = 0;
+            ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) => ++handshakes > 0 && cert.GetRawCertData().SequenceEqual(certificate);
             try
             {
                 string url = "ftps://127.0.0.1:" + FtpPort + "/";
@@ -120,6 +121,13 @@ namespace BeldeFen.Tests
                 Assert.Equal("on ftps", File.ReadAllText(FtpDir + "/files/" + renamed));
                 Assert.True(webdata.DeleteFileFtpS(url, renamed, FtpUser, FtpPassword));
                 Assert.False(File.Exists(FtpDir + "/files/" + renamed));
+
+                // The FTP functions hand an ftps address to these over TLS.
+                File.WriteAllText(FtpDir + "/files/" + name, "on ftps");
+                int before = handshakes;
+                Assert.Equal("yes", webdata.FileExistsFtp(url, name, FtpUser, FtpPassword));
+                Assert.True(webdata.DeleteFileFtp(url, name, FtpUser, FtpPassword));
+                Assert.Equal(before + 2, handshakes);
             }
             finally
             {
