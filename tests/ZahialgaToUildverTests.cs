@@ -256,7 +256,12 @@ namespace BeldeFen.Tests
             Ui.Run(() => sewing.EditValue = null);
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
             Assert.Equal("Дуусгах огноонуудыг заавал оруулах ёстой!", Ui.AnswerMessageBox(DialogResult.OK));
-            Ui.Run(() => sewing.EditValue = new DateTime(2031, 5, 6, 7, 8, 0));
+            DateEdit start = Ui.Field<DateEdit>(dialog, "dtpDateStart");
+            object today = Ui.Run(() => start.EditValue);
+            Ui.Run(() => { sewing.EditValue = new DateTime(2031, 5, 6, 7, 8, 0); start.EditValue = null; });
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Assert.Equal("Карт үүсгэж буй огноог заавал оруулах ёстой!", Ui.AnswerMessageBox(DialogResult.OK));
+            Ui.Run(() => start.EditValue = today);
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
             Assert.True(Ui.WaitFor(() => dialog.IsDisposed));
             Assert.Equal(3, Db.Scalar("SELECT COUNT(*) FROM tCard WHERE ZPLID IN (@p0, @p1, @p2)", zpls[0], zpls[1], zpls[2]));
