@@ -194,6 +194,21 @@ namespace BeldeFen.Tests
             {
                 Assert.Equal(new Size(75, 50), saved.Size);
             }
+            // A GIF, which the dialog offers too, is stored as a GIF.
+            string gif = Path.ChangeExtension(image, ".gif");
+            using (Bitmap bitmap = new Bitmap(150, 100))
+            {
+                bitmap.Save(gif, ImageFormat.Gif);
+            }
+            Ui.Click(Field<SimpleButton>(form, "btnAddImage"));
+            ModulePermissionTests.ChooseFile(gif);
+            Func<byte[]> stored = () => (byte[])Db.Scalar("SELECT LogonPhoto FROM rtFO_SettlementCenterBankSetting");
+            Assert.True(Ui.WaitFor(() => System.Text.Encoding.ASCII.GetString(stored(), 0, Math.Min(3, stored().Length)) == "GIF"));
+            using (Image saved = Image.FromStream(new MemoryStream(stored())))
+            {
+                Assert.Equal(new Size(75, 50), saved.Size);
+            }
+            File.Delete(gif);
 
             Ui.Click(Field<SimpleButton>(form, "btnDeletePic"));
             Assert.Equal("确定要将照片删除吗？", Ui.AnswerMessageBox(DialogResult.Yes));
