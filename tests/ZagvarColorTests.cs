@@ -213,8 +213,11 @@ namespace BeldeFen.Tests
             Add(target, blue, 1, null, m, 0.5m);
             Add(target, red, 2, null, m, 0.5m);
             PMain form = Open(model, out ModuleResult[] result, out GridView variants, out GridView colours);
+            int row = Modules.RowOf(variants, "ZagvarVarID", target);
+            Assert.NotEqual("Хувь оруулсан", Ui.Run(() => variants.GetRowCellValue(row, "has_percent_str")));
             Ui.Click(Ui.Field<SimpleButton>(form, "btUpdateAllColorPercents"));
             Assert.Equal("Амжилттай хууллаа!", Ui.AnswerMessageBox(DialogResult.OK));
+            Assert.Equal("Хувь оруулсан", Ui.Run(() => variants.GetRowCellValue(Modules.RowOf(variants, "ZagvarVarID", target), "has_percent_str")));
             string shares = "SELECT percent_done FROM tZagvarColor WHERE ZagvarVarID=@p0 AND UtasColorID=@p1";
             Assert.Equal(new object[] { 40m, 60m }, new[] { Db.Scalar(shares, target, blue), Db.Scalar(shares, target, red) });
             Ui.Run(() => form.Close());
