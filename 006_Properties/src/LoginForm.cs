@@ -489,7 +489,11 @@ public sealed class LoginForm : Form
 					using (MemoryStream iconStream = new MemoryStream(iconBytes, 0, iconBytes.Length))
 					{
 						iconStream.Write(iconBytes, 0, iconBytes.Length);
-						module.SetIcon(Image.FromStream(iconStream, true));
+						iconStream.Position = 0;
+						using (Image icon = Image.FromStream(iconStream, true))
+						{
+							module.SetIcon(new Bitmap(icon));
+						}
 					}
 				}
 			}
