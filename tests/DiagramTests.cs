@@ -169,7 +169,7 @@ namespace BeldeFen.Tests
                 tiles = Show(viewer, 1);
                 List<ModuleLauncher> onOne = host.Launchers.Where(l => l.GetSelectedIndex() == 1).ToList();
                 Assert.NotEmpty(onOne);
-                Assert.Equal(onOne.Select(l => l.GetModuleGuid().Value + "@" + l.ItemIndex1 + "," + l.ItemIndex2),
+                Assert.Equal(onOne.Select(l => l.GetModuleGuid().Value + "@" + l.TileX + "," + l.TileY),
                     Ui.Run(() => tiles.Select(t => t.subtitle + "@" + t.originX + "," + t.originY).ToList()));
                 // ... for each module but the own scheme's, all inside the main window.
                 Assert.Equal(Db.Scalar("SELECT COUNT(*) FROM Rm_Module WHERE ModuleGuid <> @p0", scheme.Guid), onOne.Count);
@@ -289,7 +289,7 @@ namespace BeldeFen.Tests
                 Assert.Equal(new[] { 70, 220, 140, 60 }, scheme.Tile());
                 Assert.Equal(new[] { 70, 220 }, new[] { shape.PosX, shape.PosY });
                 ModuleLauncher launcher = Launcher(host, scheme);
-                Assert.Equal(new[] { 70, 220 }, new[] { launcher.ItemIndex1, launcher.ItemIndex2 });
+                Assert.Equal(new[] { 70, 220 }, new[] { launcher.TileX, launcher.TileY });
 
                 Ui.Run(() => editor.Close());
                 Assert.True(Ui.WaitFor(() => editor.IsDisposed));
@@ -318,7 +318,7 @@ namespace BeldeFen.Tests
                 Drag(editor, 204, 230, -100, 0);
                 Assert.Equal(new[] { 40, 200, 165, 70 }, scheme.Tile());
                 Assert.Equal(165, shape.Width);
-                Assert.Equal(new[] { 165, 70 }, new[] { Launcher(host, scheme).ItemIndex3, Launcher(host, scheme).ItemIndex4 });
+                Assert.Equal(new[] { 165, 70 }, new[] { Launcher(host, scheme).TileWidth, Launcher(host, scheme).TileHeight });
                 Ui.Run(() => editor.Close());
             }
         }
@@ -379,7 +379,7 @@ namespace BeldeFen.Tests
                 Assert.True(Ui.WaitFor(() => dialog.IsDisposed));
                 Assert.Equal(new[] { 300, 310, 150, 70 }, scheme.Tile());
                 ModuleLauncher launcher = Launcher(host, scheme);
-                Assert.Equal(new[] { 300, 310, 150, 70, back.ToArgb() }, new[] { launcher.ItemIndex1, launcher.ItemIndex2, launcher.ItemIndex3, launcher.ItemIndex4, launcher.ItemIndex7 });
+                Assert.Equal(new[] { 300, 310, 150, 70, back.ToArgb() }, new[] { launcher.TileX, launcher.TileY, launcher.TileWidth, launcher.TileHeight, launcher.TileNormalBackColor });
 
                 Ui.Run(() => Mouse(editor, "OnMouseDown", MouseButtons.Left, 320, 330));
                 Ui.Post(() => Mouse(editor, "OnMouseDoubleClick", MouseButtons.Left, 320, 330, 2));

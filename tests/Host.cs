@@ -139,14 +139,14 @@ namespace BeldeFen.Tests
                 if (row["dgcshemaid"] != DBNull.Value)
                 {
                     launcher.SetSelectedIndex((int)row["dgcshemaid"]);
-                    launcher.ItemIndex1 = (int)row["dgcpointx"];
-                    launcher.ItemIndex2 = (int)row["dgcpointy"];
-                    launcher.ItemIndex3 = (int)row["dgcwidth"];
-                    launcher.ItemIndex4 = (int)row["dgcheight"];
+                    launcher.TileX = (int)row["dgcpointx"];
+                    launcher.TileY = (int)row["dgcpointy"];
+                    launcher.TileWidth = (int)row["dgcwidth"];
+                    launcher.TileHeight = (int)row["dgcheight"];
                     // The tile's back colour (ARGB); without one the painter's default stays (-1).
                     if (row["dgccolor"] != DBNull.Value)
                     {
-                        launcher.ItemIndex7 = (int)row["dgccolor"];
+                        launcher.TileNormalBackColor = (int)row["dgccolor"];
                     }
                 }
                 launchers.Add(launcher);

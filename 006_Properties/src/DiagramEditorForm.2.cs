@@ -221,15 +221,15 @@ public sealed partial class DiagramEditorForm : FormPlugin
             IsDBChanged = true;
 
             // Keeps the module copy equal to the saved row, so switching types rebuilds the tile
-            // where it was left. ItemIndex1 to 4 hold x, y, width and height.
+            // where it was left.
             foreach (ModuleLauncher nonconform in this.Document.GetNavModules())
             {
                 if (nonconform.GetModuleGuid().Value == selectedObj.Title)
                 {
-                    nonconform.ItemIndex1 = selectedObj.PosX;
-                    nonconform.ItemIndex2 = selectedObj.PosY;
-                    nonconform.ItemIndex3 = selectedObj.Width;
-                    nonconform.ItemIndex4 = selectedObj.Height;
+                    nonconform.TileX = selectedObj.PosX;
+                    nonconform.TileY = selectedObj.PosY;
+                    nonconform.TileWidth = selectedObj.Width;
+                    nonconform.TileHeight = selectedObj.Height;
                     break;
                 }
             }
@@ -545,8 +545,8 @@ public sealed partial class DiagramEditorForm : FormPlugin
 
     /// <summary>
     /// The tile comes from the second mouse-down of the double-click. On OK the tile is repainted
-    /// from its old bounds, and all ten ItemIndex values are refreshed with colours stored as ARGB
-    /// ints.
+    /// from its old bounds, and the module's ten tile values are refreshed with colours stored as
+    /// ARGB ints.
     /// </summary>
     private void OnMouseDoubleClick(object sender, MouseEventArgs e)
     {
@@ -579,16 +579,16 @@ public sealed partial class DiagramEditorForm : FormPlugin
                 {
                     if (nonconform.GetModuleGuid().Value == selectedObj.Title)
                     {
-                        nonconform.ItemIndex1 = selectedObj.PosX;
-                        nonconform.ItemIndex2 = selectedObj.PosY;
-                        nonconform.ItemIndex3 = selectedObj.Width;
-                        nonconform.ItemIndex4 = selectedObj.Height;
-                        nonconform.ItemIndex5 = selectedObj.TextColor.ToArgb();
-                        nonconform.ItemIndex6 = selectedObj.ShadowColor.ToArgb();
-                        nonconform.ItemIndex7 = selectedObj.NormalBackColor.ToArgb();
-                        nonconform.ItemIndex8 = selectedObj.ActiveBackColor.ToArgb();
-                        nonconform.ItemIndex9 = selectedObj.NormalBorderColor.ToArgb();
-                        nonconform.ItemIndex10 = selectedObj.ActiveBorderColor.ToArgb();
+                        nonconform.TileX = selectedObj.PosX;
+                        nonconform.TileY = selectedObj.PosY;
+                        nonconform.TileWidth = selectedObj.Width;
+                        nonconform.TileHeight = selectedObj.Height;
+                        nonconform.TileTextColor = selectedObj.TextColor.ToArgb();
+                        nonconform.TileShadowColor = selectedObj.ShadowColor.ToArgb();
+                        nonconform.TileNormalBackColor = selectedObj.NormalBackColor.ToArgb();
+                        nonconform.TileActiveBackColor = selectedObj.ActiveBackColor.ToArgb();
+                        nonconform.TileNormalBorderColor = selectedObj.NormalBorderColor.ToArgb();
+                        nonconform.TileActiveBorderColor = selectedObj.ActiveBorderColor.ToArgb();
                         break;
                     }
                 }
@@ -638,26 +638,26 @@ public sealed partial class DiagramEditorForm : FormPlugin
                 obj.Description = nonconform.GetDescription();
                 obj.Text = nonconform.GetFormTitle().ToUpper();
                 obj.Icon = nonconform.GetIcon();
-                obj.PosX = nonconform.ItemIndex1;
-                obj.PosY = nonconform.ItemIndex2;
-                obj.Width = nonconform.ItemIndex3;
-                obj.Height = nonconform.ItemIndex4;
+                obj.PosX = nonconform.TileX;
+                obj.PosY = nonconform.TileY;
+                obj.Width = nonconform.TileWidth;
+                obj.Height = nonconform.TileHeight;
                 obj.TextFont = CaptionFont;
-                // A stored value of -1 in ItemIndex5 to 10 keeps the ButtonPainter default colour.
+                // A stored colour of -1 keeps the ButtonPainter default colour.
                 // Because -1 is also opaque white as ARGB, that colour is never applied from
                 // storage.
-                if (nonconform.ItemIndex5 != -1)
-                    obj.TextColor = Color.FromArgb(nonconform.ItemIndex5);
-                if (nonconform.ItemIndex6 != -1)
-                    obj.ShadowColor = Color.FromArgb(nonconform.ItemIndex6);
-                if (nonconform.ItemIndex7 != -1)                    
-                    obj.NormalBackColor = Color.FromArgb(nonconform.ItemIndex7);                    
-                if (nonconform.ItemIndex8 != -1)
-                    obj.ActiveBackColor = Color.FromArgb(nonconform.ItemIndex8);
-                if (nonconform.ItemIndex9 != -1)
-                    obj.NormalBorderColor = Color.FromArgb(nonconform.ItemIndex9);                    
-                if (nonconform.ItemIndex10 != -1)
-                    obj.ActiveBorderColor = Color.FromArgb(nonconform.ItemIndex10);                    
+                if (nonconform.TileTextColor != -1)
+                    obj.TextColor = Color.FromArgb(nonconform.TileTextColor);
+                if (nonconform.TileShadowColor != -1)
+                    obj.ShadowColor = Color.FromArgb(nonconform.TileShadowColor);
+                if (nonconform.TileNormalBackColor != -1)                    
+                    obj.NormalBackColor = Color.FromArgb(nonconform.TileNormalBackColor);                    
+                if (nonconform.TileActiveBackColor != -1)
+                    obj.ActiveBackColor = Color.FromArgb(nonconform.TileActiveBackColor);
+                if (nonconform.TileNormalBorderColor != -1)
+                    obj.NormalBorderColor = Color.FromArgb(nonconform.TileNormalBorderColor);                    
+                if (nonconform.TileActiveBorderColor != -1)
+                    obj.ActiveBorderColor = Color.FromArgb(nonconform.TileActiveBorderColor);                    
                 obj.UseThemedStyle = nonconform.isActive;
                 obj.SetState(ButtonState.Normal);
                 
@@ -750,7 +750,7 @@ public sealed partial class DiagramEditorForm : FormPlugin
             dbCommand.Parameters.Add("@dgccoordinatey", System.Data.SqlDbType.Int).Value = this.Height - 100;
             dbCommand.Parameters.Add("@dgcwidth", System.Data.SqlDbType.Int).Value = 120;
             dbCommand.Parameters.Add("@dgcheight", System.Data.SqlDbType.Int).Value = 55;
-            // Must equal the ItemIndex7 value set below, which becomes NormalBackColor.
+            // Must equal the TileNormalBackColor value set below, which becomes NormalBackColor.
             dbCommand.Parameters.Add("@dgccolor", System.Data.SqlDbType.Int).Value = -14634326;
             dbCommand.Parameters.Add("@dgcnonconformtypeid", System.Data.SqlDbType.Int).Value = this.DiagramTypeLookUp.EditValue;
             dbCommand.Parameters.Add("@dgcactionplanid", System.Data.SqlDbType.Int).Value = entType.ResultsView.GetFocusedDataRow()["ID"];
@@ -780,11 +780,11 @@ public sealed partial class DiagramEditorForm : FormPlugin
                 if (nonconform.GetModuleGuid().Value == overlap)
                 {
                     nonconform.SetSelectedIndex(Convert.ToInt32(DiagramTypeLookUp.EditValue));
-                    nonconform.ItemIndex1 = 0;
-                    nonconform.ItemIndex2 = this.Height - 100;
-                    nonconform.ItemIndex3 = 120;
-                    nonconform.ItemIndex4 = 55;
-                    nonconform.ItemIndex7 = -14634326;
+                    nonconform.TileX = 0;
+                    nonconform.TileY = this.Height - 100;
+                    nonconform.TileWidth = 120;
+                    nonconform.TileHeight = 55;
+                    nonconform.TileNormalBackColor = -14634326;
 
                     obj = new ButtonPainter(this, g);
 
@@ -792,23 +792,23 @@ public sealed partial class DiagramEditorForm : FormPlugin
                     obj.Description = nonconform.GetDescription();
                     obj.Text = nonconform.GetFormTitle().ToUpper();
                     obj.Icon = nonconform.GetIcon();
-                    obj.PosX = nonconform.ItemIndex1;
-                    obj.PosY = nonconform.ItemIndex2;
-                    obj.Width = nonconform.ItemIndex3;
-                    obj.Height = nonconform.ItemIndex4;
+                    obj.PosX = nonconform.TileX;
+                    obj.PosY = nonconform.TileY;
+                    obj.Width = nonconform.TileWidth;
+                    obj.Height = nonconform.TileHeight;
                     obj.TextFont = CaptionFont;
-                    if (nonconform.ItemIndex5 != -1)
-                        obj.TextColor = Color.FromArgb(nonconform.ItemIndex5);
-                    if (nonconform.ItemIndex6 != -1)
-                        obj.ShadowColor = Color.FromArgb(nonconform.ItemIndex6);
-                    if (nonconform.ItemIndex7 != -1)
-                        obj.NormalBackColor = Color.FromArgb(nonconform.ItemIndex7);
-                    if (nonconform.ItemIndex8 != -1)
-                        obj.ActiveBackColor = Color.FromArgb(nonconform.ItemIndex8);
-                    if (nonconform.ItemIndex9 != -1)
-                        obj.NormalBorderColor = Color.FromArgb(nonconform.ItemIndex9);
-                    if (nonconform.ItemIndex10 != -1)
-                        obj.ActiveBorderColor = Color.FromArgb(nonconform.ItemIndex10);
+                    if (nonconform.TileTextColor != -1)
+                        obj.TextColor = Color.FromArgb(nonconform.TileTextColor);
+                    if (nonconform.TileShadowColor != -1)
+                        obj.ShadowColor = Color.FromArgb(nonconform.TileShadowColor);
+                    if (nonconform.TileNormalBackColor != -1)
+                        obj.NormalBackColor = Color.FromArgb(nonconform.TileNormalBackColor);
+                    if (nonconform.TileActiveBackColor != -1)
+                        obj.ActiveBackColor = Color.FromArgb(nonconform.TileActiveBackColor);
+                    if (nonconform.TileNormalBorderColor != -1)
+                        obj.NormalBorderColor = Color.FromArgb(nonconform.TileNormalBorderColor);
+                    if (nonconform.TileActiveBorderColor != -1)
+                        obj.ActiveBorderColor = Color.FromArgb(nonconform.TileActiveBorderColor);
                     obj.UseThemedStyle = nonconform.isActive;
                     obj.SetState(ButtonState.Normal);
 

@@ -275,43 +275,43 @@ public sealed partial class DiagramViewerPlugin : FormPlugin
                 }
                 // These are background-image coordinates without scrolling; the hit tests subtract
                 // ScrollX and ScrollY.
-                m.originX = mb.ItemIndex1;    // Позиция - left
-                m.originY = mb.ItemIndex2;    // Позиция - top
-                m.cellWidth = mb.ItemIndex3;  // Ширина
-                m.cellHeight = mb.ItemIndex4;  // Высота
+                m.originX = mb.TileX;    // Позиция - left
+                m.originY = mb.TileY;    // Позиция - top
+                m.cellWidth = mb.TileWidth;  // Ширина
+                m.cellHeight = mb.TileHeight;  // Высота
 
                 m.font = machineFont;
 
                 // A value of -1 keeps the CellPainter default color; any other value is read as a
                 // packed ARGB integer.
-                if (mb.ItemIndex5 != -1)
+                if (mb.TileTextColor != -1)
                 {
-                    m.foreColor = Color.FromArgb(mb.ItemIndex5);
+                    m.foreColor = Color.FromArgb(mb.TileTextColor);
                 }
 
-                if (mb.ItemIndex6 != -1)
+                if (mb.TileShadowColor != -1)
                 {
-                    m.shadowColor = Color.FromArgb(mb.ItemIndex6);
+                    m.shadowColor = Color.FromArgb(mb.TileShadowColor);
                 }
 
-                if (mb.ItemIndex7 != -1)
+                if (mb.TileNormalBackColor != -1)
                 {
-                    m.backColor = Color.FromArgb(mb.ItemIndex7);
+                    m.backColor = Color.FromArgb(mb.TileNormalBackColor);
                 }
 
-                if (mb.ItemIndex8 != -1)
+                if (mb.TileActiveBackColor != -1)
                 {
-                    m.activeBackColor = Color.FromArgb(mb.ItemIndex8);
+                    m.activeBackColor = Color.FromArgb(mb.TileActiveBackColor);
                 }
 
-                if (mb.ItemIndex9 != -1)
+                if (mb.TileNormalBorderColor != -1)
                 {
-                    m.borderColor = Color.FromArgb(mb.ItemIndex9);
+                    m.borderColor = Color.FromArgb(mb.TileNormalBorderColor);
                 }
 
-                if (mb.ItemIndex10 != -1)
+                if (mb.TileActiveBorderColor != -1)
                 {
-                    m.activeBorderColor = Color.FromArgb(mb.ItemIndex10);
+                    m.activeBorderColor = Color.FromArgb(mb.TileActiveBorderColor);
                 }
 
                 // Disabled cells are still drawn, but they ignore hover and click.
@@ -324,17 +324,17 @@ public sealed partial class DiagramViewerPlugin : FormPlugin
                 showedMachines.Add(m);
 
                 // Расчёт минимального смещения 1
-                if (mb.ItemIndex2 + mb.ItemIndex4 > minExtendTop)
+                if (mb.TileY + mb.TileHeight > minExtendTop)
                 {
                     // Tracks the lowest bottom edge (top + height) among the cells.
-                    minExtendTop = mb.ItemIndex2 + mb.ItemIndex4;
+                    minExtendTop = mb.TileY + mb.TileHeight;
                 }
 
                 // Расчёт минимального смещения 2
-                if (mb.ItemIndex1 + mb.ItemIndex3 > minExtednLeft)
+                if (mb.TileX + mb.TileWidth > minExtednLeft)
                 {
                     // Tracks the rightmost edge (left + width) among the cells.
-                    minExtednLeft = mb.ItemIndex1 + mb.ItemIndex3;
+                    minExtednLeft = mb.TileX + mb.TileWidth;
                 }
             }
         }

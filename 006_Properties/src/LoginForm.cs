@@ -441,43 +441,43 @@ public sealed class LoginForm : Form
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360715)]))
 				{
-					module.ItemIndex1 = Convert.ToInt32(row[CallerStackProbe.oz(-1145360715)]);
+					module.TileX = Convert.ToInt32(row[CallerStackProbe.oz(-1145360715)]);
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360755)]))
 				{
-					module.ItemIndex2 = Convert.ToInt32(row[CallerStackProbe.oz(-1145360755)]);
+					module.TileY = Convert.ToInt32(row[CallerStackProbe.oz(-1145360755)]);
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360763)]))
 				{
-					module.ItemIndex3 = Convert.ToInt32(row[CallerStackProbe.oz(-1145360763)]);
+					module.TileWidth = Convert.ToInt32(row[CallerStackProbe.oz(-1145360763)]);
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360751)]))
 				{
-					module.ItemIndex4 = Convert.ToInt32(row[CallerStackProbe.oz(-1145360751)]);
+					module.TileHeight = Convert.ToInt32(row[CallerStackProbe.oz(-1145360751)]);
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360788)]))
 				{
-					module.ItemIndex5 = Convert.ToInt32(row[CallerStackProbe.oz(-1145360788)]);
+					module.TileTextColor = Convert.ToInt32(row[CallerStackProbe.oz(-1145360788)]);
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360769)]))
 				{
-					module.ItemIndex6 = Convert.ToInt32(row[CallerStackProbe.oz(-1145360769)]);
+					module.TileShadowColor = Convert.ToInt32(row[CallerStackProbe.oz(-1145360769)]);
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360825)]))
 				{
-					module.ItemIndex7 = Convert.ToInt32(row[CallerStackProbe.oz(-1145360825)]);
+					module.TileNormalBackColor = Convert.ToInt32(row[CallerStackProbe.oz(-1145360825)]);
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360849)]))
 				{
-					module.ItemIndex8 = Convert.ToInt32(row[CallerStackProbe.oz(-1145360849)]);
+					module.TileActiveBackColor = Convert.ToInt32(row[CallerStackProbe.oz(-1145360849)]);
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360844)]))
 				{
-					module.ItemIndex9 = Convert.ToInt32(row[CallerStackProbe.oz(-1145360844)]);
+					module.TileNormalBorderColor = Convert.ToInt32(row[CallerStackProbe.oz(-1145360844)]);
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360866)]))
 				{
-					module.ItemIndex10 = Convert.ToInt32(row[CallerStackProbe.oz(-1145360866)]);
+					module.TileActiveBorderColor = Convert.ToInt32(row[CallerStackProbe.oz(-1145360866)]);
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145361927)]))
 				{

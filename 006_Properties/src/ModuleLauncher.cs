@@ -57,25 +57,25 @@ public sealed class ModuleLauncher
 
 	public bool isActive;
 
-	public int ItemIndex1 = -1;
+	public int TileX = -1;
 
-	public int ItemIndex2 = -1;
+	public int TileY = -1;
 
-	public int ItemIndex3 = -1;
+	public int TileWidth = -1;
 
-	public int ItemIndex4 = -1;
+	public int TileHeight = -1;
 
-	public int ItemIndex5 = -1;
+	public int TileTextColor = -1;
 
-	public int ItemIndex6 = -1;
+	public int TileShadowColor = -1;
 
-	public int ItemIndex7 = -1;
+	public int TileNormalBackColor = -1;
 
-	public int ItemIndex8 = -1;
+	public int TileActiveBackColor = -1;
 
-	public int ItemIndex9 = -1;
+	public int TileNormalBorderColor = -1;
 
-	public int ItemIndex10 = -1;
+	public int TileActiveBorderColor = -1;
 
 	public ResourceManager Resources;
 
