@@ -167,7 +167,7 @@ namespace BeldeFen.Tests
 
                 // Scheme 1 holds a tile for each module of database/99_diagramtiles.sql, and none of the own scheme.
                 tiles = Show(viewer, 1);
-                List<ModuleLauncher> onOne = host.Launchers.Where(l => l.GetSelectedIndex() == 1).ToList();
+                List<ModuleLauncher> onOne = host.Launchers.Where(l => l.GetDiagramTypeId() == 1).ToList();
                 Assert.NotEmpty(onOne);
                 Assert.Equal(onOne.Select(l => l.GetModuleGuid().Value + "@" + l.TileX + "," + l.TileY),
                     Ui.Run(() => tiles.Select(t => t.subtitle + "@" + t.originX + "," + t.originY).ToList()));
@@ -347,7 +347,7 @@ namespace BeldeFen.Tests
                 Ui.AnswerMessageBox(DialogResult.Yes);
                 Assert.True(Ui.WaitFor(() => Shape(editor, scheme) == null));
                 Assert.Empty(scheme.Tile());
-                Assert.Equal(-1, Launcher(host, scheme).GetSelectedIndex());
+                Assert.Equal(-1, Launcher(host, scheme).GetDiagramTypeId());
                 Ui.Run(() => editor.Close());
             }
         }

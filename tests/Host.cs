@@ -138,7 +138,7 @@ namespace BeldeFen.Tests
                 launcher.isActive = row["IsOperate"] != DBNull.Value && (bool)row["IsOperate"];
                 if (row["dgcshemaid"] != DBNull.Value)
                 {
-                    launcher.SetSelectedIndex((int)row["dgcshemaid"]);
+                    launcher.SetDiagramTypeId((int)row["dgcshemaid"]);
                     launcher.TileX = (int)row["dgcpointx"];
                     launcher.TileY = (int)row["dgcpointy"];
                     launcher.TileWidth = (int)row["dgcwidth"];

@@ -605,7 +605,7 @@ public sealed partial class DiagramEditorForm : FormPlugin
 
 	/// <summary>
 	/// Changing the type drops all tiles and drag state. It then rebuilds tiles from the modules
-	/// whose selected index equals the type ID. An empty selection leaves no tiles.
+	/// whose diagram type ID is the chosen one. An empty selection leaves no tiles.
 	/// </summary>
 	private void lueType_EditValueChanged(object sender, EventArgs e)
 	{
@@ -630,7 +630,7 @@ public sealed partial class DiagramEditorForm : FormPlugin
         
         foreach (ModuleLauncher nonconform in Document.GetNavModules())
         {
-            if (Convert.ToInt32(DiagramTypeLookUp.EditValue) == nonconform.GetSelectedIndex())
+            if (Convert.ToInt32(DiagramTypeLookUp.EditValue) == nonconform.GetDiagramTypeId())
             {
                 ButtonPainter obj = new ButtonPainter(this, g);
 
@@ -712,7 +712,7 @@ public sealed partial class DiagramEditorForm : FormPlugin
                     {
                         // Index -1 detaches the module from every diagram type, so it is not
                         // rebuilt.
-                        nonconform.SetSelectedIndex(-1);                            
+                        nonconform.SetDiagramTypeId(-1);                            
                     }
                 }
 
@@ -779,7 +779,7 @@ public sealed partial class DiagramEditorForm : FormPlugin
             {
                 if (nonconform.GetModuleGuid().Value == overlap)
                 {
-                    nonconform.SetSelectedIndex(Convert.ToInt32(DiagramTypeLookUp.EditValue));
+                    nonconform.SetDiagramTypeId(Convert.ToInt32(DiagramTypeLookUp.EditValue));
                     nonconform.TileX = 0;
                     nonconform.TileY = this.Height - 100;
                     nonconform.TileWidth = 120;

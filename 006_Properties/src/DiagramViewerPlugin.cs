@@ -246,11 +246,11 @@ public sealed partial class DiagramViewerPlugin : FormPlugin
         CellPainter m;
         Int32 minExtendTop = 0;
         Int32 minExtednLeft = 0;
-        // Only modules whose GetSelectedIndex equals the selected scheme IDENT become cells.
+        // Only modules whose GetDiagramTypeId equals the selected scheme IDENT become cells.
         foreach (ModuleLauncher mb in DiagramSource.GetNavModules())
         {
             // Если диаграмма выбрана 
-            if (!NULL.Contains(searchLookUpEdit1.EditValue) && Convert.ToInt32(searchLookUpEdit1.EditValue) == mb.GetSelectedIndex())
+            if (!NULL.Contains(searchLookUpEdit1.EditValue) && Convert.ToInt32(searchLookUpEdit1.EditValue) == mb.GetDiagramTypeId())
             {
                 // Создание объекта класса механизма
                 m = new CellPainter(this, dialogGraph, dgvGraph);

@@ -437,7 +437,7 @@ public sealed class LoginForm : Form
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145357625)]))
 				{
-					module.SetSelectedIndex(Convert.ToInt32(row[CallerStackProbe.oz(-1145357625)]));
+					module.SetDiagramTypeId(Convert.ToInt32(row[CallerStackProbe.oz(-1145357625)]));
 				}
 				if (!FormPlugin.NULL.Contains(row[CallerStackProbe.oz(-1145360715)]))
 				{

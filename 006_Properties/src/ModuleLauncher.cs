@@ -21,7 +21,7 @@ public sealed class ModuleLauncher
 	/// </summary>
 	public static SqlConnection SharedConnection;
 
-	private int selectedIndex = -1;
+	private int diagramTypeId = -1;
 
 	public Assembly PluginAssembly;
 
@@ -209,14 +209,14 @@ public sealed class ModuleLauncher
 		menuGroup = str;
 	}
 
-	public int GetSelectedIndex()
+	public int GetDiagramTypeId()
 	{
-		return selectedIndex;
+		return diagramTypeId;
 	}
 
-	public void SetSelectedIndex(int i)
+	public void SetDiagramTypeId(int i)
 	{
-		selectedIndex = i;
+		diagramTypeId = i;
 	}
 
 	public Common_Output EnsureModuleLoaded()
