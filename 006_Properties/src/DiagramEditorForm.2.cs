@@ -222,14 +222,14 @@ public sealed partial class DiagramEditorForm : FormPlugin
 
             // Keeps the module copy equal to the saved row, so switching types rebuilds the tile
             // where it was left.
-            foreach (ModuleLauncher nonconform in this.Document.GetNavModules())
+            foreach (ModuleLauncher module in this.Document.GetNavModules())
             {
-                if (nonconform.GetModuleGuid().Value == selectedObj.Title)
+                if (module.GetModuleGuid().Value == selectedObj.Title)
                 {
-                    nonconform.TileX = selectedObj.PosX;
-                    nonconform.TileY = selectedObj.PosY;
-                    nonconform.TileWidth = selectedObj.Width;
-                    nonconform.TileHeight = selectedObj.Height;
+                    module.TileX = selectedObj.PosX;
+                    module.TileY = selectedObj.PosY;
+                    module.TileWidth = selectedObj.Width;
+                    module.TileHeight = selectedObj.Height;
                     break;
                 }
             }
@@ -575,20 +575,20 @@ public sealed partial class DiagramEditorForm : FormPlugin
                 selectedObj.DrawBackground(origX, origY, origWidth, origHeight);
                 selectedObj.SetStateForced(ButtonState.Normal, true);
 
-                foreach (ModuleLauncher nonconform in this.Document.GetNavModules())
+                foreach (ModuleLauncher module in this.Document.GetNavModules())
                 {
-                    if (nonconform.GetModuleGuid().Value == selectedObj.Title)
+                    if (module.GetModuleGuid().Value == selectedObj.Title)
                     {
-                        nonconform.TileX = selectedObj.PosX;
-                        nonconform.TileY = selectedObj.PosY;
-                        nonconform.TileWidth = selectedObj.Width;
-                        nonconform.TileHeight = selectedObj.Height;
-                        nonconform.TileTextColor = selectedObj.TextColor.ToArgb();
-                        nonconform.TileShadowColor = selectedObj.ShadowColor.ToArgb();
-                        nonconform.TileNormalBackColor = selectedObj.NormalBackColor.ToArgb();
-                        nonconform.TileActiveBackColor = selectedObj.ActiveBackColor.ToArgb();
-                        nonconform.TileNormalBorderColor = selectedObj.NormalBorderColor.ToArgb();
-                        nonconform.TileActiveBorderColor = selectedObj.ActiveBorderColor.ToArgb();
+                        module.TileX = selectedObj.PosX;
+                        module.TileY = selectedObj.PosY;
+                        module.TileWidth = selectedObj.Width;
+                        module.TileHeight = selectedObj.Height;
+                        module.TileTextColor = selectedObj.TextColor.ToArgb();
+                        module.TileShadowColor = selectedObj.ShadowColor.ToArgb();
+                        module.TileNormalBackColor = selectedObj.NormalBackColor.ToArgb();
+                        module.TileActiveBackColor = selectedObj.ActiveBackColor.ToArgb();
+                        module.TileNormalBorderColor = selectedObj.NormalBorderColor.ToArgb();
+                        module.TileActiveBorderColor = selectedObj.ActiveBorderColor.ToArgb();
                         break;
                     }
                 }
@@ -628,37 +628,37 @@ public sealed partial class DiagramEditorForm : FormPlugin
         // Saved so the next opening preselects this type through OnTimer.
         FormPlugin.DefaultSettings.ActiveDiagramTypeID = Convert.ToInt32(DiagramTypeLookUp.EditValue);
         
-        foreach (ModuleLauncher nonconform in Document.GetNavModules())
+        foreach (ModuleLauncher module in Document.GetNavModules())
         {
-            if (Convert.ToInt32(DiagramTypeLookUp.EditValue) == nonconform.GetDiagramTypeId())
+            if (Convert.ToInt32(DiagramTypeLookUp.EditValue) == module.GetDiagramTypeId())
             {
                 ButtonPainter obj = new ButtonPainter(this, g);
 
-                obj.Title = nonconform.GetModuleGuid().Value;
-                obj.Description = nonconform.GetDescription();
-                obj.Text = nonconform.GetFormTitle().ToUpper();
-                obj.Icon = nonconform.GetIcon();
-                obj.PosX = nonconform.TileX;
-                obj.PosY = nonconform.TileY;
-                obj.Width = nonconform.TileWidth;
-                obj.Height = nonconform.TileHeight;
+                obj.Title = module.GetModuleGuid().Value;
+                obj.Description = module.GetDescription();
+                obj.Text = module.GetFormTitle().ToUpper();
+                obj.Icon = module.GetIcon();
+                obj.PosX = module.TileX;
+                obj.PosY = module.TileY;
+                obj.Width = module.TileWidth;
+                obj.Height = module.TileHeight;
                 obj.TextFont = CaptionFont;
                 // A stored colour of -1 keeps the ButtonPainter default colour.
                 // Because -1 is also opaque white as ARGB, that colour is never applied from
                 // storage.
-                if (nonconform.TileTextColor != -1)
-                    obj.TextColor = Color.FromArgb(nonconform.TileTextColor);
-                if (nonconform.TileShadowColor != -1)
-                    obj.ShadowColor = Color.FromArgb(nonconform.TileShadowColor);
-                if (nonconform.TileNormalBackColor != -1)                    
-                    obj.NormalBackColor = Color.FromArgb(nonconform.TileNormalBackColor);                    
-                if (nonconform.TileActiveBackColor != -1)
-                    obj.ActiveBackColor = Color.FromArgb(nonconform.TileActiveBackColor);
-                if (nonconform.TileNormalBorderColor != -1)
-                    obj.NormalBorderColor = Color.FromArgb(nonconform.TileNormalBorderColor);                    
-                if (nonconform.TileActiveBorderColor != -1)
-                    obj.ActiveBorderColor = Color.FromArgb(nonconform.TileActiveBorderColor);                    
-                obj.UseThemedStyle = nonconform.isActive;
+                if (module.TileTextColor != -1)
+                    obj.TextColor = Color.FromArgb(module.TileTextColor);
+                if (module.TileShadowColor != -1)
+                    obj.ShadowColor = Color.FromArgb(module.TileShadowColor);
+                if (module.TileNormalBackColor != -1)                    
+                    obj.NormalBackColor = Color.FromArgb(module.TileNormalBackColor);                    
+                if (module.TileActiveBackColor != -1)
+                    obj.ActiveBackColor = Color.FromArgb(module.TileActiveBackColor);
+                if (module.TileNormalBorderColor != -1)
+                    obj.NormalBorderColor = Color.FromArgb(module.TileNormalBorderColor);                    
+                if (module.TileActiveBorderColor != -1)
+                    obj.ActiveBorderColor = Color.FromArgb(module.TileActiveBorderColor);                    
+                obj.UseThemedStyle = module.isActive;
                 obj.SetState(ButtonState.Normal);
                 
                 listObj.Add(obj);
@@ -706,13 +706,13 @@ public sealed partial class DiagramEditorForm : FormPlugin
 
                 IsDBChanged = true;
 
-                foreach (ModuleLauncher nonconform in this.Document.GetNavModules())
+                foreach (ModuleLauncher module in this.Document.GetNavModules())
                 {
-                    if (nonconform.GetModuleGuid().Value == this.listObj[i].Title)
+                    if (module.GetModuleGuid().Value == this.listObj[i].Title)
                     {
                         // Index -1 detaches the module from every diagram type, so it is not
                         // rebuilt.
-                        nonconform.SetDiagramTypeId(-1);                            
+                        module.SetDiagramTypeId(-1);                            
                     }
                 }
 
@@ -771,45 +771,45 @@ public sealed partial class DiagramEditorForm : FormPlugin
 
             // Read before the dialog is disposed. If no module GUID matches this name, the row is
             // saved but no tile appears.
-            string overlap = entType.ResultsView.GetFocusedDataRow()["tpname"].ToString();
+            string moduleGuid = entType.ResultsView.GetFocusedDataRow()["tpname"].ToString();
 
             entType.Dispose();
 
-            foreach (ModuleLauncher nonconform in this.Document.GetNavModules())
+            foreach (ModuleLauncher module in this.Document.GetNavModules())
             {
-                if (nonconform.GetModuleGuid().Value == overlap)
+                if (module.GetModuleGuid().Value == moduleGuid)
                 {
-                    nonconform.SetDiagramTypeId(Convert.ToInt32(DiagramTypeLookUp.EditValue));
-                    nonconform.TileX = 0;
-                    nonconform.TileY = this.Height - 100;
-                    nonconform.TileWidth = 120;
-                    nonconform.TileHeight = 55;
-                    nonconform.TileNormalBackColor = -14634326;
+                    module.SetDiagramTypeId(Convert.ToInt32(DiagramTypeLookUp.EditValue));
+                    module.TileX = 0;
+                    module.TileY = this.Height - 100;
+                    module.TileWidth = 120;
+                    module.TileHeight = 55;
+                    module.TileNormalBackColor = -14634326;
 
                     obj = new ButtonPainter(this, g);
 
-                    obj.Title = nonconform.GetModuleGuid().Value;
-                    obj.Description = nonconform.GetDescription();
-                    obj.Text = nonconform.GetFormTitle().ToUpper();
-                    obj.Icon = nonconform.GetIcon();
-                    obj.PosX = nonconform.TileX;
-                    obj.PosY = nonconform.TileY;
-                    obj.Width = nonconform.TileWidth;
-                    obj.Height = nonconform.TileHeight;
+                    obj.Title = module.GetModuleGuid().Value;
+                    obj.Description = module.GetDescription();
+                    obj.Text = module.GetFormTitle().ToUpper();
+                    obj.Icon = module.GetIcon();
+                    obj.PosX = module.TileX;
+                    obj.PosY = module.TileY;
+                    obj.Width = module.TileWidth;
+                    obj.Height = module.TileHeight;
                     obj.TextFont = CaptionFont;
-                    if (nonconform.TileTextColor != -1)
-                        obj.TextColor = Color.FromArgb(nonconform.TileTextColor);
-                    if (nonconform.TileShadowColor != -1)
-                        obj.ShadowColor = Color.FromArgb(nonconform.TileShadowColor);
-                    if (nonconform.TileNormalBackColor != -1)
-                        obj.NormalBackColor = Color.FromArgb(nonconform.TileNormalBackColor);
-                    if (nonconform.TileActiveBackColor != -1)
-                        obj.ActiveBackColor = Color.FromArgb(nonconform.TileActiveBackColor);
-                    if (nonconform.TileNormalBorderColor != -1)
-                        obj.NormalBorderColor = Color.FromArgb(nonconform.TileNormalBorderColor);
-                    if (nonconform.TileActiveBorderColor != -1)
-                        obj.ActiveBorderColor = Color.FromArgb(nonconform.TileActiveBorderColor);
-                    obj.UseThemedStyle = nonconform.isActive;
+                    if (module.TileTextColor != -1)
+                        obj.TextColor = Color.FromArgb(module.TileTextColor);
+                    if (module.TileShadowColor != -1)
+                        obj.ShadowColor = Color.FromArgb(module.TileShadowColor);
+                    if (module.TileNormalBackColor != -1)
+                        obj.NormalBackColor = Color.FromArgb(module.TileNormalBackColor);
+                    if (module.TileActiveBackColor != -1)
+                        obj.ActiveBackColor = Color.FromArgb(module.TileActiveBackColor);
+                    if (module.TileNormalBorderColor != -1)
+                        obj.NormalBorderColor = Color.FromArgb(module.TileNormalBorderColor);
+                    if (module.TileActiveBorderColor != -1)
+                        obj.ActiveBorderColor = Color.FromArgb(module.TileActiveBorderColor);
+                    obj.UseThemedStyle = module.isActive;
                     obj.SetState(ButtonState.Normal);
 
                     listObj.Add(obj);
