@@ -10,7 +10,7 @@ using System.Drawing;
 public sealed class CellPainter {
 	// متغیرها
 	public	Control			control		= null;		// کنترل
-	public	ModuleLauncher	painter;
+	public	ModuleLauncher	module;
 	public	int				cellWidth	= 120;		// طول چک باکس
 	public	int				cellHeight	= 50;		// عرض چک باکس
 	public	int				padding		= 4;		// فاصله از لبه تا چک باکس

@@ -256,7 +256,7 @@ public sealed partial class DiagramViewerPlugin : FormPlugin
                 m = new CellPainter(this, dialogGraph, dgvGraph);
 
                 // Свойства объекта класса механизма
-                m.painter = mb;
+                m.module = mb;
                 m.subtitle = mb.GetModuleGuid().Value;
                 m.hint = mb.GetDescription();
                 m.caption = mb.GetFormTitle().ToUpper();
@@ -409,7 +409,7 @@ public sealed partial class DiagramViewerPlugin : FormPlugin
                 }
 
                 // Открываю модуль механизма
-                m.painter.OnItemClick(DiagramSource, null);
+                m.module.OnItemClick(DiagramSource, null);
                 return;
             }
         }
