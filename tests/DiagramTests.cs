@@ -79,7 +79,7 @@ namespace BeldeFen.Tests
         /// <summary>The home diagram once its scheme list is loaded (MainForm_Shown's Reload).</summary>
         private static DiagramViewerPlugin Viewer(Host host)
         {
-            DiagramViewerPlugin viewer = Ui.Field<DiagramViewerPlugin>(host.Main, "_ll");
+            DiagramViewerPlugin viewer = Ui.Field<DiagramViewerPlugin>(host.Main, "diagramViewer");
             LookUpEdit schemes = Ui.Field<LookUpEdit>(viewer, "searchLookUpEdit1");
             Assert.True(Ui.WaitFor(() => schemes.Properties.DataSource != null && Ui.Field<Graphics>(viewer, "dgvGraph") != null));
             return viewer;

@@ -166,7 +166,7 @@ namespace BeldeFen.Tests
 
         private static SimpleButton UpdateButton(Host host)
         {
-            return Ui.Field<SimpleButton>(Ui.Field<DiagramViewerPlugin>(host.Main, "_ll"), "simpleButton2");
+            return Ui.Field<SimpleButton>(Ui.Field<DiagramViewerPlugin>(host.Main, "diagramViewer"), "simpleButton2");
         }
 
         [Fact]

@@ -39,7 +39,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
         _FormPlugins = value;
     }
 
-    DiagramViewerPlugin _ll;
+    DiagramViewerPlugin diagramViewer;
     private bool firststart;
     private int maxpercent;
     private int onepercent;
@@ -119,12 +119,12 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
 
         com_actions.com_actions.LoadParams();
 
-        _ll = new DiagramViewerPlugin();
-        _ll.Conn = FormPlugin.DBRes.conn;
+        diagramViewer = new DiagramViewerPlugin();
+        diagramViewer.Conn = FormPlugin.DBRes.conn;
 
-        _ll.DiagramSource = this;
-        _ll.MdiParent = this;
-        _ll.Show();
+        diagramViewer.DiagramSource = this;
+        diagramViewer.MdiParent = this;
+        diagramViewer.Show();
 
         this.xtraTabbedMdiManager1.Pages[0].AllowPin = true;
         this.xtraTabbedMdiManager1.Pages[0].Pinned = true;
@@ -177,7 +177,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
         BarLocalizer.Active = new BarStringLocalizer();
         PreviewLocalizer.Active = new PreviewStringLocalizer();
         com_actions.com_actions.LoadStaffs();
-        _ll.Reload();
+        diagramViewer.Reload();
 
         if (FormPlugin.DefaultSettings.is_use_strict_pass)
         {
@@ -463,9 +463,9 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
 
     private void bbi_dashboard_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-        if (_ll != null && !_ll.IsDisposed)
+        if (diagramViewer != null && !diagramViewer.IsDisposed)
         {
-            _ll.OpenUserManuals();
+            diagramViewer.OpenUserManuals();
         }
     }
 
