@@ -318,14 +318,14 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
         }
     }
 
-    public void LogMessage(string cll, bool str, bool showinmessagex)
+    public void LogMessage(string text, bool toDb, bool noPopup)
     {
         // Workers log too; the status bar is the window's thread's.
-        if (InvokeRequired) { Invoke(new TOnWriteLog(LogMessage), cll, str, showinmessagex); return; }
-        if (str)
+        if (InvokeRequired) { Invoke(new TOnWriteLog(LogMessage), text, toDb, noPopup); return; }
+        if (toDb)
         {
             SqlCommand cmd = new SqlCommand("INSERT INTO srlogs (logtext, createdate) VALUES (@log_text, @createdate)", FormPlugin.DBRes.conn);
-            cmd.Parameters.Add("log_text", SqlDbType.NVarChar, 500).Value = cll;
+            cmd.Parameters.Add("log_text", SqlDbType.NVarChar, 500).Value = text;
             cmd.Parameters.Add("createdate", SqlDbType.DateTime).Value = DateTime.Now;
             try
             {
@@ -342,7 +342,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
             bbi_Information.Glyph = (System.Drawing.Image)_static.rm.GetObject("Image_info_16x16.png");
         }
 
-        if (!showinmessagex) FormPlugin.SetOrShowErrMsg(cll);
+        if (!noPopup) FormPlugin.SetOrShowErrMsg(text);
     }
 
     private void bbi_checkrefresh_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
