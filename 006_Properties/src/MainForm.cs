@@ -944,9 +944,9 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
         }
     }
 
-    void _static_onSRLOG(string errmsg, string method)
+    void _static_onSRLOG(string action, string msg)
     {
-        com_actions.com_actions.SRLOG(errmsg, method);
+        com_actions.com_actions.SRLOG(action, msg);
     }
 
     private void bgr_checker_DoWork(object sender, DoWorkEventArgs e)
