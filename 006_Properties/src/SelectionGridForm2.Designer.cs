@@ -55,23 +55,23 @@ public sealed class SelectionGridForm2 : FormPlugin
 
     private string GetSelectedText(GridView view)
     {
-        string text = CallerStackProbe.oz(-1145363049);
-        string text2 = CallerStackProbe.oz(-1145363089);
-        string text3 = string.Empty;
+        string cellSeparator = CallerStackProbe.oz(-1145363049);
+        string rowSeparator = CallerStackProbe.oz(-1145363089);
+        string selectedText = string.Empty;
         for (int i = 0; i < view.SelectedRowsCount; i++)
         {
-            int num = view.GetSelectedRows()[i];
-            string text4 = string.Empty;
-            foreach (GridColumn gridColumn in view.GetSelectedCells(num))
+            int rowHandle = view.GetSelectedRows()[i];
+            string rowText = string.Empty;
+            foreach (GridColumn gridColumn in view.GetSelectedCells(rowHandle))
             {
-                text4 = text4 + ((text4 != string.Empty) ? text : string.Empty) +
-                        view.GetRowCellDisplayText(num, gridColumn);
+                rowText = rowText + ((rowText != string.Empty) ? cellSeparator : string.Empty) +
+                        view.GetRowCellDisplayText(rowHandle, gridColumn);
             }
 
-            text3 = text3 + ((text3 != string.Empty) ? text2 : string.Empty) + text4;
+            selectedText = selectedText + ((selectedText != string.Empty) ? rowSeparator : string.Empty) + rowText;
         }
 
-        return text3;
+        return selectedText;
     }
 
     private void ResultsView_KeyDown(object sender, KeyEventArgs e)
