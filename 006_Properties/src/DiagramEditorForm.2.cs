@@ -670,7 +670,7 @@ public sealed partial class DiagramEditorForm : FormPlugin
     /// Removes the last released tile after confirmation. It does nothing when no tile was released
     /// yet or the list is empty.
     /// </summary>
-    private void OnButton1Click(object sender, EventArgs e)
+    private void OnDeleteButtonClick(object sender, EventArgs e)
     {
         if (this.currName == String.Empty || this.listObj.Count == 0)
             return;
@@ -732,7 +732,7 @@ public sealed partial class DiagramEditorForm : FormPlugin
     /// Adds the chosen entry at the left edge, 100 pixels above the form bottom, sized 120 by 55.
     /// The database row and the module copy below must get the same values.
     /// </summary>
-    private void OnButton2Click(object sender, EventArgs e)
+    private void OnAddButtonClick(object sender, EventArgs e)
     {            
 		if (FormPlugin.NULL.Contains(DiagramTypeLookUp.EditValue))
 		{

@@ -78,7 +78,7 @@ partial class DiagramEditorForm
         this.simpleButton1.Size = new System.Drawing.Size(25, 23);
         this.simpleButton1.TabIndex = 13;
         this.simpleButton1.Text = "X";
-        this.simpleButton1.Click += new System.EventHandler(this.OnButton1Click);
+        this.simpleButton1.Click += new System.EventHandler(this.OnDeleteButtonClick);
         // 
         // simpleButton2
         // 
@@ -109,7 +109,7 @@ partial class DiagramEditorForm
         this.simpleButton2.Size = new System.Drawing.Size(25, 23);
         this.simpleButton2.TabIndex = 12;
         this.simpleButton2.Text = "+";
-        this.simpleButton2.Click += new System.EventHandler(this.OnButton2Click);
+        this.simpleButton2.Click += new System.EventHandler(this.OnAddButtonClick);
         // 
         // DiagramTypeLookUp
         // 
