@@ -81,7 +81,7 @@ public sealed class ButtonPainter
 	{
 		using (Pen pen = new Pen(myColor, nPenWidth))
 		{
-			g.DrawRectangle(pen, nPosX + Convert.ToInt32((decimal)nPenWidth / new decimal(2)), nPosY + Convert.ToInt32((decimal)nPenWidth / new decimal(2)), nWidth - nPenWidth, nHeight - nPenWidth);
+			g.DrawRectangle(pen, nPosX + Convert.ToInt32(nPenWidth / new decimal(2)), nPosY + Convert.ToInt32(nPenWidth / new decimal(2)), nWidth - nPenWidth, nHeight - nPenWidth);
 		}
 	}
 

@@ -85,8 +85,8 @@ public sealed class CellPainter {
 	// عناصر صفحنه و صفحه مجازی را تولید میکند اگر لازم باشد
 	public void Paint(ButtonState Ind, bool bForceCreateState) {
 		// کار لازم است؟
-		int posY = (originY - ((DiagramViewerPlugin)(object)control).ScrollY);
-		int posX = (originX - ((DiagramViewerPlugin)(object)control).ScrollX);
+		int posY = (originY - ((DiagramViewerPlugin)control).ScrollY);
+		int posX = (originX - ((DiagramViewerPlugin)control).ScrollX);
 		// Repeating the same state does nothing unless a redraw is forced.
 		if(Ind == lastState & !bForceCreateState)
 			return;
@@ -138,14 +138,14 @@ public sealed class CellPainter {
 	}
 	// احیا قاب
 	public void Draw() {
-		int YPlus = originY - ((DiagramViewerPlugin)(object)control).ScrollY;
-		int XPlus = originX - ((DiagramViewerPlugin)(object)control).ScrollX;
+		int YPlus = originY - ((DiagramViewerPlugin)control).ScrollY;
+		int XPlus = originX - ((DiagramViewerPlugin)control).ScrollX;
 		DrawBackground(XPlus, YPlus, cellWidth, cellHeight);
 	}
 	// احیا ناحیه
 	public void DrawBackground(int x, int y, int width, int height) {
 		// Copies the same rectangle from the page image, wiping the cell back to the page.
-		backGraphics.DrawImage(((DiagramViewerPlugin)(object)control).PageImage, new Rectangle(x, y, width, height), new Rectangle(x, y, width, height), GraphicsUnit.Pixel);
+		backGraphics.DrawImage(((DiagramViewerPlugin)control).PageImage, new Rectangle(x, y, width, height), new Rectangle(x, y, width, height), GraphicsUnit.Pixel);
 	}
 
 	// ازاد سازی

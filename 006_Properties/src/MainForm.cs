@@ -369,7 +369,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
             {
                 if (module.GetModuleGuid().Value == iid)
                 {
-                    module.OnNavBarLinkClick(this, (NavBarLinkEventArgs)null);
+                    module.OnNavBarLinkClick(this, null);
                 }
             }
         }
@@ -480,7 +480,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
         {
             if (pg.GetDescription() == formname)
             {
-                pg.OnNavBarLinkClick(this, new NavBarLinkEventArgs((NavBarItemLink)null));
+                pg.OnNavBarLinkClick(this, new NavBarLinkEventArgs(null));
                 return;
             }
         }

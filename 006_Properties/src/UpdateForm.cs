@@ -331,7 +331,7 @@ public sealed class UpdateForm : FormPlugin
 						x.FILENAME = dr[CallerStackProbe.oz(-1145365111)].ToString().Trim();
 						x.DESC = dr[CallerStackProbe.oz(-1145369738)].ToString().Trim();
 
-						if (dsXMLFile.Tables[CallerStackProbe.oz(-1145365062)].Columns.Contains(CallerStackProbe.oz(-1145369789)) && !((List<object>)NULL).Contains(dr[CallerStackProbe.oz(-1145369789)])) x.URGENT = Convert.ToInt32(dr[CallerStackProbe.oz(-1145369789)]);
+						if (dsXMLFile.Tables[CallerStackProbe.oz(-1145365062)].Columns.Contains(CallerStackProbe.oz(-1145369789)) && !NULL.Contains(dr[CallerStackProbe.oz(-1145369789)])) x.URGENT = Convert.ToInt32(dr[CallerStackProbe.oz(-1145369789)]);
 
 						_XMLLIST.Add(x);
 					}
@@ -347,7 +347,7 @@ public sealed class UpdateForm : FormPlugin
 					x.FILENAME = dr[CallerStackProbe.oz(-1145365111)].ToString().Trim();
 					x.DESC = dr[CallerStackProbe.oz(-1145369738)].ToString().Trim();
 
-					if (dsXMLFile.Tables[CallerStackProbe.oz(-1145365062)].Columns.Contains(CallerStackProbe.oz(-1145369789)) && !((List<object>)NULL).Contains(dr[CallerStackProbe.oz(-1145369789)])) x.URGENT = Convert.ToInt32(dr[CallerStackProbe.oz(-1145369789)]);
+					if (dsXMLFile.Tables[CallerStackProbe.oz(-1145365062)].Columns.Contains(CallerStackProbe.oz(-1145369789)) && !NULL.Contains(dr[CallerStackProbe.oz(-1145369789)])) x.URGENT = Convert.ToInt32(dr[CallerStackProbe.oz(-1145369789)]);
 
 					_XMLLIST.Add(x);
 				}
