@@ -358,7 +358,7 @@ namespace FenlenixMachine
             }
             // The dialog can change groups even when it is cancelled, so the lookup is reloaded
             // whatever the dialog result.
-            if ((bool)frm.IsGroupChanged)
+            if (frm.IsGroupChanged)
             {
                 DBRes.Fill(ds, "SELECT * FROM tFenlenixMachineGroup ORDER BY GroupName", "smg");
                 lueSMG.DataSource = ds.Tables["smg"];
@@ -493,11 +493,11 @@ namespace FenlenixMachine
             if (IsChoose)
             {
                 if (IsChangedDB)
-                    resultList[2] = (int)1;
+                    resultList[2] = 1;
 
                 if (DialogResult == DialogResult.OK)
                 {
-                    resultList[0] = (int)1;
+                    resultList[0] = 1;
                 }
             }
         }

@@ -368,7 +368,7 @@ namespace UtasColor
             cmd.Parameters.Add("@UtasColorID", SqlDbType.Int).Value = gvColor.GetRowCellValue(e.RowHandle, "UtasColorID");
             try
             {
-                SqlDataReader reader = cmd.ExecuteReader() as SqlDataReader;
+                SqlDataReader reader = cmd.ExecuteReader();
                 // No affected rows means the row was deleted elsewhere after the list was loaded,
                 // so the list is reloaded to drop it.
                 if (reader.RecordsAffected == 0)

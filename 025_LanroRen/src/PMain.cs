@@ -399,7 +399,7 @@ namespace LanroRen
 
             // The empty-selection check only decides whether to go on. The id sent below comes
             // from the focused data row.
-            if (((GridView)this.viewTsehGroup).GetSelectedRows().Length == 0)//Нет вызбранных строк на удаление
+            if (this.viewTsehGroup.GetSelectedRows().Length == 0)//Нет вызбранных строк на удаление
             {
                 return;
             }
@@ -519,7 +519,7 @@ namespace LanroRen
         private void btnTgDel_Click(object sender, EventArgs e)
         {
 
-            if (((GridView)this.viewGpt).GetSelectedRows().Length == 0)//Нет вызбранных строк на удаление
+            if (this.viewGpt.GetSelectedRows().Length == 0)//Нет вызбранных строк на удаление
             {
                 return;
             }
@@ -531,7 +531,7 @@ namespace LanroRen
             }
 
             // The id is read from the first selected row.
-            var cmd = new SqlCommand(GpDelSQL+ ((GridView)this.viewGpt).GetRowCellValue(this.viewGpt.GetSelectedRows()[0], IdField), Conn);
+            var cmd = new SqlCommand(GpDelSQL+ this.viewGpt.GetRowCellValue(this.viewGpt.GetSelectedRows()[0], IdField), Conn);
             try
             {
                 cmd.ExecuteNonQuery();
@@ -813,7 +813,7 @@ namespace LanroRen
        
         private void btnUserBranchDel_Click(object sender, EventArgs e)
         {
-            if (((GridView)this.viewUserBranch).GetSelectedRows().Length == 0)//Нет вызбранных строк на удаление
+            if (this.viewUserBranch.GetSelectedRows().Length == 0)//Нет вызбранных строк на удаление
             {
                 return;
             }
