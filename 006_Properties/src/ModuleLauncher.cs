@@ -264,12 +264,12 @@ public sealed class ModuleLauncher
 		return common_Output;
 	}
 
-	public void OnNavBarLinkClick(object obj, NavBarLinkEventArgs navBarLinkEventArgs)
+	public void OnNavBarLinkClick(object sender, NavBarLinkEventArgs e)
 	{
 		ShowModule();
 	}
 
-	public void OnItemClick(object obj, ItemClickEventArgs itemClickEventArgs)
+	public void OnItemClick(object sender, ItemClickEventArgs e)
 	{
 		ShowModule();
 	}
@@ -314,12 +314,12 @@ public sealed class ModuleLauncher
 		GetPlugin().Activate();
 	}
 
-	public ModuleResult RunModuleDialog(object obj, object[] objectArray)
+	public ModuleResult RunModuleDialog(object sender, object[] args)
 	{
-		return RunModuleDialogCore(obj, objectArray);
+		return RunModuleDialogCore(sender, args);
 	}
 
-	private ModuleResult RunModuleDialogCore(object obj, object[] objectArray)
+	private ModuleResult RunModuleDialogCore(object sender, object[] args)
 	{
 		if (pluginType == null)
 		{
@@ -344,18 +344,18 @@ public sealed class ModuleLauncher
 		GetPlugin().Conn = SharedConnection;
 		GetPlugin().ModuleGUID = GetModuleGuid();
 		GetPlugin().SetPermissionVars(GetBaseName());
-		ModuleResult result = GetPlugin().ShowDialog(obj, objectArray);
+		ModuleResult result = GetPlugin().ShowDialog(sender, args);
 		GetPlugin().Dispose();
 		SetPlugin(null);
 		return result;
 	}
 
-	public ModuleResult RunModuleDialogByName(object obj, string str, object[] objectArray)
+	public ModuleResult RunModuleDialogByName(object sender, string formName, object[] args)
 	{
-		return RunModuleDialogByNameCore(obj, str, objectArray);
+		return RunModuleDialogByNameCore(sender, formName, args);
 	}
 
-	private ModuleResult RunModuleDialogByNameCore(object obj, string str, object[] objectArray)
+	private ModuleResult RunModuleDialogByNameCore(object sender, string formName, object[] args)
 	{
 		if (pluginType == null)
 		{
@@ -379,7 +379,7 @@ public sealed class ModuleLauncher
 		Type[] types = PluginAssembly.GetTypes();
 		foreach (Type type in types)
 		{
-			if (!(type.Name.ToLower() == str.ToLower()))
+			if (!(type.Name.ToLower() == formName.ToLower()))
 			{
 				continue;
 			}
@@ -388,8 +388,8 @@ public sealed class ModuleLauncher
 			plugin = (FormPlugin)Activator.CreateInstance(type);
 			plugin.Conn = SharedConnection;
 			plugin.SetPermissionVars(GetBaseName());
-			plugin.paramList = objectArray;
-			ModuleResult result = plugin.ShowDialog(obj, objectArray);
+			plugin.paramList = args;
+			ModuleResult result = plugin.ShowDialog(sender, args);
 			plugin.Dispose();
 			plugin = null;
 			return result;
@@ -397,12 +397,12 @@ public sealed class ModuleLauncher
 		return new ModuleResult(ModuleResultType.CLOSE);
 	}
 
-	public ModuleResult RunModuleDialogByNameWithParent(object obj, string str, XtraForm xtraForm, object[] objectArray)
+	public ModuleResult RunModuleDialogByNameWithParent(object sender, string formName, XtraForm parent, object[] args)
 	{
-		return RunModuleDialogByNameWithParentCore(obj, str, xtraForm, objectArray);
+		return RunModuleDialogByNameWithParentCore(sender, formName, parent, args);
 	}
 
-	private ModuleResult RunModuleDialogByNameWithParentCore(object obj, string str, XtraForm xtraForm, object[] objectArray)
+	private ModuleResult RunModuleDialogByNameWithParentCore(object sender, string formName, XtraForm parent, object[] args)
 	{
 		if (pluginType == null)
 		{
@@ -423,18 +423,18 @@ public sealed class ModuleLauncher
 		Type[] types = PluginAssembly.GetTypes();
 		foreach (Type type in types)
 		{
-			if (!(type.Name.ToLower() == str.ToLower()))
+			if (!(type.Name.ToLower() == formName.ToLower()))
 			{
 				continue;
 			}
 			plugin = (FormPlugin)Activator.CreateInstance(type);
 			plugin.Conn = SharedConnection;
 			plugin.SetPermissionVars(GetBaseName());
-			plugin.paramList = objectArray;
+			plugin.paramList = args;
 			// Uses the caller-supplied form as the plug-in's parent instead of the stored parent
 			// form.
-			plugin._parent_form = xtraForm;
-			ModuleResult result = plugin.ShowDialog(obj, objectArray);
+			plugin._parent_form = parent;
+			ModuleResult result = plugin.ShowDialog(sender, args);
 			plugin.Dispose();
 			plugin = null;
 			return result;
