@@ -103,7 +103,11 @@ namespace BeldeFen.Tests
             string pem = File.ReadAllText(FtpDir + "/cert.pem");
             byte[] certificate = Convert.FromBase64String(string.Concat(pem.Split('\n').Where(l => !l.StartsWith("-----"))));
             int handshakes = 0;
-            ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) => ++handshakes > 0 && cert.GetRawCertData().SequenceEqual(certificate);
+            ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) =>
+            {
+                handshakes++;
+                return cert.GetRawCertData().SequenceEqual(certificate);
+            };
             try
             {
                 string url = "ftps://127.0.0.1:" + FtpPort + "/";

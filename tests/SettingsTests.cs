@@ -203,7 +203,11 @@ namespace BeldeFen.Tests
             Ui.Click(Field<SimpleButton>(form, "btnAddImage"));
             ModulePermissionTests.ChooseFile(gif);
             Func<byte[]> stored = () => (byte[])Db.Scalar("SELECT LogonPhoto FROM rtFO_SettlementCenterBankSetting");
-            Assert.True(Ui.WaitFor(() => System.Text.Encoding.ASCII.GetString(stored(), 0, Math.Min(3, stored().Length)) == "GIF"));
+            Assert.True(Ui.WaitFor(() =>
+            {
+                byte[] photo = stored();
+                return photo.Length >= 3 && System.Text.Encoding.ASCII.GetString(photo, 0, 3) == "GIF";
+            }));
             using (Image saved = Image.FromStream(new MemoryStream(stored())))
             {
                 Assert.Equal(new Size(75, 50), saved.Size);
