@@ -116,9 +116,11 @@ namespace BeldeFen.Tests
 
             Ui.Run(() => Ui.Field<MemoEdit>(dialog, "memoDesc").Text = "unsaved");
             Assert.Equal("Дотоод захиалгын бүртгэл засах *", Ui.Run(() => dialog.Text));
+            // "No" keeps the dialog open, so cancelling again asks again; "Yes" closes it, and nothing is saved.
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btCancel"));
-            // Under Mono the dialog ends whatever the answer (README); nothing is saved.
             Assert.StartsWith("Та өөрчлөлтөө хадгалахгүйгээр хаах гэж байна!", Ui.AnswerMessageBox(DialogResult.No));
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btCancel"));
+            Assert.StartsWith("Та өөрчлөлтөө хадгалахгүйгээр хаах гэж байна!", Ui.AnswerMessageBox(DialogResult.Yes));
             Assert.True(Ui.WaitFor(() => dialog.IsDisposed));
             Assert.Equal(desc, Db.Scalar("SELECT [Desc] FROM tDotoodZahialga WHERE DotoodZahialgaID=@p0", id));
             Ui.Run(() => form.Close());

@@ -96,9 +96,11 @@ namespace BeldeFen.Tests
             Ui.Click(Ui.Field<SimpleButton>(form, "btEditRow"));
             FEditRow dialog = Ui.WaitForm<FEditRow>();
             Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbZagvarName").Text = "unsaved");
+            // "No" keeps the dialog open, so cancelling again asks again; "Yes" closes it, and nothing is saved.
             Ui.Click(Ui.Field<SimpleButton>(dialog, "btCancel"));
-            // Under Mono the dialog ends whatever the answer (README); nothing is saved.
             Assert.Equal("Та энэ цонхыг хадгалахгүйгээр хаах гэж байна! Цонхыг хаах уу?", Ui.AnswerMessageBox(DialogResult.No));
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btCancel"));
+            Assert.Equal("Та энэ цонхыг хадгалахгүйгээр хаах гэж байна! Цонхыг хаах уу?", Ui.AnswerMessageBox(DialogResult.Yes));
             Assert.True(Ui.WaitFor(() => Ui.Run(() => dialog.IsDisposed)));
             Assert.Equal("sweater", Db.Scalar("SELECT ZagvarName FROM tZagvar WHERE ZagvarID=@p0", id));
             Ui.Run(() => form.Close());

@@ -212,13 +212,13 @@ namespace Zagvar
 			IsChanged = false;
 		}
 
-        private void FManageStep1_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        private void FManageStep1_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// The question is asked only when the dialog was cancelled while unsaved edits exist.
 			if (this.DialogResult == DialogResult.Cancel && IsChanged == true)
 				if (System.Windows.Forms.MessageBox.Show("Та энэ цонхыг хадгалахгүйгээр хаах гэж байна! Цонхыг хаах уу?", "Лавлагаа", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 				{
-					this.DialogResult = DialogResult.None;
+					e.Cancel = true;
 					return; 
 				}
 		}
@@ -1127,7 +1127,7 @@ namespace Zagvar
 			this.ShowIcon = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Загварын үндсэн өгөгдөл";
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FManageStep1_FormClosed);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FManageStep1_FormClosing);
 			this.Load += new System.EventHandler(this.FManageStep1_Load);
 			this.panel1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.memoDesc.Properties)).EndInit();

@@ -279,7 +279,7 @@ namespace DotoodZahialga
             this.ShowIcon = false;
             this.Text = "Захиалга бүртгэх";
             this.Load += new System.EventHandler(this.FManage_Load);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FManage_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FManage_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem7)).EndInit();
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dtpDate.Properties.VistaTimeProperties)).EndInit();

@@ -125,13 +125,13 @@ namespace DotoodZahialga
             IsChanged = false;
         }
 
-        private void FManage_FormClosed(object sender, FormClosedEventArgs e)
+        private void FManage_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (IsChanged && DialogResult == DialogResult.Cancel && IsCanEdit)
             {
                 if (MessageBox.Show("Та өөрчлөлтөө хадгалахгүйгээр хаах гэж байна!\nТа үргэлжлүүлэх үү?", "Лавлагаа", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
-                    DialogResult = DialogResult.None;
+                    e.Cancel = true;
                     return;
                 }
             }
