@@ -107,6 +107,22 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
+        public void Edit_OfASubmittedModel_SavesNothing()
+        {
+            int id = Model(Db.Unique("Z"), "sweater");
+            Db.Scalar("UPDATE tZagvar SET IsSubmitted=1 WHERE ZagvarID=@p0", id);
+            PMain form = OpenOn(id, out GridView view);
+            Ui.Click(Ui.Field<SimpleButton>(form, "btEditRow"));
+            FEditRow dialog = Ui.WaitForm<FEditRow>();
+            Ui.Run(() => Ui.Field<TextEdit>(dialog, "tbZagvarName").Text = "approved");
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btDone"));
+            Ui.Click(Ui.Field<SimpleButton>(dialog, "btCancel"));
+            Assert.True(Ui.WaitFor(() => Ui.Run(() => dialog.IsDisposed)));
+            Assert.Equal("sweater", Db.Scalar("SELECT ZagvarName FROM tZagvar WHERE ZagvarID=@p0", id));
+            Ui.Run(() => form.Close());
+        }
+
+        [Fact]
         public void New_SavesTheModelAndRefusesADuplicateCode()
         {
             string taken = Db.Unique("Z");

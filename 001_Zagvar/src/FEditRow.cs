@@ -198,12 +198,13 @@ namespace Zagvar
 				}
             #endregion    
 
-			// A submitted record still loads fully. The label says it cannot be edited, and change
-			// tracking is switched off by the IsChanged setter.
+			// A submitted record still loads fully. The label says it cannot be edited, Save is off,
+			// and change tracking is switched off by the IsChanged setter.
 			if (IsSubmitted)
 			{
 				lbForbidden.Visible = true;
 				lbForbidden.Text = "Энэ загвар батлагдсан тул засварлах боломжгүй!";
+				btDone.Enabled = false;
 			}
 
 			// Writing the record into the controls above fires their change handlers, which set
