@@ -471,9 +471,13 @@ namespace SqlServerStandIn
             {
                 if (e is SelectScalarExpression s)
                 {
+                    // A column in parentheses keeps its name: DISTINCT(SKUId) is the column SKUId.
+                    var x = s.Expression;
+                    while (x is ParenthesisExpression pe)
+                        x = pe.Expression;
                     if (s.ColumnName != null)
                         names.Add(s.ColumnName.Identifier?.Value ?? (s.ColumnName.ValueExpression as StringLiteral)?.Value ?? "");
-                    else if (s.Expression is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null)
+                    else if (x is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null)
                         names.Add(cr.MultiPartIdentifier.Identifiers.Last().Value);
                     else
                         names.Add("");
