@@ -30,13 +30,14 @@ FROM raltadex_organization_params
 WHERE date_end IS NULL
 GO
 
+-- The archive's categories, under the column names that 003's category lookup shows them by.
 CREATE TABLE FOnline_GeneralInfoCategory (
-    CategoryId int IDENTITY(1,1) PRIMARY KEY,
-    CategoryName nvarchar(100) NOT NULL
+    SKUId int IDENTITY(1,1) PRIMARY KEY,
+    SKUName nvarchar(100) NOT NULL
 )
 GO
 
-INSERT INTO FOnline_GeneralInfoCategory (CategoryName) VALUES (N'款式资料'), (N'工艺资料')
+INSERT INTO FOnline_GeneralInfoCategory (SKUName) VALUES (N'款式资料'), (N'工艺资料')
 GO
 
 -- The finance program's server (FO_Orion_*) and the photo shown at logon.

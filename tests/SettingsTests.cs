@@ -80,7 +80,12 @@ namespace BeldeFen.Tests
                 Assert.True(Ui.Run(() => Field<CheckEdit>(form, "chUseStrictPass").Checked));
                 Assert.Equal(FormPlugin.DefaultSettings.UpdateURL, Ui.Run(() => Field<TextEdit>(form, "tbUpdateURL").Text));
                 Assert.True(Ui.Run(() => Field<SimpleButton>(form, "btn_createFolder").Enabled));
-                Assert.True(Modules.RowOf(Field<GridView>(form, "gridView3"), "FileArchive_FileType_RId", rid) >= 0);
+                GridView types = Field<GridView>(form, "gridView3");
+                int row = Modules.RowOf(types, "FileArchive_FileType_RId", rid);
+                Assert.True(row >= 0);
+                // The file type and the category by name.
+                Assert.Equal("照片|款式资料", Ui.Run(() => types.GetRowCellDisplayText(row, Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colFileArchive_FileType_FileTypeId"))
+                    + "|" + types.GetRowCellDisplayText(row, Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "colFileArchive_FileType_CategoryId"))));
                 Ui.Run(() => form.Close());
             }
             finally

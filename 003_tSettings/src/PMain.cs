@@ -1166,12 +1166,12 @@ namespace tSettings {
             this.repositoryItemLookUpEdit_FileArchive_FileType.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.repositoryItemLookUpEdit_FileArchive_FileType.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FO_Orion_ServerName", "资料类型")});
-            this.repositoryItemLookUpEdit_FileArchive_FileType.DisplayMember = "FO_Orion_ServerName";
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("SKUName", "资料类型")});
+            this.repositoryItemLookUpEdit_FileArchive_FileType.DisplayMember = "SKUName";
             this.repositoryItemLookUpEdit_FileArchive_FileType.Name = "repositoryItemLookUpEdit_FileArchive_FileType";
             this.repositoryItemLookUpEdit_FileArchive_FileType.NullText = "";
             this.repositoryItemLookUpEdit_FileArchive_FileType.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.DoubleClick;
-            this.repositoryItemLookUpEdit_FileArchive_FileType.ValueMember = "FileArchive_FileType_RId";
+            this.repositoryItemLookUpEdit_FileArchive_FileType.ValueMember = "SKUId";
             // 
             // colFIleArchive_FileType_IsFavorite
             // 
