@@ -91,6 +91,8 @@ namespace ZagvarDamjlaga
                     // The first step of a model with no steps yet starts at 8.
                     dOrder = 8;
                 }
+                // The batch and its recalculation commit or roll back together.
+                SqlTransaction tran = Conn.BeginTransaction();
                 try
                 {
                     
@@ -109,6 +111,7 @@ namespace ZagvarDamjlaga
                                              "INSERT INTO tZDCF SELECT @new_id, tcf.ZDCostFactorID, tcf.ZDCostFactorCount, tcf.color_group_id, tcf.size_id FROM tTemp_ZDCF tcf " +
                                              "exec spUpdateCardUnelgee_ZDCF @new_id " +
                                              "select @new_id", Conn);
+                    cmd.Transaction = tran;
                     cmd.Parameters.AddWithValue("@DamjlagaInfoID", lueDamjlaga.EditValue);
                     // Order is sent as a float so the halved values above can be stored.
                     cmd.Parameters.Add("@Order", SqlDbType.Float).Value = dOrder;
@@ -122,9 +125,11 @@ namespace ZagvarDamjlaga
                 {
                     // The dialog stays open and iZagvarDamjlagaID stays -1, so pressing Save again
                     // retries the insert.
+                    tran.Rollback();
                     SetOrShowErrMsg(ex.Message);
                     return;
                 }
+                tran.Commit();
                 this.DialogResult = DialogResult.OK;
             }
             else                            //Update
