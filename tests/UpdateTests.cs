@@ -247,6 +247,28 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
+        public void CheckAtStart_KeepsTheListOfEarlierSessionsAndTakesOnlyNewerEntries()
+        {
+            using (UpdateServer server = new UpdateServer())
+            {
+                server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }, new object[] { 2, "u2.zip", 0 }, new object[] { 3, "u3.zip", 0 }));
+                server.Put("u1.zip", Zip("a.txt"));
+                server.Put("u2.zip", Zip("b.txt"));
+                server.Put("u3.zip", Zip("c.txt"));
+                // An earlier session installed up to 2 and left its extracted update behind.
+                Directory.CreateDirectory(Startup + "/Update/u2");
+                File.WriteAllText(History, "<RevisionsHistory><XMLUpdate><UPDATENO>2</UPDATENO><CREATEDDATE></CREATEDDATE><FILENAME>u2.zip</FILENAME><DESC></DESC><URGENT>0</URGENT></XMLUpdate></RevisionsHistory>");
+                using (Host host = StartChecked(server))
+                {
+                    Assert.Equal(new[] { 3 }, FormPlugin._XMLLIST.Select(x => x.NO));
+                    Assert.Equal(0, server.Count("u1.zip") + server.Count("u2.zip"));
+                    Assert.False(Directory.Exists(Startup + "/Update/u2"));
+                    Assert.Equal(new[] { "3" }, ReadList().Rows.Cast<DataRow>().Select(r => r["UPDATENO"].ToString()));
+                }
+            }
+        }
+
+        [Fact]
         public void UrgentEntry_OpensTheUpdateFormInTheBackground()
         {
             using (UpdateServer server = new UpdateServer())
@@ -328,7 +350,7 @@ namespace BeldeFen.Tests
                 {
                     Assert.Empty(FormPlugin._XMLLIST);
                     Assert.False(File.Exists(Startup + "/RunningUpdate.xml"));
-                    Assert.False(File.Exists(History));
+                    Assert.Equal(File.ReadAllText(Host.Shipped), File.ReadAllText(History));
                 }
             }
         }
@@ -371,19 +393,15 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
-        public void NoZipDownloaded_TheListCannotBeWrittenAndThatIsShown()
+        public void NoZipDownloaded_LeavesTheLocalListAsItWas()
         {
             using (UpdateServer server = new UpdateServer())
             {
                 server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }));
-                FormPlugin.DefaultSettings.UpdateURL = server.Url;
-                using (Host host = new Host(settle: false))
+                using (Host host = StartChecked(server))
                 {
-                    AnswerAfterStartUp(server);
-                    // The check removed Update/ before it began, and no download made it again.
-                    Assert.StartsWith("Updates: CAN NOT WRITE Update.xml TO HDD FILE :: ", Answer(WaitBox(), DialogResult.OK));
-                    Assert.True(Ui.WaitFor(() => !Checking(host)));
-                    Assert.False(Directory.Exists(Startup + "/Update"));
+                    Assert.Equal(1, server.Count("u1.zip"));
+                    Assert.Equal(File.ReadAllText(Host.Shipped), File.ReadAllText(History));
                 }
             }
         }

@@ -598,9 +598,10 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
         {
             System.IO.DirectoryInfo myDirInfo = new DirectoryInfo(Application.StartupPath + update_dir);
 
+            // The extracted updates go; the local update list (the updates installed) and the updater stay.
             try
             {
-                myDirInfo.Delete(true);
+                foreach (DirectoryInfo extracted in myDirInfo.GetDirectories()) extracted.Delete(true);
             }
             catch (IOException ex)
             {
@@ -828,7 +829,8 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            File.WriteAllText(spath + "Update.xml", builder.ToString());
+            // With no update to list (none installed at a session's first check), the local list stays as it is.
+            if (builder.ToString().Contains("<XMLUpdate>")) File.WriteAllText(spath + "Update.xml", builder.ToString());
         }
         catch (IOException ex)
         {
