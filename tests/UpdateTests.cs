@@ -304,6 +304,9 @@ namespace BeldeFen.Tests
                     string extracting = status.Text;
                     Assert.Contains("Could not find", Answer(second, DialogResult.OK));
                     Assert.True(Ui.WaitFor(() => status.Text != extracting));
+                    // Neither zip was extracted, so no file the form wrote lists either for the updater.
+                    Assert.DoesNotContain(Directory.GetFiles(Path.GetDirectoryName(folder), Path.GetFileName(folder) + "*"),
+                        f => File.ReadAllText(f).Contains("u4.zip") || File.ReadAllText(f).Contains("u5.zip"));
 
                     ToolStripMenuItem close = Ui.Field<ToolStripMenuItem>(form, "closeToolStripMenuItem");
                     form.Invoke(new Action(() => close.PerformClick()));
@@ -376,17 +379,23 @@ namespace BeldeFen.Tests
         }
 
         [Fact]
-        public void MissingZip_IsLeftOutOfTheList()
+        public void MissingOrCorruptZip_IsLeftOutOfTheList()
         {
             using (UpdateServer server = new UpdateServer())
             {
-                server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }, new object[] { 2, "u2.zip", 0 }));
+                server.Put("Update.xml", List(new object[] { 1, "u1.zip", 0 }, new object[] { 2, "u2.zip", 0 }, new object[] { 3, "u3.zip", 0 }));
                 server.Put("u1.zip", Zip("a.txt"));
+                server.Put("u3.zip", Encoding.ASCII.GetBytes("not a zip"));
+                string logged = "SELECT COUNT(*) FROM srlogs WHERE logtext LIKE 'CAN NOT OPEN  REQUESTED FILE: %'";
+                int before = (int)Db.Scalar(logged);
                 using (Host host = StartChecked(server))
                 {
                     Assert.True(server.Count("u2.zip") >= 1);
                     Assert.True(File.Exists(Startup + "/Update/u1/a.txt"));
                     Assert.False(Directory.Exists(Startup + "/Update/u2"));
+                    // The corrupt zip is logged and stays.
+                    Assert.Equal(before + 1, (int)Db.Scalar(logged));
+                    Assert.True(File.Exists(Startup + "/Update/u3.zip"));
                     Assert.Equal(new[] { "1" }, ReadList().Rows.Cast<DataRow>().Select(r => r["UPDATENO"].ToString()));
                 }
             }

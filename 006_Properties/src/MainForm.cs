@@ -552,7 +552,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
         }
     }
 
-    private void ExtractFileToDirectory(string zipFileName, string outDirectory)
+    private bool ExtractFileToDirectory(string zipFileName, string outDirectory)
     {
         try
         {
@@ -561,10 +561,12 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
                 zip.ExtractAll(outDirectory, ExtractExistingFileAction.OverwriteSilently);
             }
         }
-        catch (IOException ex)
+        catch (Exception ex)
         {
             LogMessage("CAN NOT OPEN  REQUESTED FILE: " + ex.Message, true, true);
+            return false;
         }
+        return true;
     }
 
     void webdata_bytesDownloaded(FOnlineFileStaffs.ByteArgs e)
@@ -792,7 +794,8 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
             {
                 string fs = (spath + xm.FILENAME).Substring(0, (spath + xm.FILENAME).Length - 4) + @"\";
                 if (!Directory.Exists(fs)) Directory.CreateDirectory(fs);
-                ExtractFileToDirectory((spath + @"\" + xm.FILENAME), fs);
+                // An archive that can't be extracted stays, and is not listed as installed.
+                if (!ExtractFileToDirectory((spath + @"\" + xm.FILENAME), fs)) continue;
                 Thread.Sleep(100);
                 File.Delete((spath + @"\" + xm.FILENAME));
 

@@ -94,6 +94,7 @@ public sealed class UpdateForm : FormPlugin
 
 		String url;
 		StringBuilder swml = new StringBuilder(CallerStackProbe.oz(-1145369228));
+		bool extracted = false;
 		foreach (_XML _x in _XMLLIST)
 		{
 			OnFormThread(delegate { totalDownloadProgressBar.Value++; });
@@ -117,7 +118,9 @@ public sealed class UpdateForm : FormPlugin
 				if (!Directory.Exists(sfp))
 					Directory.CreateDirectory(sfp);
 
-				ExtractZipToDirectory(updateFolder + CallerStackProbe.oz(-1145358224) + _x.FILENAME, sfp);
+				// An archive that can't be extracted stays, and is not listed for the updater.
+				if (!ExtractZipToDirectory(updateFolder + CallerStackProbe.oz(-1145358224) + _x.FILENAME, sfp)) continue;
+				extracted = true;
 				System.Threading.Thread.Sleep(100);
 
 				File.Delete(updateFolder + CallerStackProbe.oz(-1145358224) + _x.FILENAME);
@@ -157,12 +160,14 @@ public sealed class UpdateForm : FormPlugin
 		}
 		SetStatusText(statusLabel, CallerStackProbe.oz(-1145368958));
 
+		// With no update extracted there is nothing for the updater to install.
+		if (!extracted) return;
 		ProcessStartInfo processInfo = new ProcessStartInfo();
 		processInfo.FileName = Application.StartupPath + CallerStackProbe.oz(-1145362662);
 		Process.Start(processInfo);
 	}
 
-	private void ExtractZipToDirectory(String sourceZip, String dest)
+	private bool ExtractZipToDirectory(String sourceZip, String dest)
 	{
 		try
 		{
@@ -174,7 +179,9 @@ public sealed class UpdateForm : FormPlugin
 		catch (Exception ex)
 		{
 			MessageBox.Show(ex.Message);
+			return false;
 		}
+		return true;
 	}
 
 	private void ResetUpdateFolder()
