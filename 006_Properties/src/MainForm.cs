@@ -774,6 +774,8 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
 
         foreach (FormPlugin._XML xm in FormPlugin._XMLLIST)
         {
+            // A name from the remote list is a file of the update folder, not a path.
+            if (xm.FILENAME != Path.GetFileName(xm.FILENAME.Replace('\\', '/'))) continue;
             s1 = false;
             strru = FormPlugin.DefaultSettings.UpdateURL;
 

@@ -97,6 +97,8 @@ public sealed class UpdateForm : FormPlugin
 		bool extracted = false;
 		foreach (_XML _x in _XMLLIST)
 		{
+			// A name from the remote list is a file of the update folder, not a path.
+			if (_x.FILENAME != Path.GetFileName(_x.FILENAME.Replace('\\', '/'))) continue;
 			OnFormThread(delegate { totalDownloadProgressBar.Value++; });
 			SetStatusText(statusLabel, CallerStackProbe.oz(-1145369284) + _x.FILENAME);
 
