@@ -421,9 +421,13 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
 
         if (dt.Rows.Count > 0 && dt.Rows[0]["CNT"] != null && dt.Rows[0]["CNT"] != DBNull.Value && Convert.ToInt32(dt.Rows[0]["CNT"]) > 0)
         {
-            bbi_infoo.Glyph = (System.Drawing.Image)_static.rm.GetObject("notification_16x16.png");
-            bbi_infoo.SuperTip.Items.Clear();
-            bbi_infoo.SuperTip.Items.Add("COUNT: " + dt.Rows[0]["CNT"].ToString());
+            // The status bar is the window's thread's.
+            Invoke(new MethodInvoker(delegate
+            {
+                bbi_infoo.Glyph = (System.Drawing.Image)_static.rm.GetObject("notification_16x16.png");
+                bbi_infoo.SuperTip.Items.Clear();
+                bbi_infoo.SuperTip.Items.Add("COUNT: " + dt.Rows[0]["CNT"].ToString());
+            }));
         }
 
         dt.Dispose();
@@ -875,11 +879,15 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
 
             if (isurgent)
             {
-                UpdateForm updateForm = new UpdateForm();
-                updateForm.runInBackground = true;
-                updateForm.Conn = FormPlugin.DBRes.conn;
-                updateForm.ShowDialog();
-                updateForm.Dispose();
+                // A form is shown by the window's thread.
+                Invoke(new MethodInvoker(delegate
+                {
+                    UpdateForm updateForm = new UpdateForm();
+                    updateForm.runInBackground = true;
+                    updateForm.Conn = FormPlugin.DBRes.conn;
+                    updateForm.ShowDialog();
+                    updateForm.Dispose();
+                }));
             }
             else
             {
