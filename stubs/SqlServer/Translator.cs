@@ -472,12 +472,9 @@ namespace SqlServerStandIn
                 if (e is SelectScalarExpression s)
                 {
                     // A column in parentheses keeps its name: DISTINCT(SKUId) is the column SKUId.
-                    var x = s.Expression;
-                    while (x is ParenthesisExpression pe)
-                        x = pe.Expression;
                     if (s.ColumnName != null)
                         names.Add(s.ColumnName.Identifier?.Value ?? (s.ColumnName.ValueExpression as StringLiteral)?.Value ?? "");
-                    else if (x is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null)
+                    else if (Unparenthesized(s.Expression) is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null)
                         names.Add(cr.MultiPartIdentifier.Identifiers.Last().Value);
                     else
                         names.Add("");
@@ -486,6 +483,14 @@ namespace SqlServerStandIn
                     return null;
             }
             return names;
+        }
+
+        // The expression inside any parentheses around it.
+        static ScalarExpression Unparenthesized(ScalarExpression x)
+        {
+            while (x is ParenthesisExpression pe)
+                x = pe.Expression;
+            return x;
         }
 
         // The type each result column is CAST or CONVERTed to (null when it isn't), which PostgreSQL's
@@ -501,9 +506,7 @@ namespace SqlServerStandIn
             var types = new List<SqlType>();
             foreach (var e in spec.SelectElements)
             {
-                var x = (e as SelectScalarExpression)?.Expression;
-                while (x is ParenthesisExpression pe)
-                    x = pe.Expression;
+                var x = Unparenthesized((e as SelectScalarExpression)?.Expression);
                 types.Add(x is CastCall cc ? SqlType.FromReference(cc.DataType) : x is ConvertCall cv ? SqlType.FromReference(cv.DataType) : null);
             }
             return types;
