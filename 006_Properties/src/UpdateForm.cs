@@ -180,7 +180,8 @@ public sealed class UpdateForm : FormPlugin
 		}
 		catch (Exception ex)
 		{
-			MessageBox.Show(ex.Message);
+			// The download worker extracts; its message is shown by the form's thread.
+			OnFormThread(delegate { MessageBox.Show(ex.Message); });
 			return false;
 		}
 		return true;
